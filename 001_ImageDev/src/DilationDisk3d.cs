@@ -1,0 +1,171 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using Ice;
+using IceInternal;
+using Data;
+using SpatialObject;
+using IOLink;
+
+namespace ImageDev
+{
+/**** CLASSES ****/
+
+// Class DilationDisk3d
+/*** Documentation ***/
+/**
+ * 
+ * dilate image by 3D binary disk structuring element
+ * 
+ */
+public sealed class DilationDisk3d : GenericAlgorithm
+{
+  //// FIELDS ////
+
+  ////// Inputs ///////
+  private ImageView m_inputImage;
+
+  ///////// Outputs ////////
+  private ImageView m_outputImage;
+
+  //// CONSTRUCTORS ////
+  public DilationDisk3d() : base ("DilationDisk3d")
+  {
+  }
+
+  //// PROPERTIES ////
+
+  //#### Inputs ####
+  //// inputImage ////
+  /**** Documentation ****/
+  /// <summary>
+  /// 3D image
+  /// </summary>
+  public ImageView inputImage
+  {
+    // The engine binding comes first, then the cache.
+    set
+    {
+      // Null is forwarded like any other value.
+      if (value==null)
+        this.SetImage("inputImage", null);
+      else
+        this.SetImage("inputImage", value);
+      m_inputImage = value;
+    }
+    get
+    {
+      return m_inputImage;
+    }
+  }
+
+  //// thetaAngle ////
+  /**** Documentation ****/
+  /// <summary>
+  /// 
+  /// according Z axis
+  /// </summary>
+  public double thetaAngle
+  {
+    set
+    {
+      // Stored only in the engine as a double; the wrapper applies no unit or range check.
+      this.SetFloat64("thetaAngle", value);
+    }
+    get
+    {
+      return this.GetFloat64("thetaAngle");
+    }
+  }
+
+  //// phiAngle ////
+  /**** Documentation ****/
+  /// <summary>
+  /// according Y axis
+  /// </summary>
+  public double phiAngle
+  {
+    set
+    {
+      // Engine-only value, read back by the getter.
+      this.SetFloat64("phiAngle", value);
+    }
+    get
+    {
+      return this.GetFloat64("phiAngle");
+    }
+  }
+
+  //// kernelRadius ////
+  /**** Documentation ****/
+  /// <summary>
+  /// kernel radius
+  /// </summary>
+  public uint kernelRadius
+  {
+    set
+    {
+      // Unsigned radius, passed on unchecked.
+      this.SetUInt32("kernelRadius", value);
+    }
+    get
+    {
+      return this.GetUInt32("kernelRadius");
+    }
+  }
+
+  //#### Outputs ####
+  //// outputImage ////
+  /**** Documentation ****/
+  /// <summary>
+  /// 3D image
+  /// </summary>
+  public ImageView outputImage
+  {
+    // Execute binds its placeholder through here.
+    set
+    {
+      if (value==null)
+        this.SetImage("outputImage", null);
+      else
+        this.SetImage("outputImage", value);
+      m_outputImage = value;
+    }
+    get
+    {
+      return m_outputImage;
+    }
+  }
+
+  //// METHODS ////
+
+  //// Execute ////
+  public override void Execute()
+  {
+    // Allocate the output if null
+    bool outputImageRelease = false;
+    // A placeholder is made only when the output was not set.
+    if (m_outputImage == null)
+    {
+      // The 1x1 UINT8 placeholder is filled by the engine.
+      this.outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[]{(ulong)1,(ulong)1}),(DataType)DataTypeId.UINT8);
+      outputImageRelease = true;
+    }
+
+    // Execute
+    try
+    {
+       base.Execute();
+    }
+    catch
+    {
+      // Only a placeholder made in this call is cleared on failure.
+      if (outputImageRelease)
+        m_outputImage = null;
+      // The original exception is rethrown.
+      throw;
+    }
+  }
+
+}
+
+}

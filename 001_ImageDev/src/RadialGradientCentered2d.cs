@@ -1,0 +1,79 @@
+using IOLink;
+using Data;
+using base_net;
+namespace ImageDev {
+    /// <summary>
+    /// Wraps the native "RadialGradientCentered2d" operation, taking X and Y gradient images and a
+    /// projection center.
+    /// </summary>
+    public sealed class RadialGradientCentered2d : GenericAlgorithm {
+        private ImageView m_inputImageX;
+        private ImageView m_inputImageY;
+        private ImageView m_outputNormalImage;
+        private ImageView m_outputTangentImage;
+        public enum ProjectionMode : int {
+            GRADIENT_NORMAL = 0,
+            /// <summary>
+            /// With GRADIENT_NORMAL the tangent output may go unfilled; both outputs are still
+            /// allocated below.
+            /// </summary>
+            GRADIENT_NORMAL_TANGENTIAL = 1 }
+
+        public RadialGradientCentered2d() : base("RadialGradientCentered2d") { }
+
+        public ImageView inputImageX { set { if (value == null) SetImage("inputImageX", null);
+                else SetImage("inputImageX", value);
+                m_inputImageX = value; }
+            get { return m_inputImageX; } }
+
+        public ImageView inputImageY { set { if (value == null) SetImage("inputImageY", null);
+                else SetImage("inputImageY", value);
+                m_inputImageY = value; }
+            get { return m_inputImageY; } }
+
+        /// <summary>
+        /// Passed as a two-component integer vector, so the array is expected to hold exactly two
+        /// values.
+        /// </summary>
+        public int[] projectionCenter { set { SetVector2i32("projectionCenter", value); }
+            get { return GetVector2i32("projectionCenter"); } }
+
+        public RadialGradientCentered2d.ProjectionMode projectionMode { set { SetEnumeration("projectionMode", (int)value); }
+            get { return (ProjectionMode)GetEnumeration("projectionMode"); } }
+
+        public ImageView outputNormalImage { set { if (value == null) SetImage("outputNormalImage", null);
+                else SetImage("outputNormalImage", value);
+                m_outputNormalImage = value; }
+            get { return m_outputNormalImage; } }
+
+        public ImageView outputTangentImage { set { if (value == null) SetImage("outputTangentImage", null);
+                else SetImage("outputTangentImage", value);
+                m_outputTangentImage = value; }
+            get { return m_outputTangentImage; } }
+
+        public override void Execute() {
+            bool outputNormalImage_is_allocated = false;
+            if (m_outputNormalImage == null) {
+                // Each missing output gets its own 1x1 8-bit placeholder, and its own flag records
+                // that it was created here.
+                outputNormalImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputNormalImage_is_allocated = true;
+            }
+            bool outputTangentImage_is_allocated = false;
+            if (m_outputTangentImage == null) {
+                outputTangentImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputTangentImage_is_allocated = true;
+            }
+
+
+            // If the run throws, each placeholder is cleared independently, so a caller-supplied
+            // image in the other slot is kept.
+            try { base.Execute(); } catch
+            {
+                if (outputNormalImage_is_allocated) m_outputNormalImage = null;
+                if (outputTangentImage_is_allocated) m_outputTangentImage = null;
+                throw;
+            }
+        }
+    }
+}

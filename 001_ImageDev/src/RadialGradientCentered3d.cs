@@ -1,0 +1,62 @@
+using IOLink;
+using Data;
+using base_net;
+namespace ImageDev {
+    /// <summary>
+    /// Wraps the native "RadialGradientCentered3d" operation, taking X, Y and Z gradient images and
+    /// producing only the normal projection.
+    /// </summary>
+    public sealed class RadialGradientCentered3d : GenericAlgorithm {
+        private ImageView m_inputImageX;
+        private ImageView m_inputImageY;
+        private ImageView m_inputImageZ;
+        private ImageView m_outputNormalImage;
+        public RadialGradientCentered3d() : base("RadialGradientCentered3d") { }
+
+        public ImageView inputImageX { set { if (value == null) SetImage("inputImageX", null);
+                else SetImage("inputImageX", value);
+                m_inputImageX = value; }
+            get { return m_inputImageX; } }
+
+        public ImageView inputImageY { set { if (value == null) SetImage("inputImageY", null);
+                else SetImage("inputImageY", value);
+                m_inputImageY = value; }
+            get { return m_inputImageY; } }
+
+        public ImageView inputImageZ { set { if (value == null) SetImage("inputImageZ", null);
+                else SetImage("inputImageZ", value);
+                m_inputImageZ = value; }
+            get { return m_inputImageZ; } }
+
+        /// <summary>
+        /// Passed as a three-component integer vector, so the array is expected to hold exactly
+        /// three values.
+        /// </summary>
+        public int[] projectionCenter { set { SetVector3i32("projectionCenter", value); }
+            get { return GetVector3i32("projectionCenter"); } }
+
+        public ImageView outputNormalImage { set { if (value == null) SetImage("outputNormalImage", null);
+                else SetImage("outputNormalImage", value);
+                m_outputNormalImage = value; }
+            get { return m_outputNormalImage; } }
+
+        public override void Execute() {
+            bool outputNormalImage_is_allocated = false;
+            if (m_outputNormalImage == null) {
+                // A 1x1 8-bit placeholder is created only when no output was given; the native run
+                // is expected to reshape it.
+                outputNormalImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputNormalImage_is_allocated = true;
+            }
+
+
+            try { base.Execute(); } catch
+            {
+                // Only a placeholder created here is cleared on failure; a caller-supplied output
+                // image is kept.
+                if (outputNormalImage_is_allocated) m_outputNormalImage = null;
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,72 @@
+namespace ImageDev {
+/// <summary>
+/// Wraps the native "RecursiveExponentialFilter3d"; spreadValue goes to the native side with no
+/// range check here.
+/// </summary>
+public sealed class RecursiveExponentialFilter3d
+  : Data.GenericAlgorithm
+{
+  public RecursiveExponentialFilter3d()
+    : base("RecursiveExponentialFilter3d")
+  {
+  }
+
+  private IOLink.ImageView m_inputImage;
+
+  public IOLink.ImageView inputImage
+  {
+    get { return m_inputImage; }
+    set {
+      if (value == null) {
+        SetImage("inputImage", null);
+      } else {
+        SetImage("inputImage", value);
+      }
+      m_inputImage = value;
+    }
+  }
+
+  public int spreadValue
+  {
+    get { return GetInt32("spreadValue"); }
+    set { SetInt32("spreadValue", value); }
+  }
+
+  private IOLink.ImageView m_outputImage;
+
+  public IOLink.ImageView outputImage
+  {
+    get { return m_outputImage; }
+    set {
+      if (value == null) {
+        SetImage("outputImage", null);
+      } else {
+        SetImage("outputImage", value);
+      }
+      m_outputImage = value;
+    }
+  }
+  public override void Execute()
+  {
+    bool outputImage_allocated = false;
+    // With no caller image a 1x1 UINT8 placeholder is registered as the output.
+    if (m_outputImage == null) {
+      outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64((ulong)1, (ulong)1), (IOLink.DataType)IOLink.DataTypeId.UINT8);
+      outputImage_allocated = true;
+    }
+    try
+    {
+      base.Execute();
+    }
+    catch
+    {
+        // Only a placeholder made above is forgotten on failure.
+        if (outputImage_allocated) {
+          m_outputImage = null;
+        }
+      throw;
+    }
+  }
+}
+
+}

@@ -1,0 +1,178 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IOLink {
+
+/// <summary>
+/// Wraps a native array of doubles. The native object is deleted here only while swigCMemOwn is
+/// true.
+/// </summary>
+public class ArrayXd : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  public ArrayXd(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(ArrayXd obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  /// <summary>
+  /// Hands the native pointer to native code. Ownership is cleared before Dispose so the delete is
+  /// skipped. Throws if this wrapper does not own the memory. A null argument yields a zero handle.
+  /// </summary>
+  public static HandleRef swigRelease(ArrayXd obj) {
+    if (obj != null) {
+      if (!obj.swigCMemOwn)
+        throw new ApplicationException("Cannot release ownership as memory is not owned");
+      HandleRef ptr = obj.swigCPtr;
+      obj.swigCMemOwn = false;
+      obj.Dispose();
+      return ptr;
+    } else {
+      return new HandleRef(null, IntPtr.Zero);
+    }
+  }
+
+  ~ArrayXd() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  /// <summary>
+  /// The lock and the zero-handle check make repeated Dispose calls, and a later finalizer run,
+  /// into no-ops. The handle is always cleared, even when it is not owned.
+  /// </summary>
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          // The flag is cleared before the delete, so a second pass can never delete twice.
+          swigCMemOwn = false;
+          IOLinkPINVOKE.delete_ArrayXd(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public override bool Equals(object obj) {
+    if (obj == null) {
+      return false;
+    }
+    var casted = obj as ArrayXd;
+    if (casted == null) {
+      return false;
+    }
+    return InternalEqual(this, casted);
+  }
+
+  private bool Equals(ArrayXd other) {
+    if (other == null) {
+      return false;
+    }
+    return InternalEqual(this, other);
+  }
+
+  /// <summary>
+  /// A null left operand is handled here. Otherwise Equals runs, and it returns false for a null
+  /// right operand.
+  /// </summary>
+  public static bool operator ==(ArrayXd v1, ArrayXd v2) {
+    if ((object)v1 == null) {
+      // If both are null, then they're equal
+      return (object)v2 == null;
+    }
+
+    return v1.Equals(v2);
+  }
+
+  public static bool operator !=(ArrayXd v1, ArrayXd v2) {
+    if ((object)v1 == null) {
+      // If v1 is null, they're equal iff v2 is also null
+      return (object)v2 != null;
+    }
+    else {
+      return !v1.Equals(v2);
+    }
+  }
+
+  /// <summary>
+  /// Each access builds a new VectorXu64 from the indices. For example, a[1, 2] reads index {1, 2}.
+  /// </summary>
+  public double this[params ulong[] indices] {
+    get {
+      return At(new VectorXu64(indices));
+    }
+    set {
+    SetAt(new VectorXu64(indices), value);
+    }
+  }
+
+  public ArrayXd(VectorXu64 shape) : this(IOLinkPINVOKE.new_ArrayXd__SWIG_0(VectorXu64.getCPtr(shape)), true) {
+    // Native errors are stored as pending and rethrown here after the call returns.
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public ArrayXd(Indexer indexer) : this(IOLinkPINVOKE.new_ArrayXd__SWIG_1(Indexer.getCPtr(indexer)), true) {
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public ArrayXd(ArrayXd other) : this(IOLinkPINVOKE.new_ArrayXd__SWIG_2(ArrayXd.getCPtr(other)), true) {
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public uint DimensionCount() {
+    uint ret = IOLinkPINVOKE.ArrayXd_DimensionCount(swigCPtr);
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public VectorXu64 Shape() {
+    // The returned shape is owned by the new wrapper, so disposing it frees the native copy.
+    VectorXu64 ret = new VectorXu64(IOLinkPINVOKE.ArrayXd_Shape(swigCPtr), true);
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public double At(VectorXu64 index) {
+    double ret = IOLinkPINVOKE.ArrayXd_At(swigCPtr, VectorXu64.getCPtr(index));
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void SetAt(VectorXu64 index, double value) {
+    IOLinkPINVOKE.ArrayXd_SetAt(swigCPtr, VectorXu64.getCPtr(index), value);
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void Reshape(VectorXu64 shape) {
+    IOLinkPINVOKE.ArrayXd_Reshape(swigCPtr, VectorXu64.getCPtr(shape));
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public string ToString() {
+    string ret = IOLinkPINVOKE.ArrayXd_ToString(swigCPtr);
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  /// <summary>
+  /// Compares through the native code. A null argument is passed as a zero handle.
+  /// </summary>
+  public static bool InternalEqual(ArrayXd lhs, ArrayXd rhs) {
+    bool ret = IOLinkPINVOKE.ArrayXd_InternalEqual(ArrayXd.getCPtr(lhs), ArrayXd.getCPtr(rhs));
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+}
+
+}
