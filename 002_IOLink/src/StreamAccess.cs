@@ -308,6 +308,12 @@ public class StreamAccess : DataAccess {
     Seek(offset, (SeekOrigin)origin);
   }
 
+  public enum SeekOrigin {
+    BEGIN,
+    CURRENT,
+    END
+  }
+
   public delegate IntPtr SwigDelegateStreamAccess_0();
   public delegate string SwigDelegateStreamAccess_1();
   public delegate IntPtr SwigDelegateStreamAccess_2();

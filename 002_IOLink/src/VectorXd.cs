@@ -100,7 +100,7 @@ public class VectorXd : IDisposable {
     return InternalEqual(this, other);
   }
 
-  public static bool operator == (IOLink.VectorXd v1, IOLink.VectorXd v2)
+  public static bool operator == (VectorXd v1, VectorXd v2)
   {
     // If the first is null, they are equal only when the second is null too.
     if((object)v1 == null)
@@ -109,7 +109,7 @@ public class VectorXd : IDisposable {
     return v1.Equals(v2);
   }
 
-  public static bool operator != (IOLink.VectorXd v1, IOLink.VectorXd v2)
+  public static bool operator != (VectorXd v1, VectorXd v2)
   {
     // If the first is null, they differ only when the second is not null.
     if((object)v1 == null)

@@ -1,0 +1,76 @@
+// Stands in for the native IOLink library, which can't be had: the managed IOLinkPINVOKE that every
+// wrapper of 002_IOLink calls. Objects live in managed memory behind GCHandle pointers: each pointer
+// handed out is a handle of its own, delete_X frees that handle, and a failure is left pending for the
+// wrapper to throw, as the native library does.
+using System;
+using System.Runtime.InteropServices;
+
+namespace IOLink {
+
+partial class IOLinkPINVOKE {
+
+  public class SWIGPendingException {
+    [ThreadStatic]
+    private static Exception pendingException = null;
+
+    public static bool Pending {
+      get { return pendingException != null; }
+    }
+
+    public static void Set(Exception e) {
+      if (pendingException == null)
+        pendingException = e;
+    }
+
+    public static Exception Retrieve() {
+      Exception e = pendingException;
+      pendingException = null;
+      return e;
+    }
+  }
+
+  // A new handle on the object, freed by Free.
+  internal static IntPtr Ref(object obj) {
+    return obj == null ? IntPtr.Zero : GCHandle.ToIntPtr(GCHandle.Alloc(obj));
+  }
+
+  internal static T Get<T>(IntPtr ptr) where T : class {
+    if (ptr == IntPtr.Zero)
+      throw new ArgumentNullException(typeof(T).Name, "Attempt to dereference null " + typeof(T).Name);
+    return (T)GCHandle.FromIntPtr(ptr).Target;
+  }
+
+  internal static T Get<T>(HandleRef h) where T : class {
+    return Get<T>(h.Handle);
+  }
+
+  internal static void Free(HandleRef h) {
+    if (h.Handle != IntPtr.Zero)
+      GCHandle.FromIntPtr(h.Handle).Free();
+  }
+
+  // Runs a function of the library; an exception it throws is left pending, as the native side does.
+  internal static T Call<T>(Func<T> f) {
+    try {
+      return f();
+    } catch (Exception e) {
+      SWIGPendingException.Set(e);
+      return default(T);
+    }
+  }
+
+  internal static void Call(Action f) {
+    try {
+      f();
+    } catch (Exception e) {
+      SWIGPendingException.Set(e);
+    }
+  }
+
+  // A new handle on the object that a function returns.
+  internal static IntPtr New(Func<object> f) {
+    return Call(() => Ref(f()));
+  }
+}
+
+}
