@@ -7,6 +7,22 @@ using System.Runtime.InteropServices;
 
 namespace IOLink {
 
+// Conventions that every area of the stand-in shares: a Vector2/3/4 or VectorX of element T is a T[];
+// a region is a RegionObject; every view (image, data frame, tensor, multi-image) derives from
+// ViewObject, so that a View handle and the handle of the derived view reach the same object.
+internal class RegionObject {
+  public ulong[] Origin;
+  public ulong[] Size;
+
+  public RegionObject(ulong[] origin, ulong[] size) {
+    Origin = origin;
+    Size = size;
+  }
+}
+
+internal class ViewObject {
+}
+
 partial class IOLinkPINVOKE {
 
   public class SWIGPendingException {

@@ -17,27 +17,6 @@ partial class IOLinkPINVOKE {
   public static void ImageView_ReadRegion(HandleRef arg0, HandleRef arg1, IntPtr arg2) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
   public static void ImageView_WriteRegion(HandleRef arg0, HandleRef arg1, IntPtr arg2) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
   public static void delete_LookUpTable(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void delete_DataType(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr DataType_ExtractScalarType(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr DataType_StandardRange(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr new_DataType__SWIG_0() { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr new_DataType__SWIG_1(ulong arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr new_DataType__SWIG_2(ulong arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr new_DataType__SWIG_3(ushort arg0, uint arg1, uint arg2, int arg3) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr new_DataType__SWIG_4(ushort arg0, uint arg1, uint arg2) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static bool DataType_IsNumeric(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static bool DataType_IsScalar(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static bool DataType_IsVector(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static bool DataType_IsConvertibleTo(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static ulong DataType_GetId(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static uint DataType_GetBitDepth(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static uint DataType_GetElementCount(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static int DataType_GetPrimitiveType(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static int DataType_GetInterpretation(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static uint DataType_BitCount(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static uint DataType_ByteCount(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static string DataType_ToString(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static bool DataType_InternalEqual(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
   public static void delete_ImageInfoProperty(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
   public static IntPtr ImageInfoProperty_GetAxesInterpretation(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
   public static void ImageInfoProperty_SetAxesInterpretation(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
