@@ -9,7 +9,7 @@ namespace IOLink {
 
 // Conventions that every area of the stand-in shares: a Vector2/3/4 or VectorX of element T is a T[];
 // a region is a RegionObject; every view (image, data frame, tensor, multi-image) derives from
-// ViewObject, so that a View handle and the handle of the derived view reach the same object.
+// ViewObject (partial: the views area adds its members), so that a View handle and the handle of the derived view reach the same object.
 internal class RegionObject {
   public ulong[] Origin;
   public ulong[] Size;
@@ -20,7 +20,7 @@ internal class RegionObject {
   }
 }
 
-internal class ViewObject {
+internal partial class ViewObject {
 }
 
 partial class IOLinkPINVOKE {
