@@ -1,0 +1,64 @@
+using System;
+using IOLink;
+using Xunit;
+
+public class CoreTests {
+  [Fact]
+  public void VectorArithmeticAndComparison() {
+    var a = new Vector3d(1, 2, 3);
+    var b = new Vector3d(4, 5, 6);
+    Assert.Equal(new Vector3d(5, 7, 9), a + b);
+    Assert.Equal(new Vector3d(4, 10, 18), a * b);
+    Assert.Equal(new Vector3d(2, 4, 6), 2 * a);
+    Assert.Equal(32.0, a.Dot(b));
+    Assert.Equal(new Vector3d(-3, 6, -3), a.Cross(b));
+    Assert.True(a < b && b >= a && !(a > b));
+    Assert.True(new Vector2i32(1, 9) < new Vector2i32(2, 0));
+    Assert.Equal("[1, 2, 3]", a.ToString());
+
+    var v = new Vector2f(3, 4);
+    Assert.Equal(5.0, v.Length());
+    v.Normalize();
+    Assert.Equal(new Vector2f(0.6f, 0.8f), v);
+
+    // Integer results stay in the element type and wrap.
+    Assert.Equal((byte)0, new Vector2u8(16, 16).Dot(new Vector2u8(16, 16)));
+    Assert.Equal(new Vector3u64(2, 3, 7), new Vector3u64(new VectorXu64(2, 3), 7));
+    Assert.Equal(new VectorXu64(7, 7, 7), VectorXu64.CreateUniform(3, 7));
+  }
+
+  [Fact]
+  public void VectorErrors() {
+    var v = new VectorXu64(1, 2);
+    Assert.Throws<IndexOutOfRangeException>(() => v[2]);
+    Assert.Throws<IndexOutOfRangeException>(() => new Vector2d()[5] = 1);
+    Assert.Throws<ArgumentException>(() => v + new VectorXu64(1, 2, 3));
+    Assert.Throws<InvalidOperationException>(() => new Vector2d(1, 0).Cross(new Vector2d(0, 1)));
+  }
+
+  [Fact]
+  public void Regions() {
+    var r = new Region2u64(new Vector2u64(2, 3), new Vector2u64(4, 5));
+    Assert.Equal(20u, r.ElementCount);
+    Assert.Equal(new Vector2u64(5, 7), r.Max);
+    Assert.True(r.Contains(new Vector2u64(5, 7)));
+    Assert.False(r.Contains(new Vector2u64(6, 7)));
+    Assert.True(r.Contains(new Region2u64(new Vector2u64(3, 3), new Vector2u64(3, 5))));
+
+    var other = new Region2u64(new Vector2u64(4, 0), new Vector2u64(10, 4));
+    Assert.True(r.Intersect(other));
+    Assert.Equal(new Region2u64(new Vector2u64(4, 3), new Vector2u64(2, 1)), r.Intersection(other));
+    var apart = new Region2u64(new Vector2u64(6, 0), new Vector2u64(1, 1));
+    Assert.False(r.Intersect(apart));
+    Assert.True(r.Intersection(apart).IsEmpty);
+
+    Assert.Equal(new Region2u64(new Vector2u64(2, 4), new Vector2u64(4, 1)), r.ExtractSliceFromAxis(1, 4));
+    Assert.Throws<ArgumentOutOfRangeException>(() => r.ExtractSliceFromAxis(1, 8));
+
+    var full = RegionXu64.CreateFullRegion(new VectorXu64(4, 5));
+    Assert.Equal("{origin: [0, 0], size: [4, 5]}", full.ToString());
+    Assert.Equal(new Region2u64(new Vector2u64(0, 0), new Vector2u64(4, 5)), new Region2u64(full));
+    Assert.Throws<ArgumentException>(() => new Region3u64(full));
+    Assert.Equal(new VectorXu64(1, 1, 1), RegionXu64.FromIndex(new VectorXu64(3, 4, 5)).Size);
+  }
+}
