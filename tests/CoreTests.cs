@@ -61,4 +61,32 @@ public class CoreTests {
     Assert.Throws<ArgumentException>(() => new Region3u64(full));
     Assert.Equal(new VectorXu64(1, 1, 1), RegionXu64.FromIndex(new VectorXu64(3, 4, 5)).Size);
   }
+
+  [Fact]
+  public void ArraysAndIndexers() {
+    var a = new ArrayXi32(new VectorXu64(3, 2));
+    a[2, 1] = 7;
+    a[0, 1] = 4;
+    Assert.Equal("[[0, 0, 0], [4, 0, 7]]", a.ToString());
+    var copy = new ArrayXi32(a);
+    Assert.True(copy == a);
+    a.Reshape(new VectorXu64(2, 3));
+    Assert.Equal(7, a[1, 2]);
+    Assert.False(copy == a);
+    Assert.Throws<ArgumentException>(() => a.Reshape(new VectorXu64(4)));
+    Assert.Throws<IndexOutOfRangeException>(() => a[2, 0]);
+    Assert.Equal(new VectorXu64(4, 5), new ArrayXd(new Indexer(new VectorXu64(4, 5))).Shape());
+
+    var f = new Indexer(new VectorXu64(4, 5, 6), new DataType(DataTypeId.UINT16));
+    Assert.Equal(new VectorXu64(1, 4, 20), f.Stride());
+    Assert.Equal(new VectorXu64(2, 1, 0), f.Layout());
+    Assert.Equal(47u, f.Offset(new VectorXu64(3, 1, 2)));
+    Assert.Equal(240u, f.ByteCount());
+    var c = new Indexer(new VectorXu64(4, 5, 6), MemoryLayout.C);
+    Assert.Equal(new VectorXu64(30, 6, 1), c.Stride());
+    Assert.True(c.IsContinuous());
+    var strided = new Indexer(new VectorXu64(4, 5), new DataType(DataTypeId.UINT8), new VectorXu64(1, 8));
+    Assert.False(strided.IsContinuous());
+    Assert.Equal(36u, strided.ByteCount());
+  }
 }
