@@ -89,4 +89,40 @@ public class CoreTests {
     Assert.False(strided.IsContinuous());
     Assert.Equal(36u, strided.ByteCount());
   }
+
+  [Fact]
+  public void MatricesAndTransforms() {
+    var m = new Matrix3d(2, 0, 1, 0, 1, 0, 0, 0, 1);
+    Assert.Equal(1.0, m.At(0, 2));
+    Assert.Equal(new Vector3d(5, 2, 1), m * new Vector3d(2, 2, 1));
+    Assert.Equal(Matrix3d.Identity(), m * m.Inverse());
+    Assert.Equal(new Matrix3d(2, 0, 0, 0, 1, 0, 1, 0, 1), m.Transpose());
+    Assert.Equal("[[2, 0, 1], [0, 1, 0], [0, 0, 1]]", m.ToString());
+    Assert.Throws<InvalidOperationException>(() => Matrix4f.Uniform(1).Inverse());
+    Assert.Throws<ArgumentException>(() => new Matrix4d(1, 2, 3));
+    Assert.Throws<IndexOutOfRangeException>(() => m.At(3, 0));
+
+    var t = TransformMatrix3Factory.Translation(new Vector2d(3, 4)) * TransformMatrix3Factory.Scaling(new Vector2d(2, 2));
+    Assert.Equal(new Vector3d(5, 6, 1), t * new Vector3d(1, 1, 1));
+    var r = TransformMatrix4Factory.RotationOnAxis(Math.PI / 2, new Vector3d(0, 0, 2)) * new Vector4d(1, 0, 0, 1);
+    Assert.Equal(new Vector4d(0, 1, 0, 1), Round(r));
+    // x by 90 degrees then z by 90 degrees: y goes to z, then stays.
+    var e = TransformMatrix4Factory.RotationEuler(new Vector3d(Math.PI / 2, 0, Math.PI / 2), "xyz") * new Vector4d(0, 1, 0, 1);
+    Assert.Equal(new Vector4d(0, 0, 1, 1), Round(e));
+    Assert.Throws<ArgumentException>(() => TransformMatrix4Factory.RotationEuler(new Vector3d(0, 0, 0), "xwz"));
+  }
+
+  static Vector4d Round(Vector4d v) {
+    return new Vector4d(Math.Round(v[0], 9), Math.Round(v[1], 9), Math.Round(v[2], 9), Math.Round(v[3], 9));
+  }
+
+  [Fact]
+  public void CapabilitySets() {
+    var caps = new ImageCapabilitySet(ImageCapability.READ);
+    caps.Add(ImageCapability.WRITE);
+    Assert.True(caps.Has(ImageCapability.READ | ImageCapability.WRITE));
+    Assert.False(caps.Has(ImageCapability.READ | ImageCapability.RESHAPE));
+    caps.Remove(ImageCapability.READ);
+    Assert.Equal((ulong)ImageCapability.WRITE, caps.Value());
+  }
 }
