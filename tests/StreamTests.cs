@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using IOLink;
+using Xunit;
+using RandomAccess = IOLink.RandomAccess;
+
+public class StreamTests {
+  static readonly byte[] Data = { 10, 11, 12, 13, 14, 15 };
+
+  [Theory]
+  [InlineData(false)]
+  [InlineData(true)]
+  public void WrittenBytesAreCopiedBackByTheLibrary(bool net) {
+    using StreamAccess s = net ? new NetStreamAccess(new MemoryStream()) : StreamAccessFactory.Allocate();
+    s.Write(6, Data);
+    s.Seek(2, StreamAccess.SeekOrigin.BEGIN);
+    // The library reads s to its end: through the Read callback of a NetStreamAccess.
+    using StreamAccess copy = StreamAccessFactory.CopyInMemory(s);
+    Assert.Equal(new byte[] { 12, 13, 14, 15 }, copy.Read(4));
+  }
+
+  [Fact]
+  public void FileIsWrittenThenReadAndAMissingOneFails() {
+    string path = Path.GetTempFileName();
+    using (StreamAccess w = StreamAccessFactory.OpenFileWrite(path))
+      w.Write(6, Data);
+    using (StreamAccess r = StreamAccessFactory.OpenFileRead(path)) {
+      Assert.Equal(Data, r.Read(6));
+      Assert.Equal(Path.GetFileName(path), r.ResourceId);
+    }
+    File.Delete(path);
+    Assert.Throws<FileNotFoundException>(() => StreamAccessFactory.OpenFileRead(path));
+  }
+
+  [Fact]
+  public void RandomAccessOverNetStreamGoesThroughItsCallbacks() {
+    MemoryStream ms = new MemoryStream();
+    using StreamAccess net = StreamAccessFactory.FromNetStream(ms);
+    using RandomAccess random = RandomAccessFactory.FromStream(net);
+    random.Write(2, 3, new byte[] { 7, 8, 9 });
+    Assert.Equal(new byte[] { 0, 0, 7, 8, 9 }, ms.ToArray());
+    Assert.Equal(5u, random.Size);
+    Assert.Equal(new byte[] { 8, 9 }, random.Read(3, 2));
+  }
+
+  [Fact]
+  public void StreamOverRandomAccessSeeksFromEachOrigin() {
+    using RandomAccess random = RandomAccessFactory.FromBuffer(Data, 6);
+    using StreamAccess s = random.ToStream();
+    s.Seek(1, StreamAccess.SeekOrigin.BEGIN);
+    s.Seek(2, StreamAccess.SeekOrigin.CURRENT);
+    Assert.Equal((byte)13, s.Peek());
+    s.Seek(-1, StreamAccess.SeekOrigin.END);
+    Assert.Equal(5u, s.Tell());
+    Assert.Equal(1u, s.Read(4, new byte[4]));
+    Assert.True(s.IsEof);
+    s.Seek(0, StreamAccess.SeekOrigin.BEGIN);
+    Assert.True(s.IsGood);
+    Assert.Throws<IOException>(() => s.Seek(-1, StreamAccess.SeekOrigin.CURRENT));
+  }
+
+  [Fact]
+  public void RegionReadsAndWritesItsSourceWithinItsBounds() {
+    using RandomAccess all = RandomAccessFactory.FromBuffer(Data, 6);
+    using RandomAccess region = all.ExtractRegion(2, 3);
+    Assert.Equal(new byte[] { 12, 13, 14 }, region.Read(0, 3));
+    region.Write(1, 1, new byte[] { 99 });
+    Assert.Equal(99, all.Read(3, 1)[0]);
+    Assert.Equal(4u, all.ExtractRegion(2).Size);
+    Assert.Throws<ArgumentOutOfRangeException>(() => region.Write(2, 2, new byte[2]));
+    Assert.Throws<ArgumentOutOfRangeException>(() => all.ExtractRegion(5, 2));
+  }
+
+  [Fact]
+  public async Task HttpWriteThenReadWithAHeader() {
+    TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+    probe.Start();
+    int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+    probe.Stop();
+    HttpListener listener = new HttpListener();
+    listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+    listener.Start();
+    byte[] stored = null;
+    string token = null;
+    Task server = Task.Run(() => {
+      for (int i = 0; i < 3; i++) {
+        HttpListenerContext c = listener.GetContext();
+        token = c.Request.Headers["X-Token"];
+        MemoryStream body = new MemoryStream();
+        c.Request.InputStream.CopyTo(body);
+        if (c.Request.Url.AbsolutePath != "/data")
+          c.Response.StatusCode = 404;
+        else if (c.Request.HttpMethod == "PUT")
+          stored = body.ToArray();
+        else
+          c.Response.OutputStream.Write(stored);
+        c.Response.Close();
+      }
+    });
+    string root = "http://127.0.0.1:" + port + "/";
+    using HTTPHeaders headers = new HTTPHeaders();
+    headers.Add("X-Token", "abc");
+    using (StreamAccess w = StreamAccessFactory.OpenHTTPWrite(new IOLink.Uri(root + "data"), "PUT", headers)) {
+      w.Write(6, Data);
+      w.Flush();
+    }
+    Assert.Equal("abc", token);
+    using RandomAccess r = RandomAccessFactory.OpenHTTPRead(new IOLink.Uri(root + "data"), "GET", null);
+    Assert.Equal(Data, r.Read(0, r.Size));
+    Assert.Throws<IOException>(() => RandomAccessFactory.OpenURIRead(new IOLink.Uri(root + "missing")));
+    await server;
+    listener.Stop();
+  }
+}
