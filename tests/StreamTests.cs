@@ -44,6 +44,7 @@ public class StreamTests {
     Assert.Equal(new byte[] { 0, 0, 7, 8, 9 }, ms.ToArray());
     Assert.Equal(5u, random.Size);
     Assert.Equal(new byte[] { 8, 9 }, random.Read(3, 2));
+    Assert.True(random.Support(new RandomAccessCapabilitySet(RandomAccessCapability.READ | RandomAccessCapability.WRITE)));
   }
 
   [Fact]

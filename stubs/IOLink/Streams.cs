@@ -155,7 +155,7 @@ internal class DirectorStreamObject : StreamObject {
     get {
       if (GetCapabilities == null)
         return Base.Capabilities;
-      return (StreamAccessCapability)IOLinkPINVOKE.StreamAccessCapabilitySet_Value(new HandleRef(null, GetCapabilities()));
+      return (StreamAccessCapability)IOLinkPINVOKE.Get<CapabilitySetObject>(GetCapabilities()).Value;
     }
   }
 
@@ -466,7 +466,7 @@ internal class HTTPHeaderObject {
 
 // Writes data to a destination in a format; Options holds what SetOption gave (option name -> VariantObject).
 internal abstract class WriterObject {
-  public readonly Dictionary<string, object> Options = new Dictionary<string, object>();
+  public readonly Dictionary<string, VariantObject> Options = new Dictionary<string, VariantObject>();
   public abstract string Name { get; }
   public abstract string Version { get; }
   public abstract void WriteInit();
@@ -599,10 +599,10 @@ partial class IOLinkPINVOKE {
 
   public static IntPtr RandomAccess_SWIGSmartPtrUpcast(IntPtr arg0) { return Ref(Get<object>(arg0)); }
   public static void delete_RandomAccess(HandleRef arg0) { Free(arg0); }
-  public static IntPtr RandomAccess_GetCapabilities(HandleRef arg0) { return Call(() => new_RandomAccessCapabilitySet__SWIG_2((int)RandomOf(arg0).Capabilities)); }
+  public static IntPtr RandomAccess_GetCapabilities(HandleRef arg0) { return New(() => new CapabilitySetObject((ulong)RandomOf(arg0).Capabilities)); }
 
   public static bool RandomAccess_Support(HandleRef arg0, HandleRef arg1) {
-    return Call(() => { RandomAccessCapability flags = (RandomAccessCapability)RandomAccessCapabilitySet_Value(arg1); return (RandomOf(arg0).Capabilities & flags) == flags; });
+    return Call(() => new CapabilitySetObject((ulong)RandomOf(arg0).Capabilities).Has(Caps(arg1)));
   }
 
   public static uint RandomAccess_GetSize(HandleRef arg0) { return Call(() => (uint)RandomOf(arg0).Size); }
@@ -653,10 +653,10 @@ partial class IOLinkPINVOKE {
   public static IntPtr new_RandomAccessProvider() { return New(() => new object()); }
   public static IntPtr StreamAccess_SWIGSmartPtrUpcast(IntPtr arg0) { return Ref(Get<object>(arg0)); }
   public static void delete_StreamAccess(HandleRef arg0) { Free(arg0); }
-  public static IntPtr StreamAccess_GetCapabilities(HandleRef arg0) { return Call(() => new_StreamAccessCapabilitySet__SWIG_2((int)StreamOf(arg0).Capabilities)); }
+  public static IntPtr StreamAccess_GetCapabilities(HandleRef arg0) { return New(() => new CapabilitySetObject((ulong)StreamOf(arg0).Capabilities)); }
 
   public static bool StreamAccess_Support(HandleRef arg0, HandleRef arg1) {
-    return Call(() => { StreamAccessCapability flags = (StreamAccessCapability)StreamAccessCapabilitySet_Value(arg1); return (StreamOf(arg0).Capabilities & flags) == flags; });
+    return Call(() => new CapabilitySetObject((ulong)StreamOf(arg0).Capabilities).Has(Caps(arg1)));
   }
 
   public static bool StreamAccess_GetGoodSwigExplicitStreamAccess(HandleRef arg0) { return Call(() => BaseOf(Get<object>(arg0)).Good); }
@@ -754,7 +754,7 @@ partial class IOLinkPINVOKE {
   public static void Writer_WriteFinish(HandleRef arg0) { Call(() => Get<WriterObject>(arg0).WriteFinish()); }
   public static string Writer_Name(HandleRef arg0) { return Call(() => Get<WriterObject>(arg0).Name); }
   public static string Writer_Version(HandleRef arg0) { return Call(() => Get<WriterObject>(arg0).Version); }
-  public static void Writer_SetOption(HandleRef arg0, string arg1, HandleRef arg2) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
+  public static void Writer_SetOption(HandleRef arg0, string arg1, HandleRef arg2) { Call(() => { Get<WriterObject>(arg0).Options[arg1] = Get<VariantObject>(arg2); }); }
   public static string Writer_ToString(HandleRef arg0) { return Call(() => { WriterObject w = Get<WriterObject>(arg0); return "Writer " + w.Name + " " + w.Version; }); }
 }
 
