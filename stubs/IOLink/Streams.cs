@@ -29,6 +29,14 @@ internal abstract class StreamObject {
   public abstract long Tell();
   public abstract void Seek(long offset, SeekOrigin origin);
 
+  // Reads until count bytes or the end, from a read that may return fewer.
+  internal static int Fill(byte[] dst, int index, int count, Func<byte[], int, int, int> read) {
+    int done = 0, n;
+    while (done < count && (n = read(dst, index + done, count - done)) > 0)
+      done += n;
+    return done;
+  }
+
   protected int Counted(int read, int count) {
     if (read < count)
       eof = fail = true;
@@ -89,10 +97,7 @@ internal class NetStreamObject : StreamObject {
   }
 
   public override int Read(byte[] dst, int index, int count) {
-    int done = 0, n;
-    while (done < count && (n = Stream.Read(dst, index + done, count - done)) > 0)
-      done += n;
-    return Counted(done, count);
+    return Counted(Fill(dst, index, count, Stream.Read), count);
   }
 
   public override byte Peek() {
@@ -367,10 +372,7 @@ internal class FileRandomAccessObject : RandomAccessObject {
 
   public override int Read(long offset, byte[] dst, int index, int count) {
     File.Position = offset;
-    int done = 0, n;
-    while (done < count && (n = File.Read(dst, index + done, count - done)) > 0)
-      done += n;
-    return done;
+    return StreamObject.Fill(dst, index, count, File.Read);
   }
 
   public override int Write(long offset, byte[] src, int index, int count) {
@@ -439,10 +441,7 @@ internal class StreamRandomAccessObject : RandomAccessObject {
 
   public override int Read(long offset, byte[] dst, int index, int count) {
     Source.Seek(offset, SeekOrigin.Begin);
-    int done = 0, n;
-    while (done < count && (n = Source.Read(dst, index + done, count - done)) > 0)
-      done += n;
-    return done;
+    return StreamObject.Fill(dst, index, count, Source.Read);
   }
 
   public override int Write(long offset, byte[] src, int index, int count) {
