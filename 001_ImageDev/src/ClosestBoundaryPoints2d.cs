@@ -1,4 +1,4 @@
-using Data;
+using static ImageDev.Data;
 using IOLink;
 
 namespace ImageDev

@@ -1,7 +1,6 @@
 using System;
 using static ImageDev.WrappingProxy;
 using IOLink;
-using IOLink.Imgutil;
 
 namespace ImageDev
 {

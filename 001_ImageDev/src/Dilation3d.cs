@@ -1,9 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Security.Permissions;
-using Ice;
-using IceInternal;
-using Data;
-using SpatialObject;
+using static ImageDev.Data;
 using IOLink;
 
 namespace ImageDev

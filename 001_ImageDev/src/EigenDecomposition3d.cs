@@ -1,5 +1,5 @@
 using System;
-using Data;
+using static ImageDev.Data;
 using IOLink;
 
 namespace ImageDev {

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using IOLink;
-using Data;
+using static ImageDev.Data;
 
 namespace ImageDev
 {

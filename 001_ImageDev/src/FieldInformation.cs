@@ -1,7 +1,6 @@
 using System;
 using static ImageDev.WrappingProxy;
 using IOLink;
-using IOLink.Helper;
 using System.Reflection.Emit;
 
 namespace ImageDev

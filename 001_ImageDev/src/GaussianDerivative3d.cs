@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GaussianDerivative3d" engine operation. Images are held here as fields and also

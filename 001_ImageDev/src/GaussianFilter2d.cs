@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GaussianFilter2d" engine operation. Enum parameters are sent as plain ints, so each

@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GaussianFilter3d" engine operation. It mirrors GaussianFilter2d, but takes a

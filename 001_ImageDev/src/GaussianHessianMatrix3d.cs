@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GaussianHessianMatrix3d" engine operation; its single output is "outputTensorImage".

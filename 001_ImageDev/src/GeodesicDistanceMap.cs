@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GeodesicDistanceMap" engine operation with two inputs: a binary image and a mask

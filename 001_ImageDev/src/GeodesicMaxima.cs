@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GeodesicMaxima" engine operation; the neighborhood is passed as an int code.

@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GetColorChannel" engine operation; the chosen channel is stored in the engine, not

@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GetObliqueSliceFromVolume3d" engine operation. The point and the two angles live

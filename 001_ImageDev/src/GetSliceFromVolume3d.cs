@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GetSliceFromVolume3d" engine operation. The axis and slice index are kept in the

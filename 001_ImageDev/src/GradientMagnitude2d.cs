@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GradientMagnitude2d" engine operation. Its four enum parameters are all passed as

@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GradientMagnitude3d" engine operation. It mirrors the 2D version, but takes a

@@ -1,5 +1,5 @@
+using IOLink;
 namespace ImageDev {
-  using IOLink;
   
   /// <summary>
   /// Runs the "GradientVector2d" engine operation, which has two outputs, X and Y. Each output gets

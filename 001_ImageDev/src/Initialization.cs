@@ -2,7 +2,6 @@ using System;
 using static ImageDev.WrappingProxy;
 using System.Runtime.InteropServices;
 using IOLink;
-using IOLink.Imgutil;
 
 namespace ImageDev
 {

@@ -1,9 +1,6 @@
 using System;
 using IOLink;
-using IOLink.DataModel;
-using IOLink.DataObserver;
 
-using IOLinkCUDA;
 
 namespace ImageDev {
   /// <summary>

@@ -1,8 +1,5 @@
 using IOLink;
-using IOLink.DataModel;
-using IOLink.DataObserver;
 
-using IOLinkCUDA;
 
 namespace ImageDev {
   /// <summary>

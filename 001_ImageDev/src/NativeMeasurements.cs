@@ -1,4 +1,3 @@
-using IOLinkNet;
 
 namespace ImageDev;
 

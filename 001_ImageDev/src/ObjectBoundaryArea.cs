@@ -1,6 +1,6 @@
 using System;
 using IOLink;
-using Data;
+using static ImageDev.Data;
 
 namespace ImageDev
 {

@@ -1,6 +1,6 @@
+using IOLink;
 namespace ImageDev {
     using System;
-    using IOLink;
     
     
     public partial class Processing {

@@ -1,6 +1,5 @@
 using System;
 using IOLink;
-using IOLink.Extensions;
 
 
 namespace ImageDev

@@ -1,6 +1,5 @@
 using IOLink;
-using Data;
-using base_net;
+using static ImageDev.Data;
 namespace ImageDev {
     /// <summary>
     /// Wraps the native "Pruning3d" operation; every property forwards to a named native parameter,

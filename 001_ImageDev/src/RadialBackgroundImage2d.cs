@@ -1,6 +1,5 @@
-using Data;
+using static ImageDev.Data;
 using IOLink;
-using base_net;
 namespace ImageDev {
     /// <summary>
     /// Wraps the native "RadialBackgroundImage2d" operation; each property forwards to a native

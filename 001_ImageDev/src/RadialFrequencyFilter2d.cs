@@ -1,6 +1,5 @@
-using Data;
+using static ImageDev.Data;
 using IOLink;
-using base_net;
 namespace ImageDev {
     /// <summary>
     /// Wraps the native "RadialFrequencyFilter2d" operation; property names double as native

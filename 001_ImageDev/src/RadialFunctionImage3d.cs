@@ -1,7 +1,6 @@
-using Data;
+using static ImageDev.Data;
 using IOLink;
 using System;
-using base_net;
 namespace ImageDev {
     /// <summary>
     /// Wraps the native "RadialFunctionImage3d" operation, feeding it a lookup table of doubles

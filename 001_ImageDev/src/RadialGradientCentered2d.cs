@@ -1,6 +1,5 @@
 using IOLink;
-using Data;
-using base_net;
+using static ImageDev.Data;
 namespace ImageDev {
     /// <summary>
     /// Wraps the native "RadialGradientCentered2d" operation, taking X and Y gradient images and a

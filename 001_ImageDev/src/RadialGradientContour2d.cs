@@ -1,6 +1,5 @@
 using IOLink;
-using Data;
-using base_net;
+using static ImageDev.Data;
 namespace ImageDev {
     /// <summary>
     /// Wraps the native "RadialGradientContour2d" operation; the projection is driven by a marker

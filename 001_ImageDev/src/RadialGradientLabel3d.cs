@@ -1,6 +1,5 @@
 using IOLink;
-using Data;
-using base_net;
+using static ImageDev.Data;
 namespace ImageDev {
     /// <summary>
     /// Wraps the native "RadialGradientLabel3d" operation, taking X, Y and Z gradients plus a

@@ -1,5 +1,5 @@
 using IOLink;
-using Data;
+using static ImageDev.Data;
 
 namespace ImageDev
 {

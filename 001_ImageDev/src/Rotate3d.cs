@@ -1,6 +1,5 @@
 using IOLink;
-using Environment;
-using Data;
+using static ImageDev.Data;
 
 namespace ImageDev
 {

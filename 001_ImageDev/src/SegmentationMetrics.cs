@@ -1,7 +1,6 @@
 using System;
 using IOLink;
-using Environment;
-using Data;
+using static ImageDev.Data;
 
 namespace ImageDev
 {

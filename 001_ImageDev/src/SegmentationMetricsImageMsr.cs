@@ -3,7 +3,6 @@ using IOLink;
 using ImageDev;
 
 namespace ImageDev {
-using IOLink;
 
 /// <summary>
 /// Measurement that represents multiple metrics computed

@@ -2,7 +2,6 @@ namespace ImageDev
 {
 using System;
 using IOLink;
-using Data_Item = Data.Item;
 using Data_GenericAlgorithm = Data.GenericAlgorithm;
 
 /// <summary><para>Computes the skewness of intensities around each voxel using a 3D kernel.</para>

@@ -2,7 +2,6 @@ namespace ImageDev
 {
 using System;
 using IOLink;
-using Data_Item = Data.Item;
 using Data_GenericAlgorithm = Data.GenericAlgorithm;
 
 /// <summary><para>Replaces each pixel with the mean of pixels closest to the median in a 2d convolution.</para>

@@ -3,7 +3,6 @@ namespace ImageDev
   using System;
   using System.Linq;
   using IOLink;
-  using IOLink.Extensions;
 
   public partial class SsimValueMsr : Data.GenericObjectModel
   {

@@ -2,7 +2,6 @@ namespace ImageDev
 {
 using System;
 using IOLink;
-using Data_Item = Data.Item;
 using Data_GenericAlgorithm = Data.GenericAlgorithm;
 
 /// <summary><para>Structure enhancement filter based on the Hessian matrix in 3D.</para>

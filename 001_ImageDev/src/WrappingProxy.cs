@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using IOLink;
-using IOLinkCuda;
 using System.Text;
 namespace ImageDev
 {

@@ -1,9 +1,9 @@
+using IOLink;
 namespace ImageDev
 {
     using System;
     using System.Runtime.InteropServices;
     using ImageDev;
-    using IOLink;
 
 
     /// <summary>
