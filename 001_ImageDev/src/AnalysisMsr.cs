@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using IOLink;
-using ImageDev.Measurements;
+using static ImageDev.Measurements;
 
 namespace ImageDev
 {
@@ -272,7 +272,7 @@ namespace ImageDev
         {
             // The wrapper is built before the request, but it does not depend on the request
             // having run, because no array is read here.
-            var m = new Area2d(m_dic);
+            var m = new Measurements.Area2d(m_dic);
             WrappingProxy.CVpDynamicDictionary_RequestEntry(m_dic, info.name);
             return m;
         }
@@ -282,9 +282,9 @@ namespace ImageDev
         /// away, without requesting the entry. The info argument only selects the overload, and its
         /// fields are not read.
         /// </summary>
-        public Area2d Get(Area2dInfo info)
+        public Measurements.Area2d Get(Area2dInfo info)
         {
-            var m = new Area2d(m_dic);
+            var m = new Measurements.Area2d(m_dic);
             // InitArray binds the wrapper to the stored values. Select skips this step because the
             // entry may not hold data yet.
             m.InitArray();
@@ -318,7 +318,7 @@ namespace ImageDev
         /// </summary>
         public Measurements.Area3d Select(Area3dInfo info)
         {
-            var m = new Area3d(m_dic);
+            var m = new Measurements.Area3d(m_dic);
             WrappingProxy.CVpDynamicDictionary_RequestEntry(m_dic, info.name);
             return m;
         }
@@ -326,9 +326,9 @@ namespace ImageDev
         /// <summary>
         /// 3D counterpart of Get(Area2dInfo). The entry must already be present in the table.
         /// </summary>
-        public Area3d Get(Area3dInfo info)
+        public Measurements.Area3d Get(Area3dInfo info)
         {
-            var m = new Area3d(m_dic);
+            var m = new Measurements.Area3d(m_dic);
             m.InitArray();
             return m;
         }
@@ -701,14 +701,14 @@ namespace ImageDev
 
         public Measurements.Breadth3d Select(Breadth3dInfo info)
         {
-            var m = new Breadth3d(m_dic);
+            var m = new Measurements.Breadth3d(m_dic);
             WrappingProxy.CVpDynamicDictionary_RequestEntry(m_dic, info.name);
             return m;
         }
 
-        public Breadth3d Get(Breadth3dInfo info)
+        public Measurements.Breadth3d Get(Breadth3dInfo info)
         {
-            var m = new Breadth3d(m_dic);
+            var m = new Measurements.Breadth3d(m_dic);
             m.InitArray();
             return m;
         }
@@ -827,14 +827,14 @@ namespace ImageDev
 
         public Measurements.Eccentricity2d Select(Eccentricity2dInfo info)
         {
-            var m = new Eccentricity2d(m_dic);
+            var m = new Measurements.Eccentricity2d(m_dic);
             WrappingProxy.CVpDynamicDictionary_RequestEntry(m_dic, info.name);
             return m;
         }
 
-        public Eccentricity2d Get(Eccentricity2dInfo info)
+        public Measurements.Eccentricity2d Get(Eccentricity2dInfo info)
         {
-            var m = new Eccentricity2d(m_dic);
+            var m = new Measurements.Eccentricity2d(m_dic);
             m.InitArray();
             return m;
         }
@@ -1562,14 +1562,14 @@ namespace ImageDev
 
         public Measurements.NeighborCount Select(NeighborCountInfo info)
         {
-            var m = new NeighborCount(m_dic);
+            var m = new Measurements.NeighborCount(m_dic);
             WrappingProxy.CVpDynamicDictionary_RequestEntry(m_dic, info.name);
             return m;
         }
 
-        public NeighborCount Get(NeighborCountInfo info)
+        public Measurements.NeighborCount Get(NeighborCountInfo info)
         {
-            var m = new NeighborCount(m_dic);
+            var m = new Measurements.NeighborCount(m_dic);
             m.InitArray();
             return m;
         }

@@ -28,7 +28,7 @@ namespace ImageDev
 		/// Every measurement made from this info is a custom measurement wrapping the native
 		/// dictionary handle.
 		/// </summary>
-		internal override Measurements.Measurement Create(IntPtr dic)
+		internal override Measurement Create(IntPtr dic)
 		{
 			return new Measurements.CustomMeasurement(dic);
 		}

@@ -339,16 +339,6 @@ namespace ImageDev
 
 
         /// <summary>
-        /// Holds the three single-plane images produced from one color image, in plane order.
-        /// </summary>
-        public struct ColorToGrayscaleOutput
-        {
-            public IOLink.ImageView outputGrayImage1;
-            public IOLink.ImageView outputGrayImage2;
-            public IOLink.ImageView outputGrayImage3;
-        }
-
-        /// <summary>
         /// Unlike the single-image wrappers, the output references are copied into the struct
         /// without being cleared on the function object before it is disposed.
         /// </summary>
@@ -439,15 +429,6 @@ namespace ImageDev
 
 
         /// <summary>
-        /// Holds the real and imaginary parts of one transform as two separate images.
-        /// </summary>
-        public struct ComplexCenteredFftOutput
-        {
-            public IOLink.ImageView outputRealImage;
-            public IOLink.ImageView outputImaginaryImage;
-        }
-
-        /// <summary>
         /// Both output views are optional and are passed through unchanged; null lets the function
         /// object create them.
         /// </summary>
@@ -466,12 +447,6 @@ namespace ImageDev
             return output;
         }
 
-
-        public struct ComplexCenteredFftInverseOutput
-        {
-            public IOLink.ImageView outputRealImage;
-            public IOLink.ImageView outputImaginaryImage;
-        }
 
         /// <summary>
         /// Takes the real and imaginary parts as two images, so both must describe the same
@@ -494,12 +469,6 @@ namespace ImageDev
         }
 
 
-        public struct ComplexFftOutput
-        {
-            public IOLink.ImageView outputRealImage;
-            public IOLink.ImageView outputImaginaryImage;
-        }
-
         /// <summary>
         /// Returns both planes of the transform through the struct in one call.
         /// </summary>
@@ -518,12 +487,6 @@ namespace ImageDev
             return output;
         }
 
-
-        public struct ComplexFftInverseOutput
-        {
-            public IOLink.ImageView outputRealImage;
-            public IOLink.ImageView outputImaginaryImage;
-        }
 
         /// <summary>
         /// Inverse transform from separate real and imaginary inputs; both outputs are returned
@@ -665,15 +628,6 @@ namespace ImageDev
 
 
         /// <summary>
-        /// Pairs the correlation image with the measurement produced by the same run.
-        /// </summary>
-        public struct CorrelationByDifference2dOutput
-        {
-            public IOLink.ImageView outputImage;
-            public CorrelationByDifferenceMsr outputMeasurement;
-        }
-
-        /// <summary>
         /// Both the image and the measurement come from the same Execute call and are returned
         /// together.
         /// </summary>
@@ -694,12 +648,6 @@ namespace ImageDev
             return output;
         }
 
-
-        public struct CorrelationBySignChange2dOutput
-        {
-            public IOLink.ImageView outputImage;
-            public CorrelationMsr outputMeasurement;
-        }
 
         /// <summary>
         /// Same structure as the difference-based correlation, but with a different measurement
@@ -807,15 +755,6 @@ namespace ImageDev
             return outputImage__;
         }
 
-
-        /// <summary>
-        /// Result image plus correlation measurement from one run.
-        /// </summary>
-        public struct CrossCorrelation2dOutput
-        {
-            public IOLink.ImageView outputImage;
-            public CorrelationMsr outputMeasurement;
-        }
 
         /// <summary>
         /// Defaults to the direct correlation mode.
@@ -929,12 +868,6 @@ namespace ImageDev
             return outputImage__;
         }
 
-
-        public struct CudaCrossCorrelation2dOutput
-        {
-            public IOLink.ImageView outputImage;
-            public CorrelationMsr outputMeasurement;
-        }
 
         /// <summary>
         /// The tile size is checked before the function object exists, so a bad array fails without

@@ -527,19 +527,6 @@ namespace ImageDev
             op.Dispose();
             return ret;
         }///end ExponentialFilter2d
-        public struct ExtractSegmentedObjectsOutput
-        {
-            public IOLink.ImageView outputSequence;/// <summary>
-                              /// Sequence of extracted neighborhoods of the gray-level input image .
-                              /// </summary>
-            public IOLink.ImageView outputBinarySequence;/// <summary>
-                                    /// Sequence of extracted neighborhoods of the binary input image.
-                                    /// </summary>
-            public IOLink.DataFrameView outputTable;/// <summary>
-                            /// Table containing the extracted bounding boxes corresponding to the extracted neighborhoods.
-                            /// </summary>
-
-        }///End output struct
 
         /// <summary>
         /// Extract a set of 2D images or 3D images of given dimensions centered on the segmented objects of a given labeled image.

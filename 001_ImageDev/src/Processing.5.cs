@@ -81,16 +81,6 @@ namespace ImageDev
         #region LabelFilteringAnalysis
 
         /// <summary>
-        /// Bundles the two results of LabelFilteringAnalysis, because a method can return only one
-        /// value.
-        /// </summary>
-        public struct LabelFilteringAnalysisOutput
-        {
-            public ImageView outputLabelImage;
-            public AnalysisMsr outputAnalysis;
-        }
-
-        /// <summary>
         /// Filters labels and measures them in one run. Either output may be supplied by the caller
         /// or left null.
         /// </summary>
@@ -1036,15 +1026,6 @@ namespace ImageDev
         #region ObjectCount
 
         /// <summary>
-        /// Pairs the label image with the count measurement, because ObjectCount produces both.
-        /// </summary>
-        public struct ObjectCountOutput
-        {
-            public ImageView outputLabelImage;
-            public ObjectCountMsr outputMeasurement;
-        }
-
-        /// <summary>
         /// Counts objects and also returns the label image used for counting. A caller-supplied
         /// outputLabelImage is passed in as the target.
         /// </summary>
@@ -1154,16 +1135,6 @@ namespace ImageDev
         #endregion
 
         #region OnnxMetadataBasedPrediction
-
-        /// <summary>
-        /// Holds the two images that prediction can produce. Either may be null if the algorithm
-        /// does not fill it.
-        /// </summary>
-        public struct OnnxMetadataBasedPredictionOutput
-        {
-            public ImageView outputImage1;
-            public ImageView outputImage2;
-        }
 
         /// <summary>
         /// Runs prediction with an ONNX model, using the model's metadata. The model is optional at

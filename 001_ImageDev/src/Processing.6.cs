@@ -204,15 +204,6 @@ namespace ImageDev
         }
 
         /// <summary>
-        /// Result holder for the two output images of the 2D two-output prediction; both fields are
-        /// filled from the operator after Execute.
-        /// </summary>
-        public struct OnnxPredictionTwoOutputs2dOutput
-        {
-            public IOLink.ImageView outputImage1;
-            public IOLink.ImageView outputImage2;
-        };
-        /// <summary>
         /// Two-output 2D prediction with the same normalization and tiling rules as the
         /// single-output 2D calls; each output image may be supplied or left null independently.
         /// </summary>
@@ -260,14 +251,6 @@ namespace ImageDev
         }
 
         /// <summary>
-        /// Result holder for the two output images of the 3D two-output prediction.
-        /// </summary>
-        public struct OnnxPredictionTwoOutputs3dOutput
-        {
-            public IOLink.ImageView outputImage1;
-            public IOLink.ImageView outputImage2;
-        };
-        /// <summary>
         /// 3D two-output prediction; tile size defaults to 128 cubed and must have three entries.
         /// </summary>
         public static OnnxPredictionTwoOutputs3dOutput OnnxPredictionTwoOutputs3d(IOLink.ImageView inputImage, OnnxModel inputOnnxModel = null, OnnxPredictionTwoOutputs3d.DataFormat dataFormat = ImageDev.OnnxPredictionTwoOutputs3d.DataFormat.NWHDC, OnnxPredictionTwoOutputs3d.InputNormalizationType inputNormalizationType = ImageDev.OnnxPredictionTwoOutputs3d.InputNormalizationType.STANDARDIZATION, double[] normalizationRange = null, OnnxPredictionTwoOutputs3d.NormalizationScope normalizationScope = ImageDev.OnnxPredictionTwoOutputs3d.NormalizationScope.GLOBAL, uint[] tileSize = null, uint tileOverlap = 16, IOLink.ImageView outputImage1 = null, IOLink.ImageView outputImage2 = null)        
@@ -311,23 +294,6 @@ namespace ImageDev
             return outV;        
         }
 
-        /// <summary>
-        /// Holds up to ten output tensors; slots the model does not fill keep whatever the operator
-        /// leaves in them.
-        /// </summary>
-        public struct OnnxTensorPredictionOutput
-        {
-            public IOLink.TensorView outputTensor1;
-            public IOLink.TensorView outputTensor2;
-            public IOLink.TensorView outputTensor3;
-            public IOLink.TensorView outputTensor4;
-            public IOLink.TensorView outputTensor5;
-            public IOLink.TensorView outputTensor6;
-            public IOLink.TensorView outputTensor7;
-            public IOLink.TensorView outputTensor8;
-            public IOLink.TensorView outputTensor9;
-            public IOLink.TensorView outputTensor10;
-        };
         /// <summary>
         /// Generic tensor prediction with ten optional input and ten optional output slots; every
         /// slot defaults to null, and no argument is validated or defaulted here, so all checks are
@@ -617,15 +583,6 @@ namespace ImageDev
         }
 
         /// <summary>
-        /// Holds the orientation image together with its measurement table; both come from the same
-        /// Execute call.
-        /// </summary>
-        public struct OrientationMapFourier3dOutput
-        {
-            public IOLink.ImageView outputImage;
-            public IOLink.MeasurementTable outputMeasurement;
-        };
-        /// <summary>
         /// Block-based 3D orientation map; the default 64-voxel blocks overlap, and the thresholds
         /// default to 100 and 200. The thresholds are passed through unchecked, so this method does
         /// not enforce min &lt;= max.
@@ -650,11 +607,6 @@ namespace ImageDev
             return outV;        
         }
 
-        public struct OrientationMatchingFourier3dOutput
-        {
-            public IOLink.ImageView outputImage;
-            public IOLink.MeasurementTable outputMeasurement;
-        };
         /// <summary>
         /// Like OrientationMapFourier3d but matched against the direction given by phi and theta;
         /// note that the parameter order is phi then theta, and the default maxThreshold is 300
@@ -930,14 +882,6 @@ namespace ImageDev
             return outputImage_;        
         }
 
-        /// <summary>
-        /// Holds the real and imaginary parts produced from one modulus/phase pair.
-        /// </summary>
-        public struct PolarToCartesian2dOutput
-        {
-            public IOLink.ImageView outputRealImage;
-            public IOLink.ImageView outputImaginaryImage;
-        };
         /// <summary>
         /// Both inputs are required, and each output may be supplied or left null independently.
         /// </summary>

@@ -476,10 +476,6 @@ namespace ImageDev
 
 			return retValue;
 		}
-		public struct SupervisedTextureClassification2dOutput {
-			public ImageView outputLabelImage;
-			public ImageView outputMapImage;
-		}
 		/// <summary>
 		/// featureGroup is an int passed through as given, with a default of 31.
 		/// </summary>
@@ -516,10 +512,6 @@ namespace ImageDev
 				moduleObj.Dispose();
 
 			return outObj;
-		}
-		public struct SupervisedTextureClassification3dOutput {
-			public ImageView outputLabelImage;
-			public ImageView outputMapImage;
 		}
 		/// <summary>
 		/// The 3D defaults differ from 2D: feature group 28, step 6, cooccurrence radius 6 and
@@ -644,12 +636,6 @@ namespace ImageDev
 
 			return retValue;
 		}
-		public struct TensorVoting2dOutput {
-			public ImageView outputTensorImage;
-			public ImageView outputVectorImage;
-			public ImageView outputSaliencyImage;
-			public ImageView outputBallnessImage;
-		}
 		public static TensorVoting2dOutput TensorVoting2d(ImageView inputFeatureImage, ImageView inputVectorImage, double scale = 5, int outputSelection = 4, ImageView outputTensorImage = null, ImageView outputVectorImage = null, ImageView outputSaliencyImage = null, ImageView outputBallnessImage = null)
 		{			
             TensorVoting2d moduleObj = new TensorVoting2d();
@@ -676,10 +662,6 @@ namespace ImageDev
 				moduleObj.Dispose();
 
 			return outObj;
-		}
-		public struct TextureClassificationApplyOutput {
-			public ImageView outputLabelImage;
-			public ImageView outputMapImage;
 		}
 		/// <summary>
 		/// inputModel defaults to null and is passed to the module as is.

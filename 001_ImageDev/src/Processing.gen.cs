@@ -102,17 +102,6 @@ namespace ImageDev
             return output;
         }//CudaOpening2d
         /// <summary>
-        /// Carries the three results of CudaTemplateMatching3d. These are the matched image, the
-        /// per-voxel transform index image and the transform table. The fields stay null if the
-        /// process leaves them unset.
-        /// </summary>
-        public struct CudaTemplateMatching3dOutput
-        {
-            public IOLink.ImageView outputImage;
-            public IOLink.ImageView outputTransformIndexImage;
-            public IOLink.DataFrameView transformTable;
-        }
-        /// <summary>
         /// Runs 3D template matching on the GPU. The tileSize here is three-dimensional, unlike the
         /// 2D CUDA wrappers. transformTable is both an input and part of the returned struct.
         /// </summary>
@@ -329,15 +318,6 @@ namespace ImageDev
             return output;
         }//DegreeOfAnisotropy
         /// <summary>
-        /// Holds the two half-frames produced by DeinterlaceFrames2d. Each field is null if the
-        /// process does not set it.
-        /// </summary>
-        public struct DeinterlaceFrames2dOutput
-        {
-            public IOLink.ImageView outputEvenImage;
-            public IOLink.ImageView outputOddImage;
-        }
-        /// <summary>
         /// Splits an interlaced frame into its even and odd fields. splitMode decides the layout,
         /// and by default it is HALF_IMAGE.
         /// </summary>
@@ -413,19 +393,6 @@ namespace ImageDev
             return output;
         }//Delineate3d
         /// <summary>
-        /// Holds the DentalMeshExtraction3d results. It includes inputArchCurve, so the caller also
-        /// gets back the arch curve as the process holds it after Execute.
-        /// </summary>
-        public struct DentalMeshExtraction3dOutput
-        {
-            public IOLink.ArrayXd inputArchCurve;
-            public IOLink.ArrayXd outputArchCurve;
-            public IOLink.ArrayXd outputInsideArchCurve;
-            public IOLink.ArrayXd outputOutsideArchCurve;
-            public IOLink.ArrayXd outputDirections;
-            public IOLink.ArrayXd outputMesh;
-        }
-        /// <summary>
         /// Builds a dental mesh from a binary and a gray volume along an arch curve. By default it
         /// extrudes 30 units down and 30 up, and searches 15 units.
         /// </summary>
@@ -472,17 +439,6 @@ namespace ImageDev
 
             return output;
         }//DentalMeshExtraction3d
-        /// <summary>
-        /// Holds the panoramic image and volume. It also holds the mesh and direction arrays as the
-        /// process holds them after the run.
-        /// </summary>
-        public struct DentalUnfolding3dOutput
-        {
-            public IOLink.ImageView outputPanoramicImage;
-            public IOLink.ImageView outputPanoramicVolume;
-            public IOLink.ArrayXd inputMesh;
-            public IOLink.ArrayXd inputDirections;
-        }
         /// <summary>
         /// Unfolds a dental volume into panoramic form along inputMesh and inputDirections.
         /// slabThickness is a uint count, while volumeThickness and sharpening are doubles.
@@ -1094,16 +1050,6 @@ namespace ImageDev
             return output;
         }//Eccentricity2d
         /// <summary>
-        /// Holds the two eigenvector images and the eigenvalue image from EigenDecomposition2d.
-        /// Fields that are not selected can come back null.
-        /// </summary>
-        public struct EigenDecomposition2dOutput
-        {
-            public IOLink.ImageView outputVectorImage1;
-            public IOLink.ImageView outputVectorImage2;
-            public IOLink.ImageView outputEigenvaluesImage;
-        }
-        /// <summary>
         /// Decomposes a 2D tensor image. outputSelection is a plain int chosen by the caller (5 by
         /// default), and it is passed unchecked.
         /// </summary>
@@ -1133,16 +1079,6 @@ namespace ImageDev
 
             return output;
         }//EigenDecomposition2d
-        /// <summary>
-        /// Holds the three eigenvector images and the eigenvalue image from EigenDecomposition3d.
-        /// </summary>
-        public struct EigenDecomposition3dOutput
-        {
-            public IOLink.ImageView outputVectorImage1;
-            public IOLink.ImageView outputVectorImage2;
-            public IOLink.ImageView outputVectorImage3;
-            public IOLink.ImageView outputEigenvaluesImage;
-        }
         /// <summary>
         /// Decomposes a 3D tensor image. Its outputSelection default is 11, which differs from the
         /// 2D default of 5.
@@ -1234,15 +1170,6 @@ namespace ImageDev
 
             return output;
         }//EigenvaluesToStructureness3d
-        /// <summary>
-        /// Holds the registered image and the displacement field that maps the moving image onto
-        /// the fixed one.
-        /// </summary>
-        public struct ElasticRegistration2dOutput
-        {
-            public IOLink.ImageView outputImage;
-            public IOLink.ImageView outputDisplacementField;
-        }
         /// <summary>
         /// Registers a moving image onto a fixed image elastically. pyramidLevels,
         /// elasticStandardDeviation and fluidStandardDeviation each need exactly two entries.
