@@ -60,7 +60,7 @@ namespace ImageDev {
         
         if (m_outputLabelImage == null) {
           ulong[] defaultExtent = {1, 1};
-          outputLabelImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(defaultExtent), IOLink.DataTypeId.UInt8_Scalar);
+          outputLabelImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(defaultExtent), IOLink.DataTypeId.UINT8);
 
           allocatedOutputMemory = true;
         }

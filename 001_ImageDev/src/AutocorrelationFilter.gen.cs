@@ -61,7 +61,7 @@ namespace ImageDev {
         
         if (m_outputImage == null) {
           ulong[] defaultExtent = {1, 1};
-          outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(defaultExtent), IOLink.DataTypeId.UInt8_Scalar);
+          outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(defaultExtent), IOLink.DataTypeId.UINT8);
 
           allocatedOutputMemory = true;
         }

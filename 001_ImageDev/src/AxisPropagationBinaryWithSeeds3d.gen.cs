@@ -119,7 +119,7 @@ namespace ImageDev {
       // ownership flag is set.
       if (m_outputBinaryImage == null) {
         ulong[] defaultExtent = {1, 1};
-        outputBinaryImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(defaultExtent), IOLink.DataTypeId.UInt8_Scalar);
+        outputBinaryImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(defaultExtent), IOLink.DataTypeId.UINT8);
 
         allocatedOutputMemory = true;
       }

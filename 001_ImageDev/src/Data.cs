@@ -623,7 +623,7 @@ namespace ImageDev
 				{
 					throw new ArgumentException(GetLastError());
 				}
-				if (WrappingProxy.CVpMatrix_GetType(rawData) != (int)Matrix.Type.MATRIX4D_TYPE)
+				if (WrappingProxy.CVpMatrix_GetType(rawData) != (int)Matrix.Type.MATRIX3D_TYPE)
 				{
 					throw new ArgumentException("Invalid matrix");
 				}

@@ -1,7 +1,7 @@
 namespace ImageDev
 {
 	/// <summary>Defines the underlying data type of an array.</summary>
-	public enum DataType
+	public enum MeasurementDataType
 	{
 		/// <summary>Unsigned integer type</summary>
 		UNSIGNED_INTEGER = 0,

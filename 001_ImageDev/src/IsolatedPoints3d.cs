@@ -27,7 +27,7 @@ namespace ImageDev {
         // A 1x1 UInt8 image is allocated only when no output was supplied; the engine is expected
         // to resize and retype it.
         if(m_outputBinaryImage==null) {
-          outputBinaryImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataType.UInt8);
+          outputBinaryImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataTypeId.UINT8);
           flag_allocate_outputBinaryImage=true;
         }
         base.Execute();

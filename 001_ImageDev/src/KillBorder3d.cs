@@ -40,7 +40,7 @@ namespace ImageDev {
         // A 1x1 UInt8 placeholder is allocated only when the caller gave no output; the engine
         // sets the real shape.
         if(m_outputObjectImage==null) {
-          outputObjectImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataType.UInt8);
+          outputObjectImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataTypeId.UINT8);
           flag_allocate_outputObjectImage=true;
         }
         base.Execute();

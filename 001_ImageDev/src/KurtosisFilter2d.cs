@@ -45,7 +45,7 @@ namespace ImageDev {
         // When no output is set, a 1x1 UInt8 placeholder is allocated for the engine to resize and
         // retype.
         if(m_outputImage==null) {
-          outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataType.UInt8);
+          outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataTypeId.UINT8);
           flag_allocate_outputImage=true;
         }
         base.Execute();

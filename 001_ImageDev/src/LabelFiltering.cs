@@ -47,7 +47,7 @@ namespace ImageDev {
       try {
         // A 1x1 UInt8 placeholder is allocated only when the caller set no output image.
         if(m_outputLabelImage==null) {
-          outputLabelImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataType.UInt8);
+          outputLabelImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataTypeId.UINT8);
           flag_allocate_outputLabelImage=true;
         }
         // Starts empty so the cleanup path can tell whether a filter handle might exist.

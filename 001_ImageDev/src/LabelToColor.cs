@@ -60,7 +60,7 @@ namespace ImageDev {
         // A 1x1 UInt8 placeholder is allocated when no output is set; the engine gives it the
         // color layout.
         if(m_outputColorImage==null) {
-          outputColorImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataType.UInt8);
+          outputColorImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataTypeId.UINT8);
           flag_allocate_outputColorImage=true;
         }
         base.Execute();

@@ -53,7 +53,7 @@ namespace ImageDev {
         // A 1x1 UInt8 placeholder is allocated when no output is set; the engine retypes it to the
         // chosen label depth.
         if(m_outputLabelImage==null) {
-          outputLabelImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataType.UInt8);
+          outputLabelImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataTypeId.UINT8);
           flag_allocate_outputLabelImage=true;
         }
         base.Execute();

@@ -31,7 +31,7 @@ namespace ImageDev {
       try {
         // A 1x1 UInt8 placeholder is allocated only when no output image was supplied.
         if(m_outputImage==null) {
-          outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataType.UInt8);
+          outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[] { (ulong)(1), (ulong)(1) }),IOLink.DataTypeId.UINT8);
           flag_allocate_outputImage=true;
         }
         base.Execute();

@@ -125,7 +125,7 @@ namespace ImageDev {
         /// Returns the type of the results. 
         /// </summary>
         /// <returns>The type.</returns>
-        public DataType DataType() {
+        public MeasurementDataType DataType() {
 
             InitArray();
             // The native type codes 0, 1 and 2 map to unsigned, signed and floating; any other
@@ -133,11 +133,11 @@ namespace ImageDev {
             switch (WrappingProxy.CVpArray_GetDataType(m_array))
             {
                 case 0:
-                    return ImageDev.DataType.UNSIGNED_INTEGER;
+                    return MeasurementDataType.UNSIGNED_INTEGER;
                 case 1:
-                    return ImageDev.DataType.SIGNED_INTEGER;
+                    return MeasurementDataType.SIGNED_INTEGER;
                 case 2:
-                    return ImageDev.DataType.FLOATING;
+                    return MeasurementDataType.FLOATING;
                     default:
                     throw new InvalidOperationException("Unexpected error.");
             }

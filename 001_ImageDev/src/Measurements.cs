@@ -30,7 +30,7 @@ namespace ImageDev
       {
         InitArray();
         long[] idx = new long[] { label };
-        return WrappingProxy.CVpArray_GetValueAsDouble(m_array, idx);
+        return WrappingProxy.CVpArray_GetValueAsDouble(m_array, idx, true);
       }
 
       /// <summary>
@@ -167,7 +167,7 @@ namespace ImageDev
             // Here that is a single label axis.
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             // The getter reports failure through a separate status flag rather than through its
             // return value. The flag is checked straight after the read so it reflects this read,
             // and on failure the returned value is discarded.
@@ -200,7 +200,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -230,7 +230,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -260,7 +260,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -290,7 +290,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -320,7 +320,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -350,7 +350,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -381,7 +381,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -415,7 +415,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -446,7 +446,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -476,7 +476,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -506,7 +506,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -536,7 +536,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -566,7 +566,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -596,7 +596,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -626,7 +626,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -656,7 +656,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -686,7 +686,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -716,7 +716,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -746,7 +746,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -776,7 +776,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -806,7 +806,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -836,7 +836,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -866,7 +866,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -896,7 +896,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -926,7 +926,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -956,7 +956,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -991,7 +991,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1021,7 +1021,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1051,7 +1051,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1081,7 +1081,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1111,7 +1111,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1141,7 +1141,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1171,7 +1171,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1201,7 +1201,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1231,7 +1231,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1261,7 +1261,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1291,7 +1291,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1325,7 +1325,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1355,7 +1355,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1385,7 +1385,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1415,7 +1415,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1445,7 +1445,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1475,7 +1475,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1505,7 +1505,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1535,7 +1535,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1565,7 +1565,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1595,7 +1595,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1625,7 +1625,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1655,7 +1655,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1685,7 +1685,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1716,7 +1716,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1746,7 +1746,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1776,7 +1776,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1806,7 +1806,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1836,7 +1836,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1866,7 +1866,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1896,7 +1896,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1926,7 +1926,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1956,7 +1956,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -1986,7 +1986,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2016,7 +2016,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2046,7 +2046,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2076,7 +2076,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2106,7 +2106,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2136,7 +2136,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2166,7 +2166,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2196,7 +2196,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2226,7 +2226,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2256,7 +2256,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2286,7 +2286,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2316,7 +2316,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2346,7 +2346,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2376,7 +2376,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2406,7 +2406,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2436,7 +2436,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2466,7 +2466,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2496,7 +2496,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2526,7 +2526,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2556,7 +2556,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2586,7 +2586,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2616,7 +2616,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2646,7 +2646,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2676,7 +2676,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2706,7 +2706,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2736,7 +2736,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2766,7 +2766,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2797,7 +2797,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2827,7 +2827,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2857,7 +2857,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2887,7 +2887,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2917,7 +2917,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2947,7 +2947,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -2977,7 +2977,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3007,7 +3007,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3037,7 +3037,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3068,7 +3068,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3098,7 +3098,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3128,7 +3128,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3158,7 +3158,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3189,7 +3189,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3219,7 +3219,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3250,7 +3250,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3280,7 +3280,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3310,7 +3310,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3340,7 +3340,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3370,7 +3370,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3400,7 +3400,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3434,7 +3434,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3464,7 +3464,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3494,7 +3494,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3524,7 +3524,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3554,7 +3554,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3584,7 +3584,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3614,7 +3614,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3644,7 +3644,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3674,7 +3674,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3704,7 +3704,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3734,7 +3734,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3764,7 +3764,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3794,7 +3794,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3824,7 +3824,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3854,7 +3854,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3884,7 +3884,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3914,7 +3914,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3944,7 +3944,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -3974,7 +3974,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4004,7 +4004,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4034,7 +4034,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4064,7 +4064,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4094,7 +4094,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4124,7 +4124,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4154,7 +4154,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4184,7 +4184,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4214,7 +4214,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4244,7 +4244,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4274,7 +4274,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, direction };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4304,7 +4304,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4334,7 +4334,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4365,7 +4365,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4395,7 +4395,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4425,7 +4425,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4455,7 +4455,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4486,7 +4486,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4516,7 +4516,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4546,7 +4546,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4576,7 +4576,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4606,7 +4606,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4636,7 +4636,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4666,7 +4666,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4696,7 +4696,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4726,7 +4726,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4756,7 +4756,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4786,7 +4786,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4816,7 +4816,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4846,7 +4846,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4876,7 +4876,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4906,7 +4906,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4936,7 +4936,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4966,7 +4966,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -4996,7 +4996,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5026,7 +5026,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5056,7 +5056,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5086,7 +5086,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5116,7 +5116,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5146,7 +5146,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5176,7 +5176,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5206,7 +5206,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5236,7 +5236,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5266,7 +5266,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5296,7 +5296,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5326,7 +5326,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5356,7 +5356,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5386,7 +5386,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5416,7 +5416,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5446,7 +5446,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5476,7 +5476,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5506,7 +5506,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5536,7 +5536,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5566,7 +5566,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5596,7 +5596,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5626,7 +5626,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5656,7 +5656,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5686,7 +5686,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5716,7 +5716,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5746,7 +5746,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5776,7 +5776,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5806,7 +5806,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5836,7 +5836,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5866,7 +5866,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5896,7 +5896,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5926,7 +5926,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5956,7 +5956,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -5986,7 +5986,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6016,7 +6016,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6046,7 +6046,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6077,7 +6077,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6107,7 +6107,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6137,7 +6137,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6167,7 +6167,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6197,7 +6197,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6227,7 +6227,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6257,7 +6257,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6287,7 +6287,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6317,7 +6317,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label, channel };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6347,7 +6347,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6377,7 +6377,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6407,7 +6407,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6437,7 +6437,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6467,7 +6467,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6497,7 +6497,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6527,7 +6527,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6557,7 +6557,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6587,7 +6587,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6617,7 +6617,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6647,7 +6647,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6677,7 +6677,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6707,7 +6707,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6737,7 +6737,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6767,7 +6767,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6797,7 +6797,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6827,7 +6827,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index);
+            long value = WrappingProxy.CVpArray_GetValueAsInt(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6857,7 +6857,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6887,7 +6887,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6917,7 +6917,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6947,7 +6947,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -6977,7 +6977,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7007,7 +7007,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7037,7 +7037,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7067,7 +7067,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7097,7 +7097,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7127,7 +7127,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7157,7 +7157,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7188,7 +7188,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7218,7 +7218,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7248,7 +7248,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7278,7 +7278,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7308,7 +7308,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7338,7 +7338,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7368,7 +7368,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7398,7 +7398,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7428,7 +7428,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7458,7 +7458,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;
@@ -7488,7 +7488,7 @@ namespace ImageDev
             InitArray();
             long[] index = new long[] { label };
 
-            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index);
+            double value = WrappingProxy.CVpArray_GetValueAsDouble(m_array, index, true);
             if (WrappingProxy.CVpError_Failed())
                 throw new ArgumentException(Data.GetLastError());
             return value;

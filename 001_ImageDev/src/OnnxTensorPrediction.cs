@@ -307,54 +307,54 @@ public sealed class OnnxTensorPrediction :
     if (m_outputTensor1 == null) {
       // The placeholder is a 1x1 tensor of doubles. The actual size and type come from the model
       // when it runs.
-      outputTensor1 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor1 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       // This flag records that the wrapper, not the caller, supplied the tensor. Only such tensors
       // are dropped again on failure.
       allocOut1 = true;
     }
     var allocOut2 = false;
     if (m_outputTensor2 == null) {
-      outputTensor2 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor2 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut2 = true;
     }
     var allocOut3 = false;
     if (m_outputTensor3 == null) {
-      outputTensor3 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor3 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut3 = true;
     }
     var allocOut4 = false;
     if (m_outputTensor4 == null) {
-      outputTensor4 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor4 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut4 = true;
     }
     var allocOut5 = false;
     if (m_outputTensor5 == null) {
-      outputTensor5 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor5 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut5 = true;
     }
     var allocOut6 = false;
     if (m_outputTensor6 == null) {
-      outputTensor6 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor6 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut6 = true;
     }
     var allocOut7 = false;
     if (m_outputTensor7 == null) {
-      outputTensor7 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor7 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut7 = true;
     }
     var allocOut8 = false;
     if (m_outputTensor8 == null) {
-      outputTensor8 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor8 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut8 = true;
     }
     var allocOut9 = false;
     if (m_outputTensor9 == null) {
-      outputTensor9 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor9 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut9 = true;
     }
     var allocOut10 = false;
     if (m_outputTensor10 == null) {
-      outputTensor10 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputTensor10 = IOLink.TensorViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut10 = true;
     }
     // Allocation happens before the try block. If an allocation throws, earlier placeholders stay

@@ -101,7 +101,7 @@ public sealed class OpeningColor2d :
       ) {
     var allocOut = false;
     if (m_outputColorImage == null) {
-      outputColorImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputColorImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut = true;
     }
     try {

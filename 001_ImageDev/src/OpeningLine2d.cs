@@ -113,7 +113,7 @@ public sealed class OpeningLine2d :
       ) {
     var allocOut = false;
     if (m_outputImage == null) {
-      outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataType.DOUBLE);
+      outputImage = IOLink.ImageViewFactory.Allocate(new IOLink.VectorXu64(new ulong[2] { 1UL, 1UL }), DataTypeId.DOUBLE);
       allocOut = true;
     }
     try {

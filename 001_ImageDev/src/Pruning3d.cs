@@ -39,7 +39,7 @@ namespace ImageDev {
             if (m_outputBinaryImage == null) {
                 // A 1x1 8-bit placeholder is allocated only when no output was supplied; the
                 // native side is expected to resize and retype it.
-                outputBinaryImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputBinaryImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
                 outputBinaryImage_is_allocated = true;
             }
 

@@ -65,7 +65,7 @@ namespace ImageDev {
             if (m_outputImage == null) {
                 // A 1x1 8-bit placeholder is created only when the caller supplied no output; the
                 // native run is expected to reshape it.
-                outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
                 outputImage_is_allocated = true;
             }
 

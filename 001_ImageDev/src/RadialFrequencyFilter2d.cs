@@ -55,7 +55,7 @@ namespace ImageDev {
             if (m_outputImage == null) {
                 // The 1x1 8-bit image is only a placeholder created when no output was given; the
                 // native side is expected to size it.
-                outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
                 outputImage_is_allocated = true;
             }
 

@@ -56,7 +56,7 @@ namespace ImageDev {
             if (m_outputImage == null) {
                 // A 1x1 8-bit placeholder is made only when no output was supplied; outputType and
                 // imageSize decide the final shape natively.
-                outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
                 outputImage_is_allocated = true;
             }
 

@@ -55,12 +55,12 @@ namespace ImageDev {
             if (m_outputNormalImage == null) {
                 // Each missing output gets its own 1x1 8-bit placeholder, and its own flag records
                 // that it was created here.
-                outputNormalImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputNormalImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
                 outputNormalImage_is_allocated = true;
             }
             bool outputTangentImage_is_allocated = false;
             if (m_outputTangentImage == null) {
-                outputTangentImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputTangentImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
                 outputTangentImage_is_allocated = true;
             }
 

@@ -47,7 +47,7 @@ namespace ImageDev {
             if (m_outputNormalImage == null) {
                 // A 1x1 8-bit placeholder is created only when no output was given; the native run
                 // is expected to reshape it.
-                outputNormalImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputNormalImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
                 outputNormalImage_is_allocated = true;
             }
 

@@ -1,8 +1,8 @@
+using IOLink;
 namespace ImageDev
 {
   using System;
   using System.Linq;
-  using IOLink;
 
   public partial class StructureModelIndexMsr : Data.GenericObjectModel
   {
