@@ -243,8 +243,8 @@ partial class IOLinkPINVOKE {
   static DataFrameObject Frame(HandleRef h) { return Get<DataFrameObject>(h); }
   static TensorObject Tensor(HandleRef h) { return Get<TensorObject>(h); }
 
-  // A new handle on the object if it is a T, else zero: the casts of extensions and views.
-  static IntPtr As<T>(HandleRef h) where T : class { return Call(() => Ref(Get<object>(h) as T)); }
+  // A new handle on the object if it is a T, else zero (as for a null one): the casts of extensions and views.
+  static IntPtr As<T>(HandleRef h) where T : class { return Call(() => h.Handle == IntPtr.Zero ? IntPtr.Zero : Ref(Get<object>(h) as T)); }
   static IntPtr Upcast(IntPtr p) { return Call(() => Ref(Get<object>(p))); }
   static IntPtr NewPlain() { return New(() => new object()); }
 
