@@ -53,6 +53,13 @@ public class LookUpTable : IDisposable {
     }
   }
 
+  /// <summary>
+  /// A table of the given scalar type: an image value v maps to values[v].
+  /// </summary>
+  public LookUpTable(DataType type, VectorXd values) : this(IOLinkPINVOKE.new_LookUpTable(DataType.getCPtr(type), VectorXd.getCPtr(values)), true) {
+    if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
+  }
+
 }
 
 }
