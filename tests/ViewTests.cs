@@ -89,6 +89,23 @@ public class ViewTests {
   }
 
   [Fact]
+  public void ImageCopiedWithViewToolsAndMadeATensor() {
+    var all = RegionXu64.CreateFullRegion(new VectorXu64(2, 2));
+    var src = ImageViewFactory.Allocate(new VectorXu64(2, 2), DataTypeId.UINT8);
+    src.WriteRegion(all, new byte[] { 1, 2, 3, 4 });
+    var dst = ImageViewFactory.Allocate(new VectorXu64(2, 2), DataTypeId.UINT8);
+    ViewTools.Copy(src, dst);
+    Assert.Equal(new byte[] { 1, 2, 3, 4 }, dst.ReadRegion(all));
+    Assert.Throws<ArgumentException>(() => ViewTools.Copy(src, ImageViewFactory.Allocate(new VectorXu64(2, 2), DataTypeId.INT8)));
+
+    var t = TensorViewFactory.FromImage(src);
+    var cells = new byte[2];
+    t.Read(new RegionXu64(new VectorXu64(0, 1), new VectorXu64(2, 1)), cells);
+    Assert.Equal(new byte[] { 3, 4 }, cells);
+    Assert.Equal(CommonAncestorStatus.YES, DependencyGraph.HasCommonAncestor(t, src));
+  }
+
+  [Fact]
   public void DataFrameCopiedWithViewTools() {
     var src = Frame(2);
     src.Write(1, 0, 2, Bytes(3.0, 4.0));
@@ -120,5 +137,15 @@ public class ViewTests {
     t.Read(RegionXu64.CreateFullRegion(t.Shape), dst);
     Assert.Equal(new byte[] { 1, 2, 3, 4 }, dst);
     Assert.Throws<IndexOutOfRangeException>(() => tiles.TileRegion(1));
+
+    // An image: one tile, parallel access; a view derived from it shares its ancestry.
+    var img = ImageViewFactory.Allocate(new VectorXu64(3, 2), DataTypeId.UINT8);
+    Assert.Equal(new VectorXu64(3, 2), img.Extension<TilingInfoExtension>().MaxTileSize());
+    Assert.True(img.Extension<ParallelAccessExtension>().Support(ParallelAccessCapability.PARALLEL_WRITE));
+    Assert.Null(img.Extension<ColumnRenamingExtension>());
+    var region = ImageViewFactory.ExtractRegion(img, new RegionXu64(new VectorXu64(1, 0), new VectorXu64(2, 2)));
+    Assert.Equal(img.ViewOrigin().Uid(), region.ViewOrigin().Parent(0).Uid());
+    Assert.Equal(CommonAncestorStatus.YES, DependencyGraph.HasCommonAncestor(region, img));
+    Assert.Equal(CommonAncestorStatus.NO, DependencyGraph.HasCommonAncestor(region, t));
   }
 }

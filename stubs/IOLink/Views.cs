@@ -14,11 +14,32 @@ internal partial class ViewObject {
 
   public ViewObject() {
     Origin = new ViewOriginObject(GetType().Name.Replace("Object", ""));
+    if (this is DiskImageObject)
+      Origin.DataOrigin = ViewDataOrigin.DRIVE;
   }
 
-  // The extension of this id that the view carries, or null.
+  // The origin, with the sources of a derived image (known once it is built) among its parents.
+  public ViewOriginObject CurrentOrigin() {
+    if (this is DerivedImageObject d)
+      foreach (ImageObject s in d.Sources)
+        if (!Origin.Parents.Contains(s.CurrentOrigin()))
+          Origin.Parents.Add(s.Origin);
+    return Origin;
+  }
+
+  // The extension of this id that the view carries, or null. An image is one tile, which several threads may read and write.
   public virtual ExtensionObject Extension(uint id) {
-    return id == ViewOriginObject.ID ? Origin : null;
+    if (id == ViewOriginObject.ID)
+      return CurrentOrigin();
+    if (this is ImageObject img && id == TilingInfoObject.ID)
+      return new TilingInfoObject(img.Shape, img.Shape, (r, p) => { byte[] b = img.ReadRegion(r); Marshal.Copy(b, 0, p, b.Length); }, (r, p) => {
+        byte[] b = new byte[ImageObject.Count(r.Size) * img.Type.ByteCount];
+        Marshal.Copy(p, b, 0, b.Length);
+        img.WriteRegion(r, b);
+      });
+    if (this is ImageObject && id == ParallelAccessObject.ID)
+      return new ParallelAccessObject((ulong)(ParallelAccessCapability.PARALLEL_READ | ParallelAccessCapability.PARALLEL_WRITE));
+    return null;
   }
 
   // Marks this view as made from the given views (ToReadOnly, FromImage...).
@@ -426,7 +447,16 @@ partial class IOLinkPINVOKE {
   public static void TensorView_Reshape(HandleRef arg0, HandleRef arg1, HandleRef arg2) { Call(() => Tensor(arg0).Reshape(Get<ulong[]>(arg1), DType(arg2))); }
   public static void delete_TensorViewFactory(HandleRef arg0) { Free(arg0); }
   public static IntPtr TensorViewFactory_Allocate(HandleRef arg0, HandleRef arg1) { return New(() => new TensorObject(Get<ulong[]>(arg0), DType(arg1))); }
-  public static IntPtr TensorViewFactory_FromImage(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
+  // A tensor of the image's shape and type holding a copy of its elements.
+  public static IntPtr TensorViewFactory_FromImage(HandleRef arg0) {
+    return New(() => {
+      ImageObject img = Img(arg0);
+      TensorObject t = new TensorObject(img.Shape, img.Type);
+      t.Data = img.ReadRegion(new RegionObject(new ulong[img.Shape.Length], img.Shape));
+      t.DerivedFrom(img);
+      return t;
+    });
+  }
   // A tensor of shape (columns, rows) holding the cells, when every column is of one numeric type.
   public static IntPtr TensorViewFactory_FromDataFrame(HandleRef arg0) {
     return New(() => {
@@ -450,7 +480,7 @@ partial class IOLinkPINVOKE {
   // Views and their extensions
   public static void delete_View(HandleRef arg0) { Free(arg0); }
   public static IntPtr View_Extension(HandleRef arg0, uint arg1) { return New(() => Get<ViewObject>(arg0).Extension(arg1)); }
-  public static IntPtr View_ViewOrigin(HandleRef arg0) { return New(() => Get<ViewObject>(arg0).Origin); }
+  public static IntPtr View_ViewOrigin(HandleRef arg0) { return New(() => Get<ViewObject>(arg0).CurrentOrigin()); }
   public static IntPtr new_View() { return New(() => new ViewObject()); }
   public static void delete_Extension(HandleRef arg0) { Free(arg0); }
   public static IntPtr new_Extension() { return New(() => new ExtensionObject()); }
@@ -462,7 +492,7 @@ partial class IOLinkPINVOKE {
 
   public static void delete_DependencyGraph(HandleRef arg0) { Free(arg0); }
   public static int DependencyGraph_HasCommonAncestor(HandleRef arg0, HandleRef arg1) {
-    return Call(() => (int)(Get<ViewObject>(arg0).Origin.Ancestry().Intersect(Get<ViewObject>(arg1).Origin.Ancestry()).Any() ? CommonAncestorStatus.YES : CommonAncestorStatus.NO));
+    return Call(() => (int)(Get<ViewObject>(arg0).CurrentOrigin().Ancestry().Intersect(Get<ViewObject>(arg1).CurrentOrigin().Ancestry()).Any() ? CommonAncestorStatus.YES : CommonAncestorStatus.NO));
   }
   public static IntPtr new_DependencyGraph() { return NewPlain(); }
 
@@ -543,7 +573,16 @@ partial class IOLinkPINVOKE {
         Array.Copy(src.Columns[i].Cells, dst.Columns[i].Cells, src.Columns[i].Cells.Length);
     });
   }
-  public static void ViewTools_Copy__SWIG_1(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
+  // Copies the elements of an image into one of the same shape and data type.
+  public static void ViewTools_Copy__SWIG_1(HandleRef arg0, HandleRef arg1) {
+    Call(() => {
+      ImageObject src = Img(arg0), dst = Img(arg1);
+      if (!src.Shape.SequenceEqual(dst.Shape) || src.Type.Id != dst.Type.Id)
+        throw new ArgumentException("Cannot copy an image of shape " + VectorText(src.Shape) + " and type " + src.Type + " into one of shape " + VectorText(dst.Shape) + " and type " + dst.Type);
+      RegionObject all = new RegionObject(new ulong[src.Shape.Length], src.Shape);
+      dst.WriteRegion(all, src.ReadRegion(all));
+    });
+  }
 }
 
 }
