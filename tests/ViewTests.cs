@@ -62,6 +62,8 @@ public class ViewTests {
     Assert.Equal(Bytes(4, 5), dst);
     Assert.Throws<InvalidOperationException>(() => ro.Write(0, 0, 1, dst));
     Assert.Throws<InvalidOperationException>(() => ro.AddRows(0, 1));
+    Assert.Throws<InvalidOperationException>(() => ro.Extension<ColumnUnitExtension>().SetUnit(0, "m"));
+    Assert.False(ro.Capabilities.Has(DataFrameCapability.WRITE));
 
     Assert.Equal(CommonAncestorStatus.YES, DependencyGraph.HasCommonAncestor(ro, df));
     Assert.Equal(CommonAncestorStatus.NO, DependencyGraph.HasCommonAncestor(ro, Frame(2)));
@@ -132,6 +134,8 @@ public class ViewTests {
     var tiles = t.Extension<TilingInfoExtension>();
     Assert.Null(t.Extension<ColumnUnitExtension>());
     Assert.Equal(1u, tiles.TileCount());
+    Assert.Equal(new VectorXu64(1, 1), tiles.TilingGrid().Shape());
+    Assert.True(t.Support(TensorCapability.READ | TensorCapability.WRITE));
     tiles.WriteTile(0, new byte[] { 1, 2, 3, 4 });
     var dst = new byte[4];
     t.Read(RegionXu64.CreateFullRegion(t.Shape), dst);

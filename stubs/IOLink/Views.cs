@@ -416,15 +416,15 @@ partial class IOLinkPINVOKE {
   public static void delete_ColumnRenamingExtension(HandleRef arg0) { Free(arg0); }
   public static IntPtr ColumnRenamingExtension_Cast(HandleRef arg0) { return As<ColumnRenamingObject>(arg0); }
   public static void ColumnRenamingExtension_SetColumnName__SWIG_0(HandleRef arg0, string arg1, string arg2) {
-    Call(() => { DataFrameObject f = Get<ColumnRenamingObject>(arg0).Frame; f.Column(f.ColumnIndex(arg1)).Name = arg2; });
+    Call(() => { DataFrameObject f = Get<ColumnRenamingObject>(arg0).Frame.Need(DataFrameCapability.WRITE); f.Column(f.ColumnIndex(arg1)).Name = arg2; });
   }
-  public static void ColumnRenamingExtension_SetColumnName__SWIG_1(HandleRef arg0, uint arg1, string arg2) { Call(() => Get<ColumnRenamingObject>(arg0).Frame.Column(arg1).Name = arg2); }
+  public static void ColumnRenamingExtension_SetColumnName__SWIG_1(HandleRef arg0, uint arg1, string arg2) { Call(() => Get<ColumnRenamingObject>(arg0).Frame.Need(DataFrameCapability.WRITE).Column(arg1).Name = arg2); }
   public static uint ColumnRenamingExtension_EXTENSION_ID_get() { return ColumnRenamingObject.ID; }
   public static IntPtr ColumnUnitExtension_SWIGSmartPtrUpcast(IntPtr arg0) { return Upcast(arg0); }
   public static void delete_ColumnUnitExtension(HandleRef arg0) { Free(arg0); }
   public static IntPtr ColumnUnitExtension_Cast(HandleRef arg0) { return As<ColumnUnitObject>(arg0); }
   public static string ColumnUnitExtension_Unit(HandleRef arg0, uint arg1) { return Call(() => Get<ColumnUnitObject>(arg0).Frame.Column(arg1).Unit); }
-  public static void ColumnUnitExtension_SetUnit(HandleRef arg0, uint arg1, string arg2) { Call(() => Get<ColumnUnitObject>(arg0).Frame.Column(arg1).Unit = arg2); }
+  public static void ColumnUnitExtension_SetUnit(HandleRef arg0, uint arg1, string arg2) { Call(() => Get<ColumnUnitObject>(arg0).Frame.Need(DataFrameCapability.WRITE).Column(arg1).Unit = arg2); }
   public static uint ColumnUnitExtension_EXTENSION_ID_get() { return ColumnUnitObject.ID; }
 
   // Tensors
