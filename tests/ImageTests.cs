@@ -88,4 +88,82 @@ public class ImageTests {
     Assert.Equal("IOLink stand-in: index [2, 0] is outside the image of shape [2, 2]", e.Message);
     Assert.Throws<IndexOutOfRangeException>(() => img.Read(I(0, 0, 0)));
   }
+
+  // A 3x2 image of values 1..6, first axis fastest.
+  static ImageView Known() {
+    ImageView img = ImageViewFactory.Allocate(I(3, 2), (DataType)DataTypeId.UINT8);
+    img.WriteRegion(R(new ulong[] { 0, 0 }, new ulong[] { 3, 2 }), new byte[] { 1, 2, 3, 4, 5, 6 });
+    return img;
+  }
+
+  static byte[] All(ImageView img, ulong w, ulong h) { return img.ReadRegion(R(new ulong[] { 0, 0 }, new ulong[] { w, h })); }
+
+  [Fact]
+  public void RegionViewSharesItsSource() {
+    ImageView img = Known();
+    ImageView part = img.ExtractRegion(R(new ulong[] { 1, 1 }, new ulong[] { 2, 1 }));
+    Assert.Equal(new byte[] { 5, 6 }, All(part, 2, 1));
+    part.Write(I(0, 0), (byte)50);
+    Assert.Equal(new byte[] { 50 }, img.Read(I(1, 1)));
+
+    var e = Assert.Throws<ArgumentException>(() => img.ExtractRegion(R(new ulong[] { 2, 0 }, new ulong[] { 2, 1 })));
+    Assert.StartsWith("IOLink stand-in: region of origin [2, 0] and size [2, 1] is outside the image", e.Message);
+    // The adjusted region is clipped to the image instead.
+    Assert.Equal(new byte[] { 3, 6 }, All(img.ExtractAdjustedRegion(R(new ulong[] { 2, 0 }, new ulong[] { 5, 5 })), 1, 2));
+  }
+
+  [Fact]
+  public void FlipAndSubSample() {
+    ImageView img = Known();
+    Assert.Equal(new byte[] { 3, 2, 1, 6, 5, 4 }, All(img.FlipDimension(ImageDimension.COLUMNS), 3, 2));
+    Assert.Equal(new byte[] { 4, 5, 6, 1, 2, 3 }, All(img.FlipDimensionIndex(1), 3, 2));
+    ImageView sub = img.SubSample(2);
+    Assert.Equal(new byte[] { 1, 3 }, All(sub, 2, 1));
+    Assert.Throws<IndexOutOfRangeException>(() => sub.Read(I(0, 1)));
+  }
+
+  [Fact]
+  public void DataTypeAdaptation() {
+    ImageView img = ImageViewFactory.Allocate(I(3), (DataType)DataTypeId.INT16);
+    img.WriteRegion(R(new ulong[] { 0 }, new ulong[] { 3 }), new short[] { -5, 100, 300 });
+    // Values are rounded and saturated to the new type.
+    Assert.Equal(new byte[] { 0, 100, 255 }, img.AdaptDataType((DataType)DataTypeId.UINT8).ReadRegion(R(new ulong[] { 0 }, new ulong[] { 3 })));
+    ImageView scaled = img.AdaptDynamicRange((DataType)DataTypeId.FLOAT, new Vector2d(0, 200), new Vector2d(0, 1));
+    Assert.Equal(new[] { 0f, 0.5f, 1f }, scaled.ReadRegion<float>(R(new ulong[] { 0 }, new ulong[] { 3 })));
+    Assert.Throws<InvalidOperationException>(() => scaled.Write(I(0), 1f));
+
+    ImageView lut = ImageViewFactory.AttachLut(Known(), new LookUpTable((DataType)DataTypeId.UINT8, new VectorXd(0, 10, 20, 30)));
+    Assert.Equal(new byte[] { 30 }, lut.Read(I(2, 0)));
+    Assert.Throws<IndexOutOfRangeException>(() => lut.Read(I(0, 1)));
+  }
+
+  [Fact]
+  public void ChannelsAssembledAndExtracted() {
+    var rgb = new DataType(PrimitiveTypeId.UNSIGNED_INTEGER, 3, 8);
+    ImageView img = ImageViewFactory.Allocate(I(2, 1), rgb);
+    Assert.Equal(ImageInterpretation.RGB, img.Properties.ImageInfo.Interpretation);
+    img.Write(I(1, 0), new byte[] { 10, 20, 30 });
+
+    ImageView green = img.ExtractChannel(1);
+    Assert.Equal(new byte[] { 20 }, green.Read(I(1, 0)));
+    green.Write(I(1, 0), (byte)21);
+    Assert.Equal(new byte[] { 10, 21, 30 }, img.Read(I(1, 0)));
+
+    ImageView planes = img.DisassembleChannels();
+    Assert.Equal(new byte[] { 30 }, planes.Read(I(1, 0, 2)));
+    Assert.Equal(new byte[] { 10, 21, 30 }, planes.AssembleChannels().Read(I(1, 0)));
+    Assert.Throws<ArgumentException>(() => img.AssembleChannels());
+  }
+
+  [Fact]
+  public void OnDiskImage() {
+    string dir = System.IO.Directory.CreateTempSubdirectory().FullName;
+    ImageView img = ImageViewFactory.CreateOnDisk(dir, I(2, 2), (DataType)DataTypeId.UINT32);
+    img.Write(I(1, 1), 123456u);
+    Assert.Equal(new[] { 123456u }, img.Read<uint>(I(1, 1)));
+    Assert.Equal(16, new System.IO.FileInfo(System.IO.Directory.GetFiles(dir)[0]).Length);
+
+    ImageView copy = Known().CopyOnDisk(dir);
+    Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, All(copy, 3, 2));
+  }
 }
