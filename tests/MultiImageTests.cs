@@ -26,6 +26,7 @@ public class MultiImageTests {
     Assert.Equal(new byte[] { 11 }, slices.Frame(1).Read(I(1, 0)));
     Assert.Equal(new byte[] { 11 }, volume.UnstackDimensionIndex(0).Frame(1).Read(I(0, 1)));
     // Unstacked frames are a fixed list; stacking frames of another shape fails.
+    Assert.False(slices.Support(new MultiImageCapabilitySet(MultiImageCapability.RESHAPE)));
     Assert.Throws<InvalidOperationException>(() => slices.RemoveFrame(0));
     frames.AddFrame(ImageViewFactory.Allocate(I(3, 2), (DataType)DataTypeId.UINT8));
     Assert.Throws<ArgumentException>(() => frames.Stack());

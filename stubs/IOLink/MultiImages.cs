@@ -41,8 +41,8 @@ partial class IOLinkPINVOKE {
 
   public static IntPtr MultiImageView_SWIGSmartPtrUpcast(IntPtr arg0) { return Ref(Get<object>(arg0)); }
   public static void delete_MultiImageView(HandleRef arg0) { Free(arg0); }
-  public static IntPtr MultiImageView_GetCapabilities(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static bool MultiImageView_Support(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
+  public static IntPtr MultiImageView_GetCapabilities(HandleRef arg0) { return New(() => new CapabilitySetObject((ulong)Multi(arg0).Capabilities)); }
+  public static bool MultiImageView_Support(HandleRef arg0, HandleRef arg1) { return Call(() => new CapabilitySetObject((ulong)Multi(arg0).Capabilities).Has(Caps(arg1))); }
   public static string MultiImageView_ToString(HandleRef arg0) {
     return Call(() => "MultiImageView of " + Multi(arg0).Frames.Count + " frames: [" + string.Join(", ", Multi(arg0).Frames.Select(f => ImageObject.Fmt(f.Shape) + " " + f.Type)) + "]");
   }
