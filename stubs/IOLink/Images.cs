@@ -299,7 +299,6 @@ internal sealed class DerivedImageObject : ImageObject {
 partial class IOLinkPINVOKE {
   // ---- helpers of the image area ----
   internal static ImageObject Img(HandleRef h) { return Get<ImageObject>(h); }
-  static ulong[] U64(HandleRef h) { return Get<ulong[]>(h); }
   static double[] F64(HandleRef h) { return Get<double[]>(h); }
   static ImageTypeObject IType(HandleRef h) { return Get<ImageTypeObject>(h); }
   static ImageInfoObject Info(HandleRef h) { return Get<ImageInfoObject>(h); }
