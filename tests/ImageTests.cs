@@ -166,4 +166,26 @@ public class ImageTests {
     ImageView copy = Known().CopyOnDisk(dir);
     Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, All(copy, 3, 2));
   }
+
+  [Fact]
+  public void ImagesOverRandomAccessAndTensor() {
+    RandomAccess ra = RandomAccessFactory.FromBuffer(new byte[] { 1, 2, 3, 4, 5, 6 }, 6);
+    // C layout: the last axis varies fastest; FORTRAN (the default): the first.
+    Assert.Equal(new byte[] { 3 }, ImageViewFactory.FromRandomAccess(ra, MemoryLayout.C, I(3, 2), (DataType)DataTypeId.UINT8).Read(I(1, 0)));
+    ImageView f = ImageViewFactory.FromRandomAccess(ra, I(3, 2), (DataType)DataTypeId.UINT8);
+    Assert.Equal(new byte[] { 2 }, f.Read(I(1, 0)));
+    f.Write(I(0, 1), (byte)40);
+    byte[] raw = new byte[1];
+    ra.Read(3, 1, raw);
+    Assert.Equal(40, raw[0]);
+    Assert.Throws<System.IO.IOException>(() => ImageViewFactory.FromRandomAccess(ra, I(4, 2), (DataType)DataTypeId.UINT8).Read(I(2, 1)));
+
+    TensorView t = TensorViewFactory.Allocate(I(2, 2), (DataType)DataTypeId.UINT8);
+    ImageView img = ImageViewFactory.FromTensor(t, new ImageType(ImageDimension.ROWS, ImageDimension.COLUMNS));
+    img.Write(I(1, 0), (byte)9);
+    byte[] all = new byte[4];
+    t.Read(R(new ulong[] { 0, 0 }, new ulong[] { 2, 2 }), all);
+    Assert.Equal(new byte[] { 0, 9, 0, 0 }, all);
+    Assert.Equal(ImageDimension.ROWS, img.Properties.ImageInfo.AxesInterpretation.Dimension(0));
+  }
 }

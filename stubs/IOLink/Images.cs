@@ -262,6 +262,7 @@ internal sealed class DiskImageObject : ImageObject {
     Path = System.IO.Path.Combine(directory ?? System.IO.Path.GetTempPath(), "iolink-image-" + Guid.NewGuid().ToString("N") + ".raw");
     File = new FileStream(Path, FileMode.CreateNew, FileAccess.ReadWrite, FileShare.Read, 4096, FileOptions.DeleteOnClose);
     File.SetLength((long)(ElementCount * type.ByteCount));
+    Origin.DataOrigin = ViewDataOrigin.DRIVE;
   }
 
   public override void Get(ulong[] index, byte[] buffer, int offset) {
@@ -280,6 +281,34 @@ internal sealed class DiskImageObject : ImageObject {
   }
 }
 
+// An image whose elements are bytes of a RandomAccess (streams area), from its offset 0.
+internal sealed class RandomAccessImageObject : ImageObject {
+  public RandomAccessObject Access;  // where the bytes are
+  public MemoryLayout Layout;        // FORTRAN: first axis fastest; C: last axis fastest
+
+  public RandomAccessImageObject(RandomAccessObject access, MemoryLayout layout, ulong[] shape, DataTypeObject type, ImagePropertiesObject properties, object metadata) {
+    Init(shape, type, properties, metadata);
+    Access = access;
+    Layout = layout;
+    Capabilities = (ImageCapability)(access.Capabilities & (RandomAccessCapability.READ | RandomAccessCapability.WRITE));
+  }
+
+  long Offset(ulong[] index) {
+    ulong k = Layout == MemoryLayout.C ? Linear(index.Reverse().ToArray(), Shape.Reverse().ToArray()) : Linear(index, Shape);
+    return (long)(k * Type.ByteCount);
+  }
+
+  public override void Get(ulong[] index, byte[] buffer, int offset) {
+    if (Access.Read(Offset(index), buffer, offset, (int)Type.ByteCount) < Type.ByteCount)
+      throw new IOException("IOLink stand-in: element " + Fmt(index) + " lies past the end of the data (" + Access.Size + " bytes)");
+  }
+
+  public override void Set(ulong[] index, byte[] buffer, int offset) {
+    if (Access.Write(Offset(index), buffer, offset, (int)Type.ByteCount) < Type.ByteCount)
+      throw new IOException("IOLink stand-in: element " + Fmt(index) + " lies past the end of the data (" + Access.Size + " bytes)");
+  }
+}
+
 // A view computed from other images (region, flip, channel, stack...): it shares their data.
 internal sealed class DerivedImageObject : ImageObject {
   public ImageObject[] Sources;                  // the images whose data it shows
@@ -289,6 +318,7 @@ internal sealed class DerivedImageObject : ImageObject {
   public DerivedImageObject(ImageObject[] sources, ulong[] shape, DataTypeObject type, ImagePropertiesObject properties, object metadata) {
     Init(shape, type, properties, metadata);
     Sources = sources;
+    DerivedFrom(sources);
     Capabilities = sources.Length == 0 ? ImageCapability.READ : sources.Select(s => s.Capabilities).Aggregate((a, b) => a & b);
   }
 
@@ -374,6 +404,7 @@ partial class IOLinkPINVOKE {
   }
 
   static ImageObject Copy(ImageObject src, ImageObject dst) {
+    dst.DerivedFrom(src);
     ImageObject.ForEach(src.Shape, (i, k) => {
       byte[] e = new byte[src.Type.ByteCount];
       src.Read(i, e);
@@ -590,6 +621,27 @@ partial class IOLinkPINVOKE {
     };
   }
 
+  static RandomAccessImageObject FromRandomAccess(HandleRef access, MemoryLayout layout, HandleRef shape, HandleRef type, HandleRef properties, HandleRef metadata) {
+    ulong[] s = U64(shape);
+    return new RandomAccessImageObject(Get<RandomAccessObject>(access), layout, s, DType(type), CheckedProperties(properties, s, DType(type)), Meta(metadata));
+  }
+
+  // A view of a tensor's elements (views area), with these axes or the default ones.
+  static DerivedImageObject FromTensor(TensorObject t, ImageTypeObject axes) {
+    ulong[] shape = t.Shape;
+    if (axes != null && axes.Axes.Count != shape.Length)
+      throw new ArgumentException("IOLink stand-in: " + axes.Axes.Count + " axes for a tensor of " + shape.Length + " dimensions");
+    int n = (int)t.Type.ByteCount;
+    var p = new ImagePropertiesObject(new SpatialCalibrationObject(), ImageInfoObject.FromDataType(axes ?? ImageTypeObject.Default(shape.Length), t.Type));
+    var v = new DerivedImageObject(new ImageObject[0], shape, t.Type, p, null) {
+      Getter = (i, b, o) => Buffer.BlockCopy(t.Data, (int)ImageObject.Linear(i, shape) * n, b, o, n),
+      Setter = (i, b, o) => Buffer.BlockCopy(b, o, t.Data, (int)ImageObject.Linear(i, shape) * n, n),
+    };
+    v.Capabilities = (ImageCapability)(t.Capabilities & (ulong)(ImageCapability.READ | ImageCapability.WRITE));
+    v.DerivedFrom(t);
+    return v;
+  }
+
   // ---- ImageView ----
   public static void delete_ImageView(HandleRef arg0) { Free(arg0); }
   public static IntPtr ImageView_SWIGSmartPtrUpcast(IntPtr arg0) { return Ref(Get<object>(arg0)); }
@@ -710,10 +762,10 @@ partial class IOLinkPINVOKE {
   }
   public static IntPtr ImageViewFactory_FromBuffer__SWIG_0(HandleRef arg0, HandleRef arg1, IntPtr arg2, uint arg3, HandleRef arg4, HandleRef arg5) { return New(() => FromBuffer(arg0, arg1, arg2, arg3, arg4, arg5)); }
   public static IntPtr ImageViewFactory_FromBuffer__SWIG_1(HandleRef arg0, HandleRef arg1, IntPtr arg2, uint arg3) { return New(() => FromBuffer(arg0, arg1, arg2, arg3, default, default)); }
-  public static IntPtr ImageViewFactory_FromRandomAccess__SWIG_0(HandleRef arg0, int arg1, HandleRef arg2, HandleRef arg3, HandleRef arg4, HandleRef arg5) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr ImageViewFactory_FromRandomAccess__SWIG_1(HandleRef arg0, int arg1, HandleRef arg2, HandleRef arg3) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr ImageViewFactory_FromRandomAccess__SWIG_2(HandleRef arg0, HandleRef arg1, HandleRef arg2, HandleRef arg3, HandleRef arg4) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr ImageViewFactory_FromRandomAccess__SWIG_3(HandleRef arg0, HandleRef arg1, HandleRef arg2) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
+  public static IntPtr ImageViewFactory_FromRandomAccess__SWIG_0(HandleRef arg0, int arg1, HandleRef arg2, HandleRef arg3, HandleRef arg4, HandleRef arg5) { return New(() => FromRandomAccess(arg0, (MemoryLayout)arg1, arg2, arg3, arg4, arg5)); }
+  public static IntPtr ImageViewFactory_FromRandomAccess__SWIG_1(HandleRef arg0, int arg1, HandleRef arg2, HandleRef arg3) { return New(() => FromRandomAccess(arg0, (MemoryLayout)arg1, arg2, arg3, default, default)); }
+  public static IntPtr ImageViewFactory_FromRandomAccess__SWIG_2(HandleRef arg0, HandleRef arg1, HandleRef arg2, HandleRef arg3, HandleRef arg4) { return New(() => FromRandomAccess(arg0, MemoryLayout.FORTRAN, arg1, arg2, arg3, arg4)); }
+  public static IntPtr ImageViewFactory_FromRandomAccess__SWIG_3(HandleRef arg0, HandleRef arg1, HandleRef arg2) { return New(() => FromRandomAccess(arg0, MemoryLayout.FORTRAN, arg1, arg2, default, default)); }
   // A view on the same data with other properties and metadata.
   public static IntPtr ImageViewFactory_FromImageView(HandleRef arg0, HandleRef arg1, HandleRef arg2) {
     return New(() => {
@@ -745,8 +797,8 @@ partial class IOLinkPINVOKE {
   public static IntPtr ImageViewFactory_Flip__SWIG_1(HandleRef arg0, uint arg1) { return New(() => Flip(Img(arg0), (int)arg1)); }
   public static IntPtr ImageViewFactory_MakeThreadSafe(HandleRef arg0) { return New(() => ThreadSafe(Img(arg0))); }
   public static IntPtr ImageViewFactory_AttachLut(HandleRef arg0, HandleRef arg1) { return New(() => AttachLut(Img(arg0), Get<LookUpTableObject>(arg1))); }
-  public static IntPtr ImageViewFactory_FromTensor__SWIG_0(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr ImageViewFactory_FromTensor__SWIG_1(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
+  public static IntPtr ImageViewFactory_FromTensor__SWIG_0(HandleRef arg0, HandleRef arg1) { return New(() => FromTensor(Get<TensorObject>(arg0), IType(arg1))); }
+  public static IntPtr ImageViewFactory_FromTensor__SWIG_1(HandleRef arg0) { return New(() => FromTensor(Get<TensorObject>(arg0), null)); }
 
   // ---- ImageViewProvider ----
   public static void delete_ImageViewProvider(HandleRef arg0) { Free(arg0); }

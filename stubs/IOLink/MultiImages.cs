@@ -26,6 +26,7 @@ internal sealed class MultiImageObject : ViewObject {
   public static MultiImageObject Fixed(IEnumerable<ImageObject> frames, object metadata) {
     var m = new MultiImageObject { Metadata = metadata, Capabilities = MultiImageCapability.READ | MultiImageCapability.WRITE };
     m.Frames.AddRange(frames);
+    m.DerivedFrom(m.Frames.ToArray());
     return m;
   }
 }
