@@ -39,7 +39,7 @@ public class ImageTests {
   }
 
   [Fact]
-  public void CalibrationAndImageInfo() {
+  public void PropertiesAndMetadata() {
     ImageView img = ImageViewFactory.Allocate(I(4, 3, 2), (DataType)DataTypeId.UINT16);
     Assert.Equal(new ImageType(ImageDimension.COLUMNS, ImageDimension.ROWS, ImageDimension.SLICES), img.Properties.ImageInfo.AxesInterpretation);
     Assert.Equal(ImageInterpretation.GRAYSCALE, img.Properties.ImageInfo.Interpretation);
@@ -62,6 +62,10 @@ public class ImageTests {
     Assert.Throws<ArgumentException>(() => img.Properties = p);
     Assert.False(ImageProperties.FromDataType((DataType)DataTypeId.UINT8).IsCompatibleWith(I(4, 3, 2), (DataType)DataTypeId.UINT8));
     Assert.Equal(3u, ImageInfoProperty.ChannelCount(ImageInterpretation.RGB));
+
+    Assert.Null(img.GetMetadata());
+    img.Metadata = MetadataNodeFactory.Create("scan", null);
+    Assert.Equal("scan", img.SubSample(2).Metadata.Key);
   }
 
   [Fact]
