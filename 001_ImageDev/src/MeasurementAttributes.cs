@@ -571,8 +571,9 @@ namespace ImageDev {
             int num = WrappingProxy.CVpMeasurementGroup_NumOfMeasurements(m_group);
             MsrInfo[] result = new MsrInfo[num];
             for (int i = 0; i < num; i++) {
-                // Starts with capacity 0; the native call writes the name into the builder.
-                System.Text.StringBuilder value = new System.Text.StringBuilder(0);
+                // The native call writes the name into the builder without a size, so the builder
+                // must already hold room for a measurement name.
+                System.Text.StringBuilder value = new System.Text.StringBuilder(256);
                 WrappingProxy.CVpMeasurementGroup_GetMeasurementName(m_group, i, value);
                 
                 // Converts the stored name back to its MsrInfo, so the result holds new objects
