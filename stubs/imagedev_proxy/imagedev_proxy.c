@@ -373,7 +373,7 @@ static param *param_get(command *c, const char *name, ptype type)
         return NULL;
     }
     if (p->type != type) {
-        fail("parameter '%s' of command '%s' holds a %s, not a %s", name, c->name, ptype_name[p->type], ptype_name[type]);
+        fail("parameter '%s' of command '%s' is of type %s, not %s", name, c->name, ptype_name[p->type], ptype_name[type]);
         return NULL;
     }
     return p;
