@@ -1,6 +1,5 @@
 using IOLink;
-using Data;
-using base_net;
+using static ImageDev.Data;
 namespace ImageDev {
     /// <summary>
     /// Wraps the native "Pruning3d" operation; every property forwards to a named native parameter,
@@ -40,7 +39,7 @@ namespace ImageDev {
             if (m_outputBinaryImage == null) {
                 // A 1x1 8-bit placeholder is allocated only when no output was supplied; the
                 // native side is expected to resize and retype it.
-                outputBinaryImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.IL_8U);
+                outputBinaryImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
                 outputBinaryImage_is_allocated = true;
             }
 

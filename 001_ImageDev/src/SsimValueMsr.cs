@@ -1,9 +1,8 @@
+using IOLink;
 namespace ImageDev
 {
   using System;
   using System.Linq;
-  using IOLink;
-  using IOLink.Extensions;
 
   public partial class SsimValueMsr : Data.GenericObjectModel
   {
