@@ -239,7 +239,7 @@ EXPORT bool CVpProxy_CheckMeasurementFormula(const char *f) { return no_formula(
 
 /* ---- matrices: the command owns them; the stand-in knows the size of the few it shows ---- */
 
-enum { MATRIX3D_TYPE = 0, MATRIX4D_TYPE = 1 };
+enum { MATRIX3D_TYPE = 3, MATRIX4D_TYPE = 4 }; /* as ImageDev's Matrix.Type */
 
 typedef struct { int rows, cols, type; double v[16]; } matrix;
 
