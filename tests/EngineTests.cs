@@ -33,6 +33,9 @@ public class EngineTests
         Assert.False(Initialization.IsInitialized());
         var create = Assert.Throws<ArgumentException>(() => new AbsoluteValue());
         Assert.Contains("not initialized", create.Message);
+        CVpStandIn_SetInitialized(1);
+        var unset = Assert.Throws<ArgumentException>(() => new AdaptiveThresholding2d().kernelRadiusX);
+        Assert.Contains("'kernelRadiusX' of command 'AdaptiveThresholding2d' was never set", unset.Message);
 
         // No CUDA device: a plain failure, not a licence one.
         var cuda = Assert.Throws<InvalidOperationException>(() => Initialization.CudaInit());
@@ -40,11 +43,10 @@ public class EngineTests
         Assert.False(Initialization.IsCudaGpuAvailable());
 
         // Finish disposes the live algorithms and leaves the engine.
-        CVpStandIn_SetInitialized(1);
         var algorithm = new AbsoluteValue { inputImage = Image() };
         Initialization.Finish();
         Assert.False(Initialization.IsInitialized());
-        Assert.Throws<InvalidOperationException>(() => algorithm.Execute());
+        Assert.Contains("no command", Assert.ThrowsAny<Exception>(() => algorithm.Execute()).Message);
     }
 
     // A value of type t that differs from a fresh parameter's; arrays get `length` items.
@@ -115,7 +117,11 @@ public class EngineTests
             .ToList();
         foreach (var f in functions)
         {
-            object[] args = f.GetParameters().Select(p => p.HasDefaultValue ? p.DefaultValue : ValueOf(p.ParameterType, 0)).ToArray();
+            // Inputs and analyses (which the caller gives) get a value; other parameters keep their defaults.
+            object[] args = f.GetParameters()
+                .Select(p => p.HasDefaultValue && !(p.DefaultValue == null && (p.Name.StartsWith("input") || p.ParameterType == typeof(AnalysisMsr)))
+                    ? p.DefaultValue : ValueOf(p.ParameterType, 2))
+                .ToArray();
             object result = f.Invoke(null, args);
             if (f.ReturnType != typeof(void))
                 Assert.True(result != null, f.Name);
@@ -128,6 +134,7 @@ public class EngineTests
         CVpStandIn_SetInitialized(1);
         var algorithm = new AbsoluteValue { inputImage = Image() };
         var seen = new List<(Data.GenericAlgorithm, float)>();
+        var console = Console.Out;
         try
         {
             Processing.SetProgressRatioCallback((a, ratio) => seen.Add((a, ratio)));
@@ -140,9 +147,19 @@ public class EngineTests
             Assert.Contains("cancelled", e.Message);
             Assert.Same(algorithm, asked);
             Assert.Single(seen);
+
+            // Verbose runs print the time the engine took.
+            Processing.SetCancellationCallback(null);
+            Processing.SetVerbose(true);
+            var output = new StringWriter();
+            Console.SetOut(output);
+            algorithm.Execute();
+            Assert.Matches(@"Done in \d+\.\d{3} ms", output.ToString());
         }
         finally
         {
+            Console.SetOut(console);
+            Processing.SetVerbose(false);
             Processing.SetProgressRatioCallback(null);
             Processing.SetCancellationCallback(null);
         }
@@ -203,6 +220,13 @@ public class EngineTests
         Assert.Equal(Data.PhysicalDimension.AREA, info.physicalDimension);
         AnalysisMsr.UnregisterCustomMeasurement("doubleArea");
         Assert.Null(formula.Invoke(null, new object[] { "doubleArea" }));
+
+        // A CUDA context keeps its device and stream; the CPU count is kept.
+        using var cuda = new Data.CudaContext(1);
+        cuda.CudaStream = (IntPtr)7;
+        Assert.Equal((1, (IntPtr)7), (cuda.CudaDeviceId, cuda.CudaStream));
+        Processing.SetCpuNumber(2);
+        Assert.Equal(2, Processing.GetCpuNumber());
 
         // Formulas are not parsed.
         Assert.False(Processing.CheckImageFormula("I1+1"));
