@@ -49,7 +49,7 @@ public class EngineTests
         Assert.Contains("no command", Assert.ThrowsAny<Exception>(() => algorithm.Execute()).Message);
     }
 
-    // A value of type t that differs from a fresh parameter's; arrays get `length` items.
+    // A value of type t to set on a parameter; arrays get `length` items.
     static object ValueOf(Type t, int length)
     {
         if (t == typeof(int)) return 3;
