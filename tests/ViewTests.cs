@@ -62,6 +62,8 @@ public class ViewTests {
     Assert.Equal(Bytes(4, 5), dst);
     Assert.Throws<InvalidOperationException>(() => ro.Write(0, 0, 1, dst));
     Assert.Throws<InvalidOperationException>(() => ro.AddRows(0, 1));
+    Assert.Throws<InvalidOperationException>(() => ro.Extension<ColumnUnitExtension>().SetUnit(0, "m"));
+    Assert.False(ro.Capabilities.Has(DataFrameCapability.WRITE));
 
     Assert.Equal(CommonAncestorStatus.YES, DependencyGraph.HasCommonAncestor(ro, df));
     Assert.Equal(CommonAncestorStatus.NO, DependencyGraph.HasCommonAncestor(ro, Frame(2)));
@@ -86,6 +88,23 @@ public class ViewTests {
     back.Read(RegionXu64.CreateFullRegion(back.Shape), dst = new byte[6]);
     Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, dst);
     Assert.Throws<ArgumentException>(() => TensorViewFactory.FromDataFrame(Frame(1)));
+  }
+
+  [Fact]
+  public void ImageCopiedWithViewToolsAndMadeATensor() {
+    var all = RegionXu64.CreateFullRegion(new VectorXu64(2, 2));
+    var src = ImageViewFactory.Allocate(new VectorXu64(2, 2), DataTypeId.UINT8);
+    src.WriteRegion(all, new byte[] { 1, 2, 3, 4 });
+    var dst = ImageViewFactory.Allocate(new VectorXu64(2, 2), DataTypeId.UINT8);
+    ViewTools.Copy(src, dst);
+    Assert.Equal(new byte[] { 1, 2, 3, 4 }, dst.ReadRegion(all));
+    Assert.Throws<ArgumentException>(() => ViewTools.Copy(src, ImageViewFactory.Allocate(new VectorXu64(2, 2), DataTypeId.INT8)));
+
+    var t = TensorViewFactory.FromImage(src);
+    var cells = new byte[2];
+    t.Read(new RegionXu64(new VectorXu64(0, 1), new VectorXu64(2, 1)), cells);
+    Assert.Equal(new byte[] { 3, 4 }, cells);
+    Assert.Equal(CommonAncestorStatus.YES, DependencyGraph.HasCommonAncestor(t, src));
   }
 
   [Fact]
@@ -115,10 +134,22 @@ public class ViewTests {
     var tiles = t.Extension<TilingInfoExtension>();
     Assert.Null(t.Extension<ColumnUnitExtension>());
     Assert.Equal(1u, tiles.TileCount());
+    Assert.Equal(new VectorXu64(1, 1), tiles.TilingGrid().Shape());
+    Assert.True(t.Support(TensorCapability.READ | TensorCapability.WRITE));
     tiles.WriteTile(0, new byte[] { 1, 2, 3, 4 });
     var dst = new byte[4];
     t.Read(RegionXu64.CreateFullRegion(t.Shape), dst);
     Assert.Equal(new byte[] { 1, 2, 3, 4 }, dst);
     Assert.Throws<IndexOutOfRangeException>(() => tiles.TileRegion(1));
+
+    // An image: one tile, parallel access; a view derived from it shares its ancestry.
+    var img = ImageViewFactory.Allocate(new VectorXu64(3, 2), DataTypeId.UINT8);
+    Assert.Equal(new VectorXu64(3, 2), img.Extension<TilingInfoExtension>().MaxTileSize());
+    Assert.True(img.Extension<ParallelAccessExtension>().Support(ParallelAccessCapability.PARALLEL_WRITE));
+    Assert.Null(img.Extension<ColumnRenamingExtension>());
+    var region = ImageViewFactory.ExtractRegion(img, new RegionXu64(new VectorXu64(1, 0), new VectorXu64(2, 2)));
+    Assert.Equal(img.ViewOrigin().Uid(), region.ViewOrigin().Parent(0).Uid());
+    Assert.Equal(CommonAncestorStatus.YES, DependencyGraph.HasCommonAncestor(region, img));
+    Assert.Equal(CommonAncestorStatus.NO, DependencyGraph.HasCommonAncestor(region, t));
   }
 }
