@@ -4,7 +4,9 @@
 // u64 byte count and UTF-8 bytes, a T[] is its count and its raw elements. Decoding checks the magic and
 // the kind, and fails with a message on truncated or malformed data.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Numerics;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -41,11 +43,34 @@ internal sealed class EncodeWriter {
   public void I64(long v) { Raw(BitConverter.GetBytes(v)); }
   public void F64(double v) { Raw(BitConverter.GetBytes(v)); }
   public void Bool(bool v) { buffer.WriteByte(v ? (byte)1 : (byte)0); }
-  public void String(string s) { Values(Encoding.UTF8.GetBytes(s)); }
+  public void String(string s) { Cells(Encoding.UTF8.GetBytes(s)); }
 
-  public void Values<T>(T[] v) where T : unmanaged {
-    U64((ulong)v.Length);
-    Raw(MemoryMarshal.AsBytes(v.AsSpan()).ToArray());
+  // A string[], or an array of numbers (T[] of vectors, arrays, matrices, image and cell bytes).
+  public void Cells(Array a) {
+    U64((ulong)a.Length);
+    if (a is string[] texts) {
+      foreach (string t in texts)
+        String(t);
+    } else {
+      byte[] bytes = new byte[Buffer.ByteLength(a)];
+      Buffer.BlockCopy(a, 0, bytes, 0, bytes.Length);
+      Raw(bytes);
+    }
+  }
+
+  public void Variant(VariantObject v) {
+    U64((ulong)Array.IndexOf(SerializationLayout.VariantTypes, v.ElementType));
+    Cells(v.Values);
+  }
+
+  public void Node(MetadataNodeObject n) {
+    String(n.Key);
+    Bool(n.Value != null);
+    if (n.Value != null)
+      Variant(n.Value);
+    U64((ulong)n.Children.Count);
+    foreach (MetadataNodeObject child in n.Children)
+      Node(child);
   }
 
   public void To(HandleRef stream) { SerializationLayout.WriteBytes(stream, buffer.ToArray()); }
@@ -81,13 +106,41 @@ internal sealed class DecodeReader {
   public double F64() { return BitConverter.ToDouble(Raw(8)); }
   public bool Bool() { return Raw(1)[0] != 0; }
   public string String() { return Encoding.UTF8.GetString(Values<byte>()); }
+  public T[] Values<T>() { return (T[])Cells(typeof(T)); }
 
-  public T[] Values<T>() where T : unmanaged {
+  // What EncodeWriter.Cells wrote, an array of element type t.
+  public Array Cells(Type t) {
     ulong count = U64();
-    ulong size = (ulong)Marshal.SizeOf<T>();
+    if (t == typeof(string)) {
+      var texts = new List<string>();
+      for (ulong i = 0; i < count; i++)
+        texts.Add(String());
+      return texts.ToArray();
+    }
+    ulong size = (ulong)Marshal.SizeOf(t);
     if (count > int.MaxValue / size)
-      throw new InvalidDataException("IOLink stand-in: bad count " + count + " in an encoded " + kind);
-    return MemoryMarshal.Cast<byte, T>(Raw(count * size)).ToArray();
+      throw Bad("bad count " + count);
+    byte[] bytes = Raw(count * size);
+    Array a = Array.CreateInstance(t, (int)count);
+    Buffer.BlockCopy(bytes, 0, a, 0, bytes.Length);
+    return a;
+  }
+
+  public VariantObject Variant() {
+    ulong type = U64();
+    if (type >= (ulong)SerializationLayout.VariantTypes.Length)
+      throw Bad("unknown value type " + type);
+    return new VariantObject(Cells(SerializationLayout.VariantTypes[type]));
+  }
+
+  public MetadataNodeObject Node() {
+    MetadataNodeObject n = new MetadataNodeObject(String(), null);
+    if (Bool())
+      n.Value = Variant();
+    ulong count = U64();
+    for (ulong i = 0; i < count; i++)
+      n.Add(Node());
+    return n;
   }
 
   public InvalidDataException Bad(string what) { return new InvalidDataException("IOLink stand-in: " + what + " in an encoded " + kind); }
@@ -95,15 +148,25 @@ internal sealed class DecodeReader {
 
 internal static class SerializationLayout {
   public static readonly byte[] Magic = Encoding.ASCII.GetBytes("IOLS");
+  // Element types of a variant value, by the number that encodes them.
+  public static readonly Type[] VariantTypes = { typeof(sbyte), typeof(short), typeof(int), typeof(long), typeof(byte), typeof(ushort), typeof(uint), typeof(ulong), typeof(float), typeof(double), typeof(string) };
 
   public static void WriteBytes(HandleRef stream, byte[] data) {
-    throw new NotImplementedException("IOLink stand-in: not done yet");
+    int written = IOLinkPINVOKE.Get<StreamObject>(stream).Write(data, 0, data.Length);
+    if (written < data.Length)
+      throw new IOException("IOLink stand-in: the stream took " + written + " of " + data.Length + " encoded bytes");
   }
 
   // Up to count bytes, fewer at the end of the stream; read in chunks so that a bad length can't
   // allocate more than the stream holds.
   public static byte[] ReadBytes(HandleRef stream, int count) {
-    throw new NotImplementedException("IOLink stand-in: not done yet");
+    StreamObject s = IOLinkPINVOKE.Get<StreamObject>(stream);
+    MemoryStream got = new MemoryStream();
+    byte[] chunk = new byte[Math.Min(count, 1 << 16)];
+    int n;
+    while (got.Length < count && (n = StreamObject.Fill(chunk, 0, (int)Math.Min(chunk.Length, count - got.Length), s.Read)) > 0)
+      got.Write(chunk, 0, n);
+    return got.ToArray();
   }
 }
 
@@ -116,16 +179,59 @@ partial class IOLinkPINVOKE {
 
   private static VersionObject Version(HandleRef h) { return Get<VersionObject>(h); }
 
-  private static void EncodeVector<T>(HandleRef v, HandleRef stream, string kind) where T : unmanaged {
+  private static void EncodeVector<T>(HandleRef v, HandleRef stream, string kind) {
+    Encode(stream, kind, w => w.Cells(Get<T[]>(v)));
+  }
+
+  // Writes an object of this kind to the stream with write, at once.
+  private static void Encode(HandleRef stream, string kind, Action<EncodeWriter> write) {
     Call(() => {
       EncodeWriter w = new EncodeWriter(kind);
-      w.Values(Get<T[]>(v));
+      write(w);
       w.To(stream);
     });
   }
 
+  // An array: its shape, then its elements.
+  private static void EncodeArray<T>(HandleRef a, HandleRef stream, string kind) {
+    Encode(stream, kind, w => {
+      ArrayObject<T> array = Get<ArrayObject<T>>(a);
+      w.Cells(array.Shape);
+      w.Cells(array.Data);
+    });
+  }
+
+  private static IntPtr DecodeArray<T>(HandleRef stream, string kind) {
+    return New(() => {
+      DecodeReader r = new DecodeReader(stream, kind);
+      ArrayObject<T> a = new ArrayObject<T>(r.Values<ulong>());
+      T[] data = r.Values<T>();
+      if (data.Length != a.Data.Length)
+        throw r.Bad(data.Length + " elements for a shape of " + a.Data.Length);
+      a.Data = data;
+      return a;
+    });
+  }
+
+  // A matrix: its N * N entries, row-major.
+  private static void EncodeMatrix<T>(HandleRef m, HandleRef stream, string kind) where T : INumber<T> {
+    Encode(stream, kind, w => w.Cells(Get<MatrixObject<T>>(m).Values));
+  }
+
+  private static IntPtr DecodeMatrix<T>(HandleRef stream, string kind, int n) where T : INumber<T> {
+    return New(() => {
+      DecodeReader r = new DecodeReader(stream, kind);
+      MatrixObject<T> m = new MatrixObject<T>(n);
+      T[] values = r.Values<T>();
+      if (values.Length != n * n)
+        throw r.Bad(values.Length + " entries where a " + kind + " has " + n * n);
+      m.Values = values;
+      return m;
+    });
+  }
+
   // count: the fixed size of a Vector2/3/4, 0 for a VectorX.
-  private static IntPtr DecodeVector<T>(HandleRef stream, string kind, int count) where T : unmanaged {
+  private static IntPtr DecodeVector<T>(HandleRef stream, string kind, int count) {
     return New(() => {
       DecodeReader r = new DecodeReader(stream, kind);
       T[] v = r.Values<T>();
@@ -138,28 +244,71 @@ partial class IOLinkPINVOKE {
   public static IntPtr IOLINK_VERSION_get() { return Call(() => LibraryVersionHandle); }
   public static string IOLINK_VERSION_STRING_get() { return Call(() => LibraryVersion.ToString()); }
   public static void delete_Serialization(HandleRef arg0) { Free(arg0); }
-  public static void Serialization_EncodeImageView(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeImageView(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXi8(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXi16(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXi32(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXi64(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXu8(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXu16(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXu32(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXu64(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXf(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeArrayXd(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXi8(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXi16(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXi32(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXi64(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXu8(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXu16(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXu32(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXu64(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXf(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeArrayXd(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
+  // An image: shape, data type, calibration, info, metadata (a flag, then the tree), then its elements, first axis fastest.
+  public static void Serialization_EncodeImageView(HandleRef arg0, HandleRef arg1) {
+    Encode(arg1, "ImageView", w => {
+      ImageObject image = Get<ImageObject>(arg0);
+      SpatialCalibrationObject c = image.Properties.Calibration;
+      ImageInfoObject info = image.Properties.Info;
+      MetadataNodeObject meta = (MetadataNodeObject)image.Metadata;
+      w.Cells(image.Shape);
+      w.U64(image.Type.Id);
+      w.Cells(c.Origin);
+      w.Cells(c.Spacing);
+      w.Cells(c.Directions.Column);
+      w.Cells(c.Directions.Row);
+      w.String(c.Unit);
+      w.U64(info.Axes.Value);
+      w.I64((long)info.Interpretation);
+      w.Bool(info.Alpha);
+      w.U64(info.BitDepth);
+      w.Cells(info.ValueRange);
+      w.Bool(meta != null);
+      if (meta != null)
+        w.Node(meta);
+      w.Cells(image.ReadRegion(new RegionObject(new ulong[image.Shape.Length], image.Shape)));
+    });
+  }
+
+  // A new image in memory.
+  public static IntPtr Serialization_DecodeImageView(HandleRef arg0) {
+    return New(() => {
+      DecodeReader r = new DecodeReader(arg0, "ImageView");
+      ulong[] shape = r.Values<ulong>();
+      DataTypeObject type = new DataTypeObject(r.U64());
+      SpatialCalibrationObject c = new SpatialCalibrationObject { Origin = r.Values<double>(), Spacing = r.Values<double>() };
+      c.Directions = new SpatialDirectionsObject(r.Values<double>(), r.Values<double>());
+      c.Unit = r.String();
+      ImageInfoObject info = new ImageInfoObject(ImageTypeObject.FromValue(r.U64()), (ImageInterpretation)r.I64(), r.Bool(), (uint)r.U64(), r.Values<double>());
+      MetadataNodeObject meta = r.Bool() ? r.Node() : null;
+      byte[] data = r.Values<byte>();
+      if ((ulong)data.Length != ImageObject.Count(shape) * type.ByteCount)
+        throw r.Bad(data.Length + " bytes for an image of shape " + ImageObject.Fmt(shape) + " and type " + type);
+      MemoryImageObject image = new MemoryImageObject(shape, type, new ImagePropertiesObject(c, info), meta);
+      image.Data = data;
+      return image;
+    });
+  }
+  public static void Serialization_EncodeArrayXi8(HandleRef arg0, HandleRef arg1) { EncodeArray<sbyte>(arg0, arg1, "ArrayXi8"); }
+  public static void Serialization_EncodeArrayXi16(HandleRef arg0, HandleRef arg1) { EncodeArray<short>(arg0, arg1, "ArrayXi16"); }
+  public static void Serialization_EncodeArrayXi32(HandleRef arg0, HandleRef arg1) { EncodeArray<int>(arg0, arg1, "ArrayXi32"); }
+  public static void Serialization_EncodeArrayXi64(HandleRef arg0, HandleRef arg1) { EncodeArray<long>(arg0, arg1, "ArrayXi64"); }
+  public static void Serialization_EncodeArrayXu8(HandleRef arg0, HandleRef arg1) { EncodeArray<byte>(arg0, arg1, "ArrayXu8"); }
+  public static void Serialization_EncodeArrayXu16(HandleRef arg0, HandleRef arg1) { EncodeArray<ushort>(arg0, arg1, "ArrayXu16"); }
+  public static void Serialization_EncodeArrayXu32(HandleRef arg0, HandleRef arg1) { EncodeArray<uint>(arg0, arg1, "ArrayXu32"); }
+  public static void Serialization_EncodeArrayXu64(HandleRef arg0, HandleRef arg1) { EncodeArray<ulong>(arg0, arg1, "ArrayXu64"); }
+  public static void Serialization_EncodeArrayXf(HandleRef arg0, HandleRef arg1) { EncodeArray<float>(arg0, arg1, "ArrayXf"); }
+  public static void Serialization_EncodeArrayXd(HandleRef arg0, HandleRef arg1) { EncodeArray<double>(arg0, arg1, "ArrayXd"); }
+  public static IntPtr Serialization_DecodeArrayXi8(HandleRef arg0) { return DecodeArray<sbyte>(arg0, "ArrayXi8"); }
+  public static IntPtr Serialization_DecodeArrayXi16(HandleRef arg0) { return DecodeArray<short>(arg0, "ArrayXi16"); }
+  public static IntPtr Serialization_DecodeArrayXi32(HandleRef arg0) { return DecodeArray<int>(arg0, "ArrayXi32"); }
+  public static IntPtr Serialization_DecodeArrayXi64(HandleRef arg0) { return DecodeArray<long>(arg0, "ArrayXi64"); }
+  public static IntPtr Serialization_DecodeArrayXu8(HandleRef arg0) { return DecodeArray<byte>(arg0, "ArrayXu8"); }
+  public static IntPtr Serialization_DecodeArrayXu16(HandleRef arg0) { return DecodeArray<ushort>(arg0, "ArrayXu16"); }
+  public static IntPtr Serialization_DecodeArrayXu32(HandleRef arg0) { return DecodeArray<uint>(arg0, "ArrayXu32"); }
+  public static IntPtr Serialization_DecodeArrayXu64(HandleRef arg0) { return DecodeArray<ulong>(arg0, "ArrayXu64"); }
+  public static IntPtr Serialization_DecodeArrayXf(HandleRef arg0) { return DecodeArray<float>(arg0, "ArrayXf"); }
+  public static IntPtr Serialization_DecodeArrayXd(HandleRef arg0) { return DecodeArray<double>(arg0, "ArrayXd"); }
   public static void Serialization_EncodeVector2u8(HandleRef arg0, HandleRef arg1) { EncodeVector<byte>(arg0, arg1, "Vector2u8"); }
   public static void Serialization_EncodeVector2u16(HandleRef arg0, HandleRef arg1) { EncodeVector<ushort>(arg0, arg1, "Vector2u16"); }
   public static void Serialization_EncodeVector2u32(HandleRef arg0, HandleRef arg1) { EncodeVector<uint>(arg0, arg1, "Vector2u32"); }
@@ -240,16 +389,56 @@ partial class IOLinkPINVOKE {
   public static IntPtr Serialization_DecodeVectorXi64(HandleRef arg0) { return DecodeVector<long>(arg0, "VectorXi64", 0); }
   public static IntPtr Serialization_DecodeVectorXf(HandleRef arg0) { return DecodeVector<float>(arg0, "VectorXf", 0); }
   public static IntPtr Serialization_DecodeVectorXd(HandleRef arg0) { return DecodeVector<double>(arg0, "VectorXd", 0); }
-  public static void Serialization_EncodeDataFrameView(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeDataFrameView(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeMatrix3f(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeMatrix4f(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeMatrix3d(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static void Serialization_EncodeMatrix4d(HandleRef arg0, HandleRef arg1) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeMatrix3f(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeMatrix4f(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeMatrix3d(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
-  public static IntPtr Serialization_DecodeMatrix4d(HandleRef arg0) { throw new NotImplementedException("IOLink stand-in: not done yet"); }
+  // A data frame: row count, column count, then each column's name, type, unit and cells.
+  public static void Serialization_EncodeDataFrameView(HandleRef arg0, HandleRef arg1) {
+    Encode(arg1, "DataFrameView", w => {
+      DataFrameTable table = Get<DataFrameObject>(arg0).Need(DataFrameCapability.READ).Table;
+      w.U64(table.RowCount);
+      w.U64((ulong)table.Columns.Count);
+      foreach (DataFrameColumn c in table.Columns) {
+        w.String(c.Name);
+        w.U64(c.Type.Id);
+        w.String(c.Unit);
+        w.Cells(c.Cells);
+      }
+    });
+  }
+
+  // A new data frame in memory.
+  public static IntPtr Serialization_DecodeDataFrameView(HandleRef arg0) {
+    return New(() => {
+      DecodeReader r = new DecodeReader(arg0, "DataFrameView");
+      ulong rows = r.U64();
+      ulong count = r.U64();
+      var names = new List<string>();
+      var types = new List<DataTypeObject>();
+      var units = new List<string>();
+      var cells = new List<Array>();
+      for (ulong i = 0; i < count; i++) {
+        names.Add(r.String());
+        DataTypeObject type = new DataTypeObject(r.U64());
+        types.Add(type);
+        units.Add(r.String());
+        cells.Add(r.Cells(type.IsNumeric ? typeof(byte) : typeof(string)));
+        if ((ulong)cells[(int)i].Length != (type.IsNumeric ? rows * type.ByteCount : rows))
+          throw r.Bad("column " + names[(int)i] + " of " + cells[(int)i].Length + " cell values for " + rows + " rows of " + type);
+      }
+      DataFrameObject frame = new DataFrameObject(names.ToArray(), types.ToArray(), rows);
+      for (int i = 0; i < names.Count; i++) {
+        frame.Table.Columns[i].Unit = units[i];
+        frame.Table.Columns[i].Cells = cells[i];
+      }
+      return frame;
+    });
+  }
+  public static void Serialization_EncodeMatrix3f(HandleRef arg0, HandleRef arg1) { EncodeMatrix<float>(arg0, arg1, "Matrix3f"); }
+  public static void Serialization_EncodeMatrix4f(HandleRef arg0, HandleRef arg1) { EncodeMatrix<float>(arg0, arg1, "Matrix4f"); }
+  public static void Serialization_EncodeMatrix3d(HandleRef arg0, HandleRef arg1) { EncodeMatrix<double>(arg0, arg1, "Matrix3d"); }
+  public static void Serialization_EncodeMatrix4d(HandleRef arg0, HandleRef arg1) { EncodeMatrix<double>(arg0, arg1, "Matrix4d"); }
+  public static IntPtr Serialization_DecodeMatrix3f(HandleRef arg0) { return DecodeMatrix<float>(arg0, "Matrix3f", 3); }
+  public static IntPtr Serialization_DecodeMatrix4f(HandleRef arg0) { return DecodeMatrix<float>(arg0, "Matrix4f", 4); }
+  public static IntPtr Serialization_DecodeMatrix3d(HandleRef arg0) { return DecodeMatrix<double>(arg0, "Matrix3d", 3); }
+  public static IntPtr Serialization_DecodeMatrix4d(HandleRef arg0) { return DecodeMatrix<double>(arg0, "Matrix4d", 4); }
   public static void delete_UidGenerator(HandleRef arg0) { Free(arg0); }
   public static ulong UidGenerator_UNDEFINED_UID_get() { return UndefinedUid; }
   public static ulong UidGenerator_Generate() { return Call(() => (ulong)Interlocked.Increment(ref lastUid)); }
