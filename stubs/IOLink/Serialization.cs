@@ -41,7 +41,6 @@ internal sealed class EncodeWriter {
   public void Raw(byte[] bytes) { buffer.Write(bytes, 0, bytes.Length); }
   public void U64(ulong v) { Raw(BitConverter.GetBytes(v)); }
   public void I64(long v) { Raw(BitConverter.GetBytes(v)); }
-  public void F64(double v) { Raw(BitConverter.GetBytes(v)); }
   public void Bool(bool v) { buffer.WriteByte(v ? (byte)1 : (byte)0); }
   public void String(string s) { Cells(Encoding.UTF8.GetBytes(s)); }
 
@@ -103,7 +102,6 @@ internal sealed class DecodeReader {
 
   public ulong U64() { return BitConverter.ToUInt64(Raw(8)); }
   public long I64() { return BitConverter.ToInt64(Raw(8)); }
-  public double F64() { return BitConverter.ToDouble(Raw(8)); }
   public bool Bool() { return Raw(1)[0] != 0; }
   public string String() { return Encoding.UTF8.GetString(Values<byte>()); }
   public T[] Values<T>() { return (T[])Cells(typeof(T)); }
@@ -204,12 +202,11 @@ partial class IOLinkPINVOKE {
   private static IntPtr DecodeArray<T>(HandleRef stream, string kind) {
     return New(() => {
       DecodeReader r = new DecodeReader(stream, kind);
-      ArrayObject<T> a = new ArrayObject<T>(r.Values<ulong>());
+      ulong[] shape = r.Values<ulong>();
       T[] data = r.Values<T>();
-      if (data.Length != a.Data.Length)
-        throw r.Bad(data.Length + " elements for a shape of " + a.Data.Length);
-      a.Data = data;
-      return a;
+      if ((ulong)data.Length != ImageObject.Count(shape))
+        throw r.Bad(data.Length + " elements for a shape of " + ImageObject.Fmt(shape));
+      return new ArrayObject<T>(shape) { Data = data };
     });
   }
 
@@ -241,8 +238,8 @@ partial class IOLinkPINVOKE {
     });
   }
 
-  public static IntPtr IOLINK_VERSION_get() { return Call(() => LibraryVersionHandle); }
-  public static string IOLINK_VERSION_STRING_get() { return Call(() => LibraryVersion.ToString()); }
+  public static IntPtr IOLINK_VERSION_get() { return LibraryVersionHandle; }
+  public static string IOLINK_VERSION_STRING_get() { return LibraryVersion.ToString(); }
   public static void delete_Serialization(HandleRef arg0) { Free(arg0); }
   // An image: shape, data type, calibration, info, metadata (a flag, then the tree), then its elements, first axis fastest.
   public static void Serialization_EncodeImageView(HandleRef arg0, HandleRef arg1) {
@@ -415,13 +412,16 @@ partial class IOLinkPINVOKE {
       var units = new List<string>();
       var cells = new List<Array>();
       for (ulong i = 0; i < count; i++) {
-        names.Add(r.String());
+        string name = r.String();
         DataTypeObject type = new DataTypeObject(r.U64());
+        string unit = r.String();
+        Array column = r.Cells(type.IsNumeric ? typeof(byte) : typeof(string));
+        if ((ulong)column.Length != (type.IsNumeric ? rows * type.ByteCount : rows))
+          throw r.Bad("column " + name + " of " + column.Length + " cell values for " + rows + " rows of " + type);
+        names.Add(name);
         types.Add(type);
-        units.Add(r.String());
-        cells.Add(r.Cells(type.IsNumeric ? typeof(byte) : typeof(string)));
-        if ((ulong)cells[(int)i].Length != (type.IsNumeric ? rows * type.ByteCount : rows))
-          throw r.Bad("column " + names[(int)i] + " of " + cells[(int)i].Length + " cell values for " + rows + " rows of " + type);
+        units.Add(unit);
+        cells.Add(column);
       }
       DataFrameObject frame = new DataFrameObject(names.ToArray(), types.ToArray(), rows);
       for (int i = 0; i < names.Count; i++) {
