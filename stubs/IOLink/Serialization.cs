@@ -177,6 +177,9 @@ partial class IOLinkPINVOKE {
 
   private static VersionObject Version(HandleRef h) { return Get<VersionObject>(h); }
 
+  // A uid never handed out before in this process, never UndefinedUid: what UidGenerator.Generate returns.
+  internal static ulong NewUid() { return (ulong)Interlocked.Increment(ref lastUid); }
+
   private static void EncodeVector<T>(HandleRef v, HandleRef stream, string kind) {
     Encode(stream, kind, w => w.Cells(Get<T[]>(v)));
   }
@@ -441,7 +444,7 @@ partial class IOLinkPINVOKE {
   public static IntPtr Serialization_DecodeMatrix4d(HandleRef arg0) { return DecodeMatrix<double>(arg0, "Matrix4d", 4); }
   public static void delete_UidGenerator(HandleRef arg0) { Free(arg0); }
   public static ulong UidGenerator_UNDEFINED_UID_get() { return UndefinedUid; }
-  public static ulong UidGenerator_Generate() { return Call(() => (ulong)Interlocked.Increment(ref lastUid)); }
+  public static ulong UidGenerator_Generate() { return NewUid(); }
   public static IntPtr new_UidGenerator() { return New(() => new object()); }
   public static void delete_VersionInfo(HandleRef arg0) { Free(arg0); }
   public static void VersionInfo_major_set(HandleRef arg0, int arg1) { Call(() => { Version(arg0).Major = arg1; }); }
