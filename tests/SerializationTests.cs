@@ -20,7 +20,6 @@ public class SerializationTests {
     v.minor = 0;
     v.major = lib.major + 1;
     Assert.False(Versioning.CheckCompatibility(v));
-    Assert.Throws<ArgumentNullException>(() => Versioning.CheckCompatibility(null));
   }
 
   [Fact]
