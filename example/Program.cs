@@ -37,7 +37,9 @@ class Program
         var bytes = new byte[areas.Length * sizeof(double)];
         Buffer.BlockCopy(areas, 0, bytes, 0, bytes.Length);
         frame.Write(1, 0, 3, bytes);
-        Console.WriteLine("data frame:\n" + frame.ToString());
+        frame.Read(1, 0, 3, bytes);
+        Buffer.BlockCopy(bytes, 0, areas, 0, bytes.Length);
+        Console.WriteLine(frame.ToString() + ", Area: " + string.Join(", ", areas));
 
         try
         {

@@ -55,8 +55,7 @@ internal class ExtensionObject {
 
 internal class ViewOriginObject : ExtensionObject {
   public const uint ID = 0x56574F52;
-  static long lastUid;
-  public readonly ulong Uid = (ulong)Interlocked.Increment(ref lastUid);       // unique per view in the process
+  public readonly ulong Uid = IOLinkPINVOKE.NewUid();                           // unique in the process, as UidGenerator's
   public readonly List<ViewOriginObject> Parents = new List<ViewOriginObject>(); // origins of the views this one was made from
   public ViewDataOrigin DataOrigin = ViewDataOrigin.MEMORY;                     // where the view's data lives
   public string DisplayName;                                                     // a name for the user: the view's kind unless set
