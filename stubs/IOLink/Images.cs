@@ -210,6 +210,18 @@ internal abstract class ImageObject : ViewObject {
     ForEach(r.Size, (idx, k) => Set(Add(r.Origin, idx), buffer, (int)k * n));
   }
 
+  // The region to and from native memory, as the wrappers and the tiling extension hand it.
+  public void ReadRegion(RegionObject r, IntPtr dst) {
+    byte[] b = ReadRegion(r);
+    Marshal.Copy(b, 0, dst, b.Length);
+  }
+
+  public void WriteRegion(RegionObject r, IntPtr src) {
+    byte[] b = new byte[(long)Count(r.Size) * Type.ByteCount];
+    Marshal.Copy(src, b, 0, b.Length);
+    WriteRegion(r, b);
+  }
+
   public static ulong Count(ulong[] size) { ulong n = 1; foreach (ulong s in size) n *= s; return n; }
   public static ulong[] Add(ulong[] a, ulong[] b) { return a.Select((x, i) => x + b[i]).ToArray(); }
   public static string Fmt(ulong[] a) { return "[" + string.Join(", ", a) + "]"; }
@@ -659,16 +671,10 @@ partial class IOLinkPINVOKE {
     Call(() => { ImageObject img = Img(arg0); byte[] e = new byte[img.Type.ByteCount]; Marshal.Copy(arg2, e, 0, e.Length); img.Write(U64(arg1), e); });
   }
   public static void ImageView_ReadRegion(HandleRef arg0, HandleRef arg1, IntPtr arg2) {
-    Call(() => { byte[] b = Img(arg0).ReadRegion(Get<RegionObject>(arg1)); Marshal.Copy(b, 0, arg2, b.Length); });
+    Call(() => Img(arg0).ReadRegion(Get<RegionObject>(arg1), arg2));
   }
   public static void ImageView_WriteRegion(HandleRef arg0, HandleRef arg1, IntPtr arg2) {
-    Call(() => {
-      ImageObject img = Img(arg0);
-      RegionObject r = Get<RegionObject>(arg1);
-      byte[] b = new byte[(long)ImageObject.Count(r.Size) * img.Type.ByteCount];
-      Marshal.Copy(arg2, b, 0, b.Length);
-      img.WriteRegion(r, b);
-    });
+    Call(() => Img(arg0).WriteRegion(Get<RegionObject>(arg1), arg2));
   }
 
   // ---- LookUpTable ----

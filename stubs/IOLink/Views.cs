@@ -32,11 +32,7 @@ internal partial class ViewObject {
     if (id == ViewOriginObject.ID)
       return CurrentOrigin();
     if (this is ImageObject img && id == TilingInfoObject.ID)
-      return new TilingInfoObject(img.Shape, img.Shape, (r, p) => { byte[] b = img.ReadRegion(r); Marshal.Copy(b, 0, p, b.Length); }, (r, p) => {
-        byte[] b = new byte[ImageObject.Count(r.Size) * img.Type.ByteCount];
-        Marshal.Copy(p, b, 0, b.Length);
-        img.WriteRegion(r, b);
-      });
+      return new TilingInfoObject(img.Shape, img.Shape, img.ReadRegion, img.WriteRegion);
     if (this is ImageObject && id == ParallelAccessObject.ID)
       return new ParallelAccessObject((ulong)(ParallelAccessCapability.PARALLEL_READ | ParallelAccessCapability.PARALLEL_WRITE));
     return null;
