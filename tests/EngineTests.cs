@@ -117,15 +117,45 @@ public class EngineTests
             .ToList();
         foreach (var f in functions)
         {
-            // Inputs and analyses (which the caller gives) get a value; other parameters keep their defaults.
+            // Inputs get a value; other parameters, analyses among them, keep their defaults.
             object[] args = f.GetParameters()
-                .Select(p => p.HasDefaultValue && !(p.DefaultValue == null && (p.Name.StartsWith("input") || p.ParameterType == typeof(AnalysisMsr)))
+                .Select(p => p.HasDefaultValue && !(p.DefaultValue == null && p.Name.StartsWith("input"))
                     ? p.DefaultValue : ValueOf(p.ParameterType, 2))
                 .ToArray();
             object result = f.Invoke(null, args);
             if (f.ReturnType != typeof(void))
                 Assert.True(result != null, f.Name);
         }
+    }
+
+    [Fact]
+    public void AFailedCreationLeavesTheLiveAlgorithmsRegistered()
+    {
+        // A failed creation has no id of its own; the live algorithm takes id 0, which it would share.
+        CVpStandIn_SetInitialized(0);
+        Assert.Throws<ArgumentException>(() => new BoxFilter2d());
+        CVpStandIn_SetInitialized(1);
+        var counter = typeof(Data.GenericAlgorithm).GetField("_counter", BindingFlags.NonPublic | BindingFlags.Static);
+        object next = counter.GetValue(null);
+        counter.SetValue(null, 0UL);
+        var algorithm = new BoxFilter2d { inputImage = Image() };
+        counter.SetValue(null, next);
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+
+        Data.GenericAlgorithm seen = null;
+        try
+        {
+            Processing.SetProgressRatioCallback((a, ratio) => seen = a);
+            algorithm.Execute();
+        }
+        finally
+        {
+            Processing.SetProgressRatioCallback(null);
+        }
+        Assert.Same(algorithm, seen);
+        Initialization.Finish();
+        Assert.Contains("no command", Assert.ThrowsAny<Exception>(() => algorithm.Execute()).Message);
     }
 
     [Fact]

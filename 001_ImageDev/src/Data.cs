@@ -30,9 +30,10 @@ namespace ImageDev
 				m_commandPtr = WrappingProxy.CVpCommand_Create(commandName);
 				m_commandName = commandName;
 				// The pointer is checked before the object is registered, so a failed creation
-				// never enters the registry or gets an id.
+				// never enters the registry or gets an id, and is never finalized.
 				if (m_commandPtr == IntPtr.Zero)
 				{
+					GC.SuppressFinalize(this);
 					throw new ArgumentException(GetLastError());
 				}
 

@@ -20,7 +20,8 @@ namespace ImageDev
             LabelAnalysis algo = new LabelAnalysis();
             algo.inputLabelImage = inputLabelImage;
             algo.inputIntensityImage = inputIntensityImage;
-            algo.outputAnalysis = outputAnalysis;
+            if (outputAnalysis != null)
+                algo.outputAnalysis = outputAnalysis;
             algo.Execute();
             // The result has to be read before Dispose, because the algorithm object is no longer
             // used once disposed.
@@ -90,7 +91,8 @@ namespace ImageDev
             algo.inputLabelImage = inputLabelImage;
             algo.inputIntensityImage = inputIntensityImage;
             algo.inputFilter = inputFilter;
-            algo.outputAnalysis = outputAnalysis;
+            if (outputAnalysis != null)
+                algo.outputAnalysis = outputAnalysis;
             algo.outputLabelImage = outputLabelImage;
             algo.Execute();
             // Both fields are assigned before the struct is returned. C# needs this for a local

@@ -539,8 +539,9 @@ namespace ImageDev
             {
                 inputBinaryImage = inputBinaryImage,
                 inputIntensityImage = inputIntensityImage,
-                outputAnalysis = outputAnalysis,
             };
+            if (outputAnalysis != null)
+                opr.outputAnalysis = outputAnalysis;
             opr.Execute();
 
             // Unlike the image results, the output field is not cleared before Dispose here.
