@@ -57,6 +57,17 @@ public class ImageTests {
     Assert.Equal(ImageInterpretation.LABEL, img.Properties.ImageInfo.Interpretation);
     Assert.Equal(new Vector3d(0, 0, 1), new SpatialDirections(new Vector3d(1, 0, 0), new Vector3d(0, 1, 0)).SliceDirection);
 
+    // Their text is the same in every culture.
+    var culture = System.Globalization.CultureInfo.CurrentCulture;
+    System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+    try {
+      p.Calibration.Origin = new Vector3d(1.5, 2, 3);
+      Assert.Contains("origin: [1.5, 2, 3]", p.Calibration.ToString());
+      Assert.Contains("[0.6, 0.8, 0]", new SpatialDirections(new Vector3d(0.6, 0.8, 0), new Vector3d(0, 0, 1)).ToString());
+    } finally {
+      System.Globalization.CultureInfo.CurrentCulture = culture;
+    }
+
     // Properties must fit the image: RGB needs 3 channels, and one axis per dimension.
     p.ImageInfo.Interpretation = ImageInterpretation.RGB;
     Assert.Throws<ArgumentException>(() => img.Properties = p);
@@ -157,6 +168,16 @@ public class ImageTests {
     Assert.Equal(new byte[] { 30 }, planes.Read(I(1, 0, 2)));
     Assert.Equal(new byte[] { 10, 21, 30 }, planes.AssembleChannels().Read(I(1, 0)));
     Assert.Throws<ArgumentException>(() => img.AssembleChannels());
+
+    // Each channel view carries properties that fit it.
+    planes.Properties = planes.Properties;
+    ImageView assembled = planes.AssembleChannels();
+    assembled.Properties = assembled.Properties;
+    Assert.Equal(ImageInterpretation.RGB, assembled.Properties.ImageInfo.Interpretation);
+
+    // One scalar written to a 3-channel element: the others become 0.
+    img.Write(I(0, 0), (byte)7);
+    Assert.Equal(new byte[] { 7, 0, 0 }, img.Read(I(0, 0)));
   }
 
   [Fact]

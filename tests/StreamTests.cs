@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading.Tasks;
 using IOLink;
 using Xunit;
@@ -33,6 +34,52 @@ public class StreamTests {
     }
     File.Delete(path);
     Assert.Throws<FileNotFoundException>(() => StreamAccessFactory.OpenFileRead(path));
+  }
+
+  [Fact]
+  public void StreamSeenAsANetStreamReadsAndWritesAtTheOffsetsGiven() {
+    using StreamAccess s = StreamAccessFactory.Allocate();
+    s.Write(10, Encoding.ASCII.GetBytes("0123456789"));
+    Stream net = StreamAccessFactory.ToNetStream(s);
+    Assert.Equal(10, net.Length);
+    net.Position = 2;
+    byte[] buffer = new byte[8];
+    Assert.Equal(3, net.Read(buffer, 3, 3));
+    Assert.Equal("\0\0\0234\0\0", Encoding.ASCII.GetString(buffer));
+    net.Write(Encoding.ASCII.GetBytes("xab"), 1, 2);
+    Assert.Equal(3, net.Read(buffer, 0, 8));
+    Assert.Equal(0, net.Read(buffer, 0, 8));
+    net.Position = 0;
+    MemoryStream all = new MemoryStream();
+    net.CopyTo(all);
+    Assert.Equal("01234ab789", Encoding.ASCII.GetString(all.ToArray()));
+  }
+
+  [Fact]
+  public void NetStreamAccessHasNotFailedAtItsEnd() {
+    using StreamAccess s = new NetStreamAccess(new MemoryStream(Encoding.ASCII.GetBytes("ab")));
+    Assert.False(s.IsFail);
+    Assert.Equal(2u, s.Read(2, new byte[2]));
+    Assert.True(s.IsEof);
+    Assert.False(s.IsFail);
+  }
+
+  [Fact]
+  public void AFileIsClosedOnceNothingHoldsItsStream() {
+    string path = Path.GetTempFileName();
+    using (StreamAccess w = StreamAccessFactory.OpenFileWrite(path))
+      w.Write(6, Data);
+    using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+
+    // An image over the mapped file holds it after its random access is disposed.
+    RandomAccess mapped = RandomAccessFactory.MapFile(path);
+    ImageView img = ImageViewFactory.FromRandomAccess(mapped, new VectorXu64(new ulong[] { 3, 2 }), (DataType)DataTypeId.UINT8);
+    mapped.Dispose();
+    Assert.Equal(new byte[] { 14 }, img.Read(new VectorXu64(new ulong[] { 1, 1 })));
+    Assert.Throws<IOException>(() => new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None));
+    img.Dispose();
+    using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+    File.Delete(path);
   }
 
   [Fact]

@@ -215,7 +215,7 @@ namespace IOLink
             T[] tmpSrc = { src };
             var currentPixel = new byte[image.Type.ByteCount()];
             // BlockCopy needs an array, hence the single-item wrapper around the value.
-            System.Buffer.BlockCopy(tmpSrc, 0, currentPixel, 0, currentPixel.Length);
+            System.Buffer.BlockCopy(tmpSrc, 0, currentPixel, 0, System.Buffer.ByteLength(tmpSrc));
 
             image.Write(index, currentPixel);
         }

@@ -79,17 +79,17 @@ namespace IOLink
 
         public override int Read( byte[] dst, int offset, int count )
         {
-            // The offset argument is not passed on; the storage fills dst from its start, and
-            // count is returned whatever the storage reports.
-            _storage.Read((System.UInt32) count, dst);
+            // The storage fills a buffer from its start; what it read lands in dst from offset.
+            byte[] buffer = new byte[count];
+            int read = (int) _storage.Read((System.UInt32) count, buffer);
+            System.Array.Copy(buffer, 0, dst, offset, read);
 
-            return count;
+            return read;
         }
 
         public override void Write( byte[] src, int offset, int count )
         {
-            // As with Read, offset is not passed on and bytes are taken from the start of src.
-            _storage.Write((System.UInt32) count, src);
+            _storage.Write((System.UInt32) count, src[offset..(offset + count)]);
         }
 
         public override void Flush()
@@ -113,9 +113,7 @@ namespace IOLink
                 // stream at its end.
                 _storage.Seek((System.Int64)currentPos, StreamAccess.SeekOrigin.BEGIN);
 
-                // Returns one more than the end position, so a stream whose end is at 10 reports
-                // 11.
-                return 1L + (System.Int64)length;
+                return (System.Int64)length;
             }
         }
         

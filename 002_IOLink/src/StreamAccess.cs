@@ -47,6 +47,7 @@ public class StreamAccess : DataAccess {
           }
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
+        base.Dispose(disposing);
       }
     }
   }

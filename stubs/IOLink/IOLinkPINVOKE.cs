@@ -1,7 +1,8 @@
 // Stands in for the native IOLink library, which can't be had: the managed IOLinkPINVOKE that every
 // wrapper of 002_IOLink calls. Objects live in managed memory behind GCHandle pointers: each pointer
 // handed out is a handle of its own, delete_X frees that handle, and a failure is left pending for the
-// wrapper to throw, as the native library does.
+// wrapper to throw, as the native library does. A SharedObject is released once its last handle and
+// its last holder let go of it, as shared owners of a native object would.
 using System;
 using System.Runtime.InteropServices;
 
@@ -20,7 +21,15 @@ internal class RegionObject {
   }
 }
 
-internal partial class ViewObject {
+// An object that the handles and other stand-in objects share: Release, run once none holds it any
+// more, closes what it has open and lets go of what it holds.
+internal abstract class SharedObject {
+  internal int Handles, Holders;  // guarded by IOLinkPINVOKE.Sharing
+
+  protected internal virtual void Release() { }
+}
+
+internal partial class ViewObject : SharedObject {
 }
 
 partial class IOLinkPINVOKE {
@@ -45,9 +54,31 @@ partial class IOLinkPINVOKE {
     }
   }
 
+  internal static readonly object Sharing = new object();
+
   // A new handle on the object, freed by Free.
   internal static IntPtr Ref(object obj) {
-    return obj == null ? IntPtr.Zero : GCHandle.ToIntPtr(GCHandle.Alloc(obj));
+    return obj == null ? IntPtr.Zero : GCHandle.ToIntPtr(GCHandle.Alloc(Hold(obj, true)));
+  }
+
+  // The object, held by one more holder (or handle) until Drop.
+  internal static T Hold<T>(T obj, bool handle = false) where T : class {
+    SharedObject s = obj as SharedObject;
+    if (s != null)
+      lock (Sharing) {
+        if (handle) s.Handles++; else s.Holders++;
+      }
+    return obj;
+  }
+
+  internal static void Drop(object obj, bool handle = false) {
+    SharedObject s = obj as SharedObject;
+    if (s != null)
+      lock (Sharing) {
+        if (handle) s.Handles--; else s.Holders--;
+        if (s.Handles + s.Holders == 0)
+          s.Release();
+      }
   }
 
   internal static T Get<T>(IntPtr ptr) where T : class {
@@ -61,8 +92,12 @@ partial class IOLinkPINVOKE {
   }
 
   internal static void Free(HandleRef h) {
-    if (h.Handle != IntPtr.Zero)
-      GCHandle.FromIntPtr(h.Handle).Free();
+    if (h.Handle != IntPtr.Zero) {
+      GCHandle handle = GCHandle.FromIntPtr(h.Handle);
+      object obj = handle.Target;
+      handle.Free();
+      Drop(obj, true);
+    }
   }
 
   // Runs a function of the library; an exception it throws is left pending, as the native side does.

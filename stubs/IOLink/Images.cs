@@ -64,7 +64,7 @@ internal sealed class SpatialDirectionsObject {
   public SpatialDirectionsObject Clone() { return new SpatialDirectionsObject(Column, Row); }
   public bool SameAs(SpatialDirectionsObject o) { return Column.SequenceEqual(o.Column) && Row.SequenceEqual(o.Row); }
   public override string ToString() { return "{column: " + V(Column) + ", row: " + V(Row) + ", slice: " + V(Slice) + "}"; }
-  internal static string V(double[] a) { return "[" + string.Join(", ", a) + "]"; }
+  internal static string V(double[] a) { return IOLinkPINVOKE.VectorText(a); }
 }
 
 // Where an image lies in space.
@@ -300,10 +300,12 @@ internal sealed class RandomAccessImageObject : ImageObject {
 
   public RandomAccessImageObject(RandomAccessObject access, MemoryLayout layout, ulong[] shape, DataTypeObject type, ImagePropertiesObject properties, object metadata) {
     Init(shape, type, properties, metadata);
-    Access = access;
+    Access = IOLinkPINVOKE.Hold(access);
     Layout = layout;
     Capabilities = (ImageCapability)(access.Capabilities & (RandomAccessCapability.READ | RandomAccessCapability.WRITE));
   }
+
+  protected internal override void Release() { IOLinkPINVOKE.Drop(Access); }
 
   long Offset(ulong[] index) {
     ulong k = Layout == MemoryLayout.C ? Linear(index.Reverse().ToArray(), Shape.Reverse().ToArray()) : Linear(index, Shape);
@@ -330,8 +332,15 @@ internal sealed class DerivedImageObject : ImageObject {
   public DerivedImageObject(ImageObject[] sources, ulong[] shape, DataTypeObject type, ImagePropertiesObject properties, object metadata) {
     Init(shape, type, properties, metadata);
     Sources = sources;
+    foreach (ImageObject s in sources)
+      IOLinkPINVOKE.Hold(s);
     DerivedFrom(sources);
     Capabilities = sources.Length == 0 ? ImageCapability.READ : sources.Select(s => s.Capabilities).Aggregate((a, b) => a & b);
+  }
+
+  protected internal override void Release() {
+    foreach (ImageObject s in Sources)
+      IOLinkPINVOKE.Drop(s);
   }
 
   public override void Get(ulong[] index, byte[] buffer, int offset) { Getter(index, buffer, offset); }
@@ -390,6 +399,14 @@ partial class IOLinkPINVOKE {
   static ImagePropertiesObject WithAxes(ImageObject src, IEnumerable<ImageDimension> axes) {
     ImagePropertiesObject p = src.Properties.Clone();
     p.Info.Axes = new ImageTypeObject(axes);
+    return p;
+  }
+
+  // p with the interpretation and alpha that the data type t gives.
+  static ImagePropertiesObject Interpreted(ImagePropertiesObject p, DataTypeObject t) {
+    ImageInfoObject byType = ImageInfoObject.FromDataType(p.Info.Axes, t);
+    p.Info.Interpretation = byType.Interpretation;
+    p.Info.Alpha = byType.Alpha;
     return p;
   }
 
@@ -524,7 +541,7 @@ partial class IOLinkPINVOKE {
     DataTypeObject t = new DataTypeObject(src.Type.Primitive, count, src.Type.BitDepth, src.Type.Interpretation);
     int n = (int)src.Type.ScalarByteCount;
     Func<ulong[], uint, ulong[]> at = (i, k) => { var l = i.ToList(); l.Insert(c, k); return l.ToArray(); };
-    ImagePropertiesObject p = WithAxes(src, axes.Where(a => a != ImageDimension.CHANNELS));
+    ImagePropertiesObject p = Interpreted(WithAxes(src, axes.Where(a => a != ImageDimension.CHANNELS)), t);
     return new DerivedImageObject(new[] { src }, src.Shape.Where((s, d) => d != c).ToArray(), t, p, src.Metadata) {
       Getter = (i, b, o) => { for (uint k = 0; k < count; k++) src.Get(at(i, k), b, o + (int)k * n); },
       Setter = (i, b, o) => { for (uint k = 0; k < count; k++) src.Set(at(i, k), b, o + (int)k * n); },
@@ -535,7 +552,7 @@ partial class IOLinkPINVOKE {
   static DerivedImageObject DisassembleChannels(ImageObject src) {
     DataTypeObject t = src.Type;
     int n = (int)t.ScalarByteCount, last = src.Shape.Length;
-    ImagePropertiesObject p = WithAxes(src, src.Properties.Info.Axes.Axes.Append(ImageDimension.CHANNELS));
+    ImagePropertiesObject p = Interpreted(WithAxes(src, src.Properties.Info.Axes.Axes.Append(ImageDimension.CHANNELS)), t.Scalar);
     Func<ulong[], ulong[]> pixel = i => i.Take(last).ToArray();
     return new DerivedImageObject(new[] { src }, src.Shape.Append((ulong)t.ElementCount).ToArray(), t.Scalar, p, src.Metadata) {
       Getter = (i, b, o) => { byte[] e = new byte[t.ByteCount]; src.Get(pixel(i), e, 0); Buffer.BlockCopy(e, (int)i[last] * n, b, o, n); },
@@ -576,10 +593,11 @@ partial class IOLinkPINVOKE {
       throw new ArgumentException("IOLink stand-in: frames to interlace must be of a scalar type, not " + f.Type);
     uint count = (uint)frames.Length;
     DataTypeObject t = new DataTypeObject(f.Type.Primitive, count, f.Type.BitDepth, f.Type.Interpretation);
-    ImagePropertiesObject p = f.Properties.Clone();
-    ImageInfoObject byType = ImageInfoObject.FromDataType(p.Info.Axes, t);
-    p.Info.Interpretation = interpretation ?? byType.Interpretation;
-    p.Info.Alpha = interpretation.HasValue ? alpha : byType.Alpha;
+    ImagePropertiesObject p = Interpreted(f.Properties.Clone(), t);
+    if (interpretation.HasValue) {
+      p.Info.Interpretation = interpretation.Value;
+      p.Info.Alpha = alpha;
+    }
     int n = (int)f.Type.ScalarByteCount;
     return new DerivedImageObject(frames, f.Shape, t, p, m.Metadata) {
       Getter = (i, b, o) => { for (int k = 0; k < count; k++) frames[k].Get(i, b, o + k * n); },

@@ -25,9 +25,14 @@ internal sealed class MultiImageObject : ViewObject {
   // A fixed list of frames, as Unstack and Deinterlace give.
   public static MultiImageObject Fixed(IEnumerable<ImageObject> frames, object metadata) {
     var m = new MultiImageObject { Metadata = metadata, Capabilities = MultiImageCapability.READ | MultiImageCapability.WRITE };
-    m.Frames.AddRange(frames);
+    m.Frames.AddRange(frames.Select(f => IOLinkPINVOKE.Hold(f)));
     m.DerivedFrom(m.Frames.ToArray());
     return m;
+  }
+
+  protected internal override void Release() {
+    foreach (ImageObject f in Frames)
+      IOLinkPINVOKE.Drop(f);
   }
 }
 
@@ -50,9 +55,9 @@ partial class IOLinkPINVOKE {
   public static uint MultiImageView_GetFrameCount(HandleRef arg0) { return Call(() => (uint)Multi(arg0).Frames.Count); }
   public static IntPtr MultiImageView_Frame(HandleRef arg0, uint arg1) { return New(() => { MultiImageObject m = Multi(arg0); m.CheckFrame(arg1); return m.Frames[(int)arg1]; }); }
   public static IntPtr MultiImageView_GetMetadata(HandleRef arg0) { return New(() => Multi(arg0).Metadata); }
-  public static void MultiImageView_AddFrame(HandleRef arg0, HandleRef arg1) { Call(() => { MultiImageObject m = Multi(arg0); m.CheckReshape(); m.Frames.Add(Img(arg1)); }); }
-  public static void MultiImageView_SetFrame(HandleRef arg0, uint arg1, HandleRef arg2) { Call(() => { MultiImageObject m = Multi(arg0); m.CheckFrame(arg1); m.Frames[(int)arg1] = Img(arg2); }); }
-  public static void MultiImageView_RemoveFrame(HandleRef arg0, uint arg1) { Call(() => { MultiImageObject m = Multi(arg0); m.CheckReshape(); m.CheckFrame(arg1); m.Frames.RemoveAt((int)arg1); }); }
+  public static void MultiImageView_AddFrame(HandleRef arg0, HandleRef arg1) { Call(() => { MultiImageObject m = Multi(arg0); m.CheckReshape(); m.Frames.Add(Hold(Img(arg1))); }); }
+  public static void MultiImageView_SetFrame(HandleRef arg0, uint arg1, HandleRef arg2) { Call(() => { MultiImageObject m = Multi(arg0); m.CheckFrame(arg1); ImageObject old = m.Frames[(int)arg1]; m.Frames[(int)arg1] = Hold(Img(arg2)); Drop(old); }); }
+  public static void MultiImageView_RemoveFrame(HandleRef arg0, uint arg1) { Call(() => { MultiImageObject m = Multi(arg0); m.CheckReshape(); m.CheckFrame(arg1); Drop(m.Frames[(int)arg1]); m.Frames.RemoveAt((int)arg1); }); }
   public static void MultiImageView_SetMetadata(HandleRef arg0, HandleRef arg1) { Call(() => { Multi(arg0).Metadata = Meta(arg1); }); }
   public static void delete_MultiImageViewFactory(HandleRef arg0) { Free(arg0); }
   public static IntPtr MultiImageViewFactory_Create() { return New(() => new MultiImageObject()); }
@@ -63,7 +68,7 @@ partial class IOLinkPINVOKE {
         throw new ArgumentException("IOLink stand-in: a list of " + arg1 + " images, but one handle reaches one image");
       var m = new MultiImageObject();
       if (arg1 == 1)
-        m.Frames.Add(Img(arg0));
+        m.Frames.Add(Hold(Img(arg0)));
       return m;
     });
   }

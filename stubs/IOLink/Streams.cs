@@ -11,9 +11,7 @@ using System.Runtime.InteropServices;
 namespace IOLink {
 
 // A byte stream with a position: the model behind every StreamAccess handle.
-internal abstract class StreamObject {
-  // Owners other than the C# wrappers (random accesses built over this stream); StreamAccess_SharedCount counts the live ones.
-  internal readonly List<WeakReference> Owners = new List<WeakReference>();
+internal abstract class StreamObject : SharedObject {
   protected bool eof, fail;                                     // set when a read reaches the end; Seek clears them
 
   public virtual DataStorageObject Storage { get { return null; } }  // storage the stream was opened from, or null
@@ -53,7 +51,7 @@ internal abstract class StreamObject {
 }
 
 // Bytes addressed by offset: the model behind every RandomAccess handle.
-internal abstract class RandomAccessObject {
+internal abstract class RandomAccessObject : SharedObject {
   public virtual DataStorageObject Storage { get { return null; } }  // storage it was opened from, or null
   public virtual string ResourceId { get { return ""; } }
   public abstract RandomAccessCapability Capabilities { get; }
@@ -114,6 +112,7 @@ internal class NetStreamObject : StreamObject {
 
   public override void Flush() { Stream.Flush(); }
   public override long Tell() { return Stream.Position; }
+  protected internal override void Release() { Stream.Dispose(); }
 
   public override void Seek(long offset, SeekOrigin origin) {
     Stream.Seek(offset, origin);
@@ -219,7 +218,6 @@ internal class BaseStreamObject : StreamObject {
 
   public override StreamAccessCapability Capabilities { get { throw Missing("GetCapabilities"); } }
   public override bool Eof { get { throw Missing("GetEof"); } }
-  public override bool Fail { get { throw Missing("GetFail"); } }
   public override bool Good { get { return !self.Eof && !self.Fail; } }
   public override int Read(byte[] dst, int index, int count) { throw Missing("Read"); }
   public override byte Peek() { throw Missing("Peek"); }
@@ -234,8 +232,10 @@ internal class RandomAccessStreamObject : StreamObject {
   public long Position;
 
   public RandomAccessStreamObject(RandomAccessObject source) {
-    Source = source;
+    Source = IOLinkPINVOKE.Hold(source);
   }
+
+  protected internal override void Release() { IOLinkPINVOKE.Drop(Source); }
 
   public override DataStorageObject Storage { get { return Source.Storage; } }
   public override string ResourceId { get { return Source.ResourceId; } }
@@ -382,6 +382,7 @@ internal class FileRandomAccessObject : RandomAccessObject {
   }
 
   public override void Resize(long size) { File.SetLength(size); }
+  protected internal override void Release() { File.Dispose(); }
   public override string ToString() { return "RandomAccess on file " + File.Name; }
 }
 
@@ -395,10 +396,12 @@ internal class RegionRandomAccessObject : RandomAccessObject {
     long end = offset + (length ?? 0);
     if (end > source.Size)
       throw new ArgumentOutOfRangeException("offset", "IOLink stand-in: region [" + offset + ", " + end + ") is outside " + source);
-    Source = source;
+    Source = IOLinkPINVOKE.Hold(source);
     Offset = offset;
     Length = length;
   }
+
+  protected internal override void Release() { IOLinkPINVOKE.Drop(Source); }
 
   public override DataStorageObject Storage { get { return Source.Storage; } }
   public override string ResourceId { get { return Source.ResourceId; } }
@@ -423,10 +426,10 @@ internal class StreamRandomAccessObject : RandomAccessObject {
   public readonly StreamObject Source;
 
   public StreamRandomAccessObject(StreamObject source) {
-    Source = source;
-    lock (source.Owners)
-      source.Owners.Add(new WeakReference(this));
+    Source = IOLinkPINVOKE.Hold(source);
   }
+
+  protected internal override void Release() { IOLinkPINVOKE.Drop(Source); }
 
   public override DataStorageObject Storage { get { return Source.Storage; } }
   public override string ResourceId { get { return Source.ResourceId; } }
@@ -676,15 +679,9 @@ partial class IOLinkPINVOKE {
   public static void StreamAccess_SeekSwigExplicitStreamAccess(HandleRef arg0, long arg1, int arg2) { Call(() => BaseOf(Get<object>(arg0)).Seek(arg1, (SeekOrigin)arg2)); }
   public static void StreamAccess_Seek(HandleRef arg0, long arg1, int arg2) { Call(() => StreamOf(arg0).Seek(arg1, (SeekOrigin)arg2)); }
 
-  // Owners of the stream besides its C# wrappers: the random accesses over it that are still alive.
+  // Owners of the stream besides its C# wrappers: the random accesses over it.
   public static long StreamAccess_SharedCount(HandleRef arg0) {
-    return Call(() => {
-      List<WeakReference> owners = StreamOf(arg0).Owners;
-      lock (owners) {
-        owners.RemoveAll(w => !w.IsAlive);
-        return (long)owners.Count;
-      }
-    });
+    return Call(() => { lock (Sharing) return (long)StreamOf(arg0).Holders; });
   }
 
   public static IntPtr new_StreamAccess() { return NewStream(() => new DirectorStreamObject()); }

@@ -32,7 +32,7 @@ internal partial class ViewObject {
     if (id == ViewOriginObject.ID)
       return CurrentOrigin();
     if (this is ImageObject img && id == TilingInfoObject.ID)
-      return new TilingInfoObject(img.Shape, img.Shape, img.ReadRegion, img.WriteRegion);
+      return new TilingInfoObject(img.Shape, img.Shape, img.ReadRegion, img.WriteRegion) { View = IOLinkPINVOKE.Hold(img) };
     if (this is ImageObject && id == ParallelAccessObject.ID)
       return new ParallelAccessObject((ulong)(ParallelAccessCapability.PARALLEL_READ | ParallelAccessCapability.PARALLEL_WRITE));
     return null;
@@ -46,7 +46,7 @@ internal partial class ViewObject {
 }
 
 // An extension that a view carries; the subclasses below are the kinds there are.
-internal class ExtensionObject {
+internal class ExtensionObject : SharedObject {
 }
 
 internal class ViewOriginObject : ExtensionObject {
@@ -88,10 +88,13 @@ internal class TilingInfoObject : ExtensionObject {
   public readonly ulong[] TileSize;                    // size of the largest tile
   public readonly Action<RegionObject, IntPtr> Read;   // reads a region of the view into a buffer
   public readonly Action<RegionObject, IntPtr> Write;  // writes a region of the view from a buffer
+  public ImageObject View;                             // the image they read and write, held while the tiling lives
 
   public TilingInfoObject(ulong[] shape, ulong[] tileSize, Action<RegionObject, IntPtr> read, Action<RegionObject, IntPtr> write) {
     Shape = shape; TileSize = tileSize; Read = read; Write = write;
   }
+
+  protected internal override void Release() { IOLinkPINVOKE.Drop(View); }
 
   public ulong[] Grid { get { return Shape.Select((s, d) => (s + TileSize[d] - 1) / TileSize[d]).ToArray(); } }
 
