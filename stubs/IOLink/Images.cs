@@ -522,9 +522,7 @@ partial class IOLinkPINVOKE {
     if (channel >= t.ElementCount)
       throw new ArgumentException("IOLink stand-in: channel " + channel + " of an image of " + t.ElementCount + " channels");
     int n = (int)t.ScalarByteCount, at = (int)channel * n;
-    ImagePropertiesObject p = src.Properties.Clone();
-    p.Info.Interpretation = ImageInterpretation.GRAYSCALE;
-    p.Info.Alpha = false;
+    ImagePropertiesObject p = Interpreted(src.Properties.Clone(), t.Scalar);
     return new DerivedImageObject(new[] { src }, src.Shape, t.Scalar, p, src.Metadata) {
       Getter = (i, b, o) => { byte[] e = new byte[t.ByteCount]; src.Get(i, e, 0); Buffer.BlockCopy(e, at, b, o, n); },
       Setter = (i, b, o) => { byte[] e = new byte[t.ByteCount]; src.Get(i, e, 0); Buffer.BlockCopy(b, o, e, at, n); src.Set(i, e, 0); },
