@@ -65,6 +65,18 @@ public class StreamTests {
   }
 
   [Fact]
+  public void AStreamDisposedTwiceIsNoError() {
+    StreamAccess net = new NetStreamAccess(new MemoryStream(Data));
+    using RandomAccess random = RandomAccessFactory.FromStream(net);
+    net.Dispose();
+    net.Dispose();
+    Assert.Equal(new byte[] { 12, 13 }, random.Read(2, 2));
+    StreamAccess allocated = StreamAccessFactory.Allocate(3);
+    allocated.Dispose();
+    allocated.Dispose();
+  }
+
+  [Fact]
   public void AFileIsClosedOnceNothingHoldsItsStream() {
     string path = Path.GetTempFileName();
     using (StreamAccess w = StreamAccessFactory.OpenFileWrite(path))

@@ -679,8 +679,9 @@ partial class IOLinkPINVOKE {
   public static void StreamAccess_SeekSwigExplicitStreamAccess(HandleRef arg0, long arg1, int arg2) { Call(() => BaseOf(Get<object>(arg0)).Seek(arg1, (SeekOrigin)arg2)); }
   public static void StreamAccess_Seek(HandleRef arg0, long arg1, int arg2) { Call(() => StreamOf(arg0).Seek(arg1, (SeekOrigin)arg2)); }
 
-  // Owners of the stream besides its C# wrappers: the random accesses over it.
+  // Owners of the stream besides its C# wrappers: the random accesses over it. A null handle holds nothing.
   public static long StreamAccess_SharedCount(HandleRef arg0) {
+    if (arg0.Handle == IntPtr.Zero) return 0;
     return Call(() => { lock (Sharing) return (long)StreamOf(arg0).Holders; });
   }
 
