@@ -26,6 +26,7 @@ namespace ImageDev
                 // Reset explicitly so a rebind with a zero handle also disables the accessors of a
                 // previously bound object.
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
                 return;
             }
 
