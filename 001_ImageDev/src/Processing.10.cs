@@ -455,6 +455,8 @@ namespace ImageDev
                 VectorToMagnitude2dOutput result_;
                 result_.outputAmplitudeImage = command.outputAmplitudeImage;
                 result_.outputOrientationImage = command.outputOrientationImage;
+                command.outputAmplitudeImage = null; // keep command.Dispose() from disposing the output parameter
+                command.outputOrientationImage = null; // keep command.Dispose() from disposing the output parameter
                 return result_;
                 
             }
@@ -574,6 +576,8 @@ namespace ImageDev
                 VolumeProjection3dOutput result_;
                 result_.outputImage = command.outputImage;
                 result_.outputMapImage = command.outputMapImage;
+                command.outputImage = null; // keep command.Dispose() from disposing the output parameter
+                command.outputMapImage = null; // keep command.Dispose() from disposing the output parameter
                 return result_;
                 
             }
