@@ -591,6 +591,9 @@ namespace ImageDev
             ret.outputSequence = op.outputSequence;
             ret.outputBinarySequence = op.outputBinarySequence;
             ret.outputTable = op.outputTable;
+            op.outputSequence = null;
+            op.outputBinarySequence = null;
+            op.outputTable = null;
             op.Dispose();
             return ret;
         }///end ExtractSegmentedObjects
