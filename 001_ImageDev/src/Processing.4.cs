@@ -537,12 +537,12 @@ namespace ImageDev {
         // length: Length in pixels of objects to accept (less than 1 means no size discrimination).
         // outputBinaryImage: Output binary image.
         public static IOLink.ImageView HysteresisThresholding(IOLink.ImageView inputImage, double[] thresholdRange = null, int length = 1, IOLink.ImageView outputBinaryImage = null) {
-            // The default pair is {255, 128}: the first element is the larger value, which is the
-            // opposite of the lower-then-upper order used by the other range defaults.
+            // The default pair is {128, 255}: the lower bound first, then the upper bound, the
+            // same order used by the other range defaults.
             if ((thresholdRange == null)) {
                 thresholdRange = new double[] {
-                        255,
-                        128};
+                        128,
+                        255};
             }
             // Exactly two thresholds are required; other lengths throw before execution.
             if ((thresholdRange.Length != 2)) {
