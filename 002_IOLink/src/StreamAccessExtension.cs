@@ -21,9 +21,11 @@ namespace IOLink
         
 
         static public byte[] Read( this StreamAccess obj, uint size ) {
-          // The count returned by the Read call is not kept; the buffer is always size bytes long.
+          // The count returned by the Read call is kept; the buffer is trimmed to the bytes actually read.
           byte[] buffer = new byte[size];
-          obj.Read(size, buffer);
+          var count = obj.Read(size, buffer);
+          if (count < size)
+            System.Array.Resize(ref buffer, (int)count);
           return buffer;
         }
     }
