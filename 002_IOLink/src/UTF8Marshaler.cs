@@ -50,6 +50,10 @@ public class UTF8Marshaler : ICustomMarshaler
     }
     public unsafe object MarshalNativeToManaged(System.IntPtr pNativeData)
     {
+        if (pNativeData == IntPtr.Zero)
+        {
+            return null;
+        }
         byte* pData = (byte*)pNativeData;
         // Scans to the first zero byte. The resulting length excludes the terminator.
         while (*pData != 0) 
