@@ -261,7 +261,7 @@ public class Vector2d : IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Vector2d_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;
