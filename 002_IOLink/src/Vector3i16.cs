@@ -262,10 +262,9 @@ public class Vector3i16 : IDisposable {
   }
 
   /// <summary>
-  /// This method hides rather than overrides object.ToString, so calls through an object reference
-  /// do not reach it.
+  /// This method overrides object.ToString, so calls through an object reference also reach it.
   /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Vector3i16_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;
