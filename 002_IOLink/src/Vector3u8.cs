@@ -231,7 +231,7 @@ namespace IOLink {
       if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     }
 
-    public string ToString() {
+    public override string ToString() {
       string ret = IOLinkPINVOKE.Vector3u8_ToString(swigCPtr);
       if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
       return ret;
