@@ -235,10 +235,9 @@ public class Vector4i32 : IDisposable {
   }
 
   /// <summary>
-  /// Hides object.ToString rather than overriding it, so this formatter is used only when the
-  /// static type is Vector4i32.
+  /// Overrides object.ToString, so this formatter is used whatever the static type is.
   /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Vector4i32_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;
