@@ -208,6 +208,22 @@ public class EngineTests
         Assert.Throws<ArgumentException>(() => Area2dMsr.Read(file).pixelCount(0));
         File.Delete(file);
         Assert.Throws<InvalidOperationException>(() => Area2dMsr.Read(file));
+
+        // A failed run leaves no earlier result to write or convert.
+        var algorithm = new ImageDev.Area2d { inputBinaryImage = Image() };
+        algorithm.Execute();
+        try
+        {
+            Processing.SetCancellationCallback(a => true);
+            Assert.Throws<InvalidOperationException>(() => algorithm.Execute());
+        }
+        finally
+        {
+            Processing.SetCancellationCallback(null);
+        }
+        Assert.Throws<InvalidOperationException>(() => algorithm.outputMeasurement.Write(file));
+        Assert.False(File.Exists(file));
+        Assert.Throws<InvalidOperationException>(() => algorithm.outputMeasurement.ToDataFrame());
     }
 
     [Fact]

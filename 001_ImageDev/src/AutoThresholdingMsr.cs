@@ -23,6 +23,7 @@ namespace ImageDev
             if (dic == IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = IntPtr.Zero;
                 return;
             }
 

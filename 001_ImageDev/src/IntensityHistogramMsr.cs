@@ -51,6 +51,7 @@ namespace ImageDev
             if(dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
                 return;
             }
             m_objIntensityValue = WrappingProxy.CVpDictionary_GetArrayByName(dic, "intensityValue");

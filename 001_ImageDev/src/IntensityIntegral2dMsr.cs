@@ -44,6 +44,7 @@ namespace ImageDev
             if(dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
                 return;
             }
             m_objIntensityIntegral = WrappingProxy.CVpDictionary_GetArrayByName(dic, "intensityIntegral");

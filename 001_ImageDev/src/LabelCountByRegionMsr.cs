@@ -43,6 +43,7 @@ namespace ImageDev
             if(dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
                 return;
             }
             m_objRegion = WrappingProxy.CVpDictionary_GetArrayByName(dic, "region");

@@ -43,6 +43,7 @@ namespace ImageDev
             if(dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
                 return;
             }
             // All four arrays are bound before m_init is set, so a ready object never lacks a

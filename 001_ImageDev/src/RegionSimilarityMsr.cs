@@ -24,6 +24,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
                 return;
             }
 

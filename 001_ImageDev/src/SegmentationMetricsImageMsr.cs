@@ -44,7 +44,7 @@ public class SegmentationMetricsImageMsr : Data.GenericObjectModel {
   internal void SetInterface( IntPtr dic ) {
     // A zero dictionary handle marks the measurement unavailable. Every later accessor then throws
     // through CheckInit, and the fields keep their previous values.
-    if( dic == IntPtr.Zero ) { m_init = false; return; }
+    if( dic == IntPtr.Zero ) { m_init = false; m_dic = IntPtr.Zero; return; }
     // Each field is looked up by its exact name in the native dictionary. These names must match
     // the ones the engine writes.
     m_objAccuracy = WrappingProxy.CVpDictionary_GetArrayByName(dic, "accuracy");

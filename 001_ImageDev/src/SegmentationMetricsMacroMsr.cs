@@ -22,6 +22,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
                 return;
             }
 

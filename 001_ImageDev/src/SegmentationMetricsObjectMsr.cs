@@ -56,8 +56,8 @@ namespace ImageDev
     {
       if (dic == IntPtr.Zero)
       {
-        // m_dic is not touched on this path, so it keeps whatever it held before.
         m_init = false;
+        m_dic = IntPtr.Zero;
         return;
       }
 

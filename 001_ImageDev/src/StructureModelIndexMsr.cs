@@ -29,6 +29,7 @@ namespace ImageDev
       if (dic == IntPtr.Zero)
       {
         m_init = false;
+        m_dic = IntPtr.Zero;
         return;
       }
 

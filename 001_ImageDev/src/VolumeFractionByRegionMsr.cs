@@ -24,7 +24,7 @@ namespace ImageDev
 		{
 			// A zero handle leaves the object uninitialized and stores no dictionary, so later
 			// accessors fail with "Measurement not available."
-			if (dic == System.IntPtr.Zero) { m_init = false; return; }
+			if (dic == System.IntPtr.Zero) { m_init = false; m_dic = System.IntPtr.Zero; return; }
 			m_objIntersectionRatio = WrappingProxy.CVpDictionary_GetArrayByName(dic, "intersectionRatio");
 			m_objIntersectionRatioInformation = new ImageDev.FieldInformation(m_objIntersectionRatio);
 			m_init = true;

@@ -44,6 +44,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
@@ -414,6 +415,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
@@ -520,6 +522,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
@@ -625,6 +628,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
@@ -728,6 +732,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
@@ -833,6 +838,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
@@ -937,6 +943,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
@@ -1043,6 +1050,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
@@ -1184,6 +1192,7 @@ namespace ImageDev
             if (dic == System.IntPtr.Zero)
             {
                 m_init = false;
+                m_dic = System.IntPtr.Zero;
 
                 return;
             }
