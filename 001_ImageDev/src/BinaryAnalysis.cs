@@ -14,7 +14,7 @@ namespace ImageDev
 
     public BinaryAnalysis( ) : base( "BinaryAnalysis" )
     {
-      m_outputAnalysis = new AnalysisMsr( );
+      outputAnalysis = new AnalysisMsr( );
     }
 
     ~BinaryAnalysis( )

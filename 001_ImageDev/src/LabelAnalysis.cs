@@ -9,7 +9,7 @@ namespace ImageDev {
   /// </summary>
   public sealed class LabelAnalysis : Data.GenericAlgorithm {
     public LabelAnalysis() : base("LabelAnalysis") {
-      m_outputAnalysis = new AnalysisMsr();
+      outputAnalysis = new AnalysisMsr();
     }
 
     ~LabelAnalysis() {
