@@ -67,7 +67,9 @@ namespace ImageDev
         IntPtr my_interface = InitObjectModel("outputAnalysis"); // might throw errors
 
         base.Execute();
-        DeleteFilter(my_filter);
+        string created_filter = my_filter;
+        my_filter = "";
+        DeleteFilter(created_filter);
 
         // Binds the output to the interface initialised before the run.
         outputAnalysis.SetInterface(my_interface);
@@ -75,7 +77,7 @@ namespace ImageDev
 
       catch
       {
-        if (inputFilter != "")
+        if (my_filter != "")
           DeleteFilter(my_filter);
         // Detaches the output so a failed run leaves no partial result attached.
         m_outputAnalysis.SetInterface(IntPtr.Zero);

@@ -58,14 +58,16 @@ namespace ImageDev {
           var_outputFilter_inputFilter=CreateFilter(m_inputFilterFilter);
           SetFilter("inputFilter",var_outputFilter_inputFilter);
           base.Execute();
-          DeleteFilter(var_outputFilter_inputFilter);
+          string var_createdFilter = var_outputFilter_inputFilter;
+          var_outputFilter_inputFilter = "";
+          DeleteFilter(var_createdFilter);
         } catch {
           // Only a placeholder allocated by this call is dropped after a failure.
           if(flag_allocate_outputLabelImage) {
             m_outputLabelImage=null;
           }
-          // Deletion on failure is skipped when the filter text is empty.
-          if(inputFilter != "") {
+          // Deletion on failure is skipped when no filter handle is held.
+          if(var_outputFilter_inputFilter != "") {
             DeleteFilter(var_outputFilter_inputFilter);
           }
           throw;
