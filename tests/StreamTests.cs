@@ -123,6 +123,14 @@ public class StreamTests {
   }
 
   [Fact]
+  public void AReadPastTheEndGivesOnlyTheBytesThere() {
+    using RandomAccess random = RandomAccessFactory.FromBuffer(Data, 6);
+    Assert.Equal(new byte[] { 14, 15 }, random.Read(4, 8));
+    using StreamAccess s = random.ToStream();
+    Assert.Equal(Data, s.Read(8));
+  }
+
+  [Fact]
   public void RegionReadsAndWritesItsSourceWithinItsBounds() {
     using RandomAccess all = RandomAccessFactory.FromBuffer(Data, 6);
     using RandomAccess region = all.ExtractRegion(2, 3);

@@ -30,10 +30,11 @@ namespace IOLink
         }
         
         static public byte[] Read( this RandomAccess obj, uint offset, uint size ) {
-          // size bytes are allocated up front, and the buffer is returned as the Read call leaves
-          // it.
+          // The count returned by the Read call is kept; the buffer is trimmed to the bytes actually read.
           byte[] buffer = new byte[size];
-          obj.Read(offset, size, buffer);
+          var count = obj.Read(offset, size, buffer);
+          if (count < size)
+            System.Array.Resize(ref buffer, (int)count);
           return buffer;
         }
     }
