@@ -15,6 +15,7 @@ public class CoreTests {
     Assert.True(a < b && b >= a && !(a > b));
     Assert.True(new Vector2i32(1, 9) < new Vector2i32(2, 0));
     Assert.Equal("[1, 2, 3]", a.ToString());
+    Assert.Equal("[1, 2, 3]", $"{a}");
 
     var v = new Vector2f(3, 4);
     Assert.Equal(5.0, v.Length());

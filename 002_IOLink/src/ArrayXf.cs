@@ -158,7 +158,7 @@ public class ArrayXf : IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.ArrayXf_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -158,7 +158,7 @@ public class ArrayXi64 : IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.ArrayXi64_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

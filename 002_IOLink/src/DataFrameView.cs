@@ -129,7 +129,7 @@ public class DataFrameView : View {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.DataFrameView_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

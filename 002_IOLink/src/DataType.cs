@@ -211,7 +211,7 @@ public class DataType : IDisposable {
     return ret;
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.DataType_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -214,7 +214,7 @@ public class ImageInfoProperty : IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.ImageInfoProperty_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -77,11 +77,7 @@ namespace IOLink
 
         #region Operator Overloading
 
-        /// <summary>
-        /// Declared without override, so it hides object.ToString and runs only through a variable
-        /// of this type.
-        /// </summary>
-        public System.String ToString()
+        public override System.String ToString()
         {
             return _private.ToString();
         }
@@ -166,7 +162,7 @@ namespace IOLink
 
         #region Operator Overloading
 
-        public System.String ToString()
+        public override System.String ToString()
         {
             return _private.ToString();
         }
@@ -238,7 +234,7 @@ namespace IOLink
 
         #region Operator overloading
 
-        public System.String ToString()
+        public override System.String ToString()
         {
             return _private.ToString();
         } 
@@ -337,7 +333,7 @@ namespace IOLink
 
         #region Operator Overloading
 
-        public System.String ToString()
+        public override System.String ToString()
         {
             return _private.ToString();
         } 

@@ -169,11 +169,7 @@ public class Matrix3d : IDisposable {
     return ret;
   }
 
-  /// <summary>
-  /// This hides object.ToString rather than overriding it, so calls through an object reference do
-  /// not reach the native text.
-  /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Matrix3d_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -158,10 +158,7 @@ public class Matrix3f : IDisposable {
     return ret;
   }
 
-  /// <summary>
-  /// Hides, not overrides, object.ToString.
-  /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Matrix3f_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

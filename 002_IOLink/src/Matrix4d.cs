@@ -158,10 +158,7 @@ public class Matrix4d : IDisposable {
     return ret;
   }
 
-  /// <summary>
-  /// Hides object.ToString. Only the static type Matrix4d reaches this method.
-  /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Matrix4d_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

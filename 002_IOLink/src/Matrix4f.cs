@@ -183,11 +183,7 @@ public class Matrix4f : IDisposable {
     return ret;
   }
 
-  /// <summary>
-  /// This hides object.ToString rather than overriding it. Calls made through an object reference,
-  /// including string interpolation, do not reach the native formatter.
-  /// </summary>
-  public new string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Matrix4f_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

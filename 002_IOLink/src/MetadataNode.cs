@@ -166,11 +166,7 @@ public class MetadataNode : IEnumerable<MetadataNode>, IEnumerable {
     return ret;
   }
 
-  /// <summary>
-  /// This hides object.ToString rather than overriding it, so it is reached only through a
-  /// MetadataNode-typed reference.
-  /// </summary>
-  public new string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.MetadataNode_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -43,7 +43,7 @@ public class ParallelAccessExtension : Extension {
     return ret;
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.ParallelAccessExtension_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

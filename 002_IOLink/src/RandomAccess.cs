@@ -48,7 +48,7 @@ public class RandomAccess : DataAccess {
     return ret;
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.RandomAccess_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -245,11 +245,7 @@ public class Region2u64 : IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /// <summary>
-  /// This hides rather than overrides object.ToString, so calls through an object reference or
-  /// string formatting do not reach the native text.
-  /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Region2u64_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

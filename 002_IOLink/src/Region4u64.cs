@@ -235,10 +235,7 @@ public class Region4u64 : IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /// <summary>
-  /// Hides object.ToString, so only calls typed as Region4u64 get the native text.
-  /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Region4u64_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -213,11 +213,7 @@ public class RegionXu64 : IDisposable {
     return ret;
   }
 
-  /// <summary>
-  /// This hides object.ToString rather than overriding it, so a call through an object reference
-  /// does not reach the native text.
-  /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.RegionXu64_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

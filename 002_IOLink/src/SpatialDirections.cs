@@ -147,7 +147,7 @@ public class SpatialDirections : IDisposable {
     return ret;
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.SpatialDirections_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

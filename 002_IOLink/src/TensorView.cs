@@ -78,7 +78,7 @@ public class TensorView : View {
     return ret;
   }
 
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.TensorView_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -222,11 +222,7 @@ public class Vector2u16 : IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /// <summary>
-  /// This declaration hides Object.ToString rather than overriding it, so a call made through an
-  /// Object reference does not reach this method.
-  /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Vector2u16_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -219,11 +219,7 @@ public class Vector2u32 : System.IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /// <summary>
-  /// This hides Object.ToString instead of overriding it, so string formatting through an Object
-  /// reference does not use the native text.
-  /// </summary>
-  public string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Vector2u32_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

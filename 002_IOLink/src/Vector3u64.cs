@@ -238,7 +238,7 @@ namespace IOLink {
       if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     }
 
-    public string ToString() {
+    public override string ToString() {
       string ret = IOLinkPINVOKE.Vector3u64_ToString(swigCPtr);
       if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
       return ret;

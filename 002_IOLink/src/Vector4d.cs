@@ -279,11 +279,7 @@ namespace IOLink {
 	  if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
 	}
 
-	  /// <summary>
-	  /// This method does not override object.ToString, so string interpolation and calls through
-	  /// an object reference do not use it.
-	  /// </summary>
-	  public string ToString() {
+	  public override string ToString() {
 	  string ret = IOLinkPINVOKE.Vector4d_ToString(swigCPtr);
 	  if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
 	  return ret;

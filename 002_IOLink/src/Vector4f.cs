@@ -251,11 +251,7 @@ namespace IOLink {
 	  if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
 	}
 
-	  /// <summary>
-	  /// Does not override object.ToString; only direct calls on a Vector4f reference reach this
-	  /// version.
-	  /// </summary>
-	  public string ToString() {
+	  public override string ToString() {
 	  string ret = IOLinkPINVOKE.Vector4f_ToString(swigCPtr);
 	  if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
 	  return ret;

@@ -259,11 +259,7 @@ public static bool operator >= (Vector4i64 v1, Vector4i64 v2)
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /// <summary>
-  /// Uses new instead of override, so calling ToString through an object reference does not reach
-  /// this native text.
-  /// </summary>
-  public new string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Vector4i64_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

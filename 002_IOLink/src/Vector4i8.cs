@@ -255,11 +255,7 @@ public static bool operator >= (Vector4i8 v1, Vector4i8 v2)
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /// <summary>
-  /// Hides Object.ToString rather than overriding it, so an object-typed reference does not reach
-  /// this text.
-  /// </summary>
-  public new string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.Vector4i8_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -222,11 +222,7 @@ public class VectorXd : IDisposable {
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /// <summary>
-  /// This hides rather than overrides Object.ToString, so a call through an object reference does
-  /// not reach the native text.
-  /// </summary>
-  public new string ToString() {
+  public override string ToString() {
     string ret = IOLinkPINVOKE.VectorXd_ToString(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;
