@@ -187,7 +187,7 @@ class WrappingProxy
 
     #region ArrayDictionary
     [DllImport(WRAPPED_LIBRARY_NAME)]
-    public static extern IntPtr CVpDictionary_GetArrayByName(IntPtr array, [MarshalAs(UnmanagedType.LPStr)] string arrayName);
+    public static extern IntPtr CVpDictionary_GetArrayByName(IntPtr dictionary, [MarshalAs(UnmanagedType.LPStr)] string arrayName);
     /// <summary>
     /// Takes a dimension count and a pointer to that many 64-bit index values; the public overload
     /// below builds that buffer.
@@ -216,7 +216,7 @@ class WrappingProxy
     [DllImport(WRAPPED_LIBRARY_NAME)]
     private static extern UInt64 CVpMemory_GetUInt64FromPtr(IntPtr array, UInt64 offset);
     [DllImport(WRAPPED_LIBRARY_NAME)]
-    private static extern IntPtr CVpArray_GetName(IntPtr commandPtr);
+    private static extern IntPtr CVpArray_GetName(IntPtr array);
 
     #endregion
 
@@ -436,7 +436,7 @@ class WrappingProxy
     [DllImport(WRAPPED_LIBRARY_NAME)]
         public static extern float CVpNeighborCountAttributes_GetPercentOfObjectToCount();
     [DllImport(WRAPPED_LIBRARY_NAME)]
-        public static extern int CVpNeighborCountAttributes_SetPercentOfObjectToCount(float newNenewPercentOfObjectToCountighborDist);
+        public static extern int CVpNeighborCountAttributes_SetPercentOfObjectToCount(float newPercentOfObjectToCount);
     #endregion
     #endregion
 
@@ -524,15 +524,15 @@ class WrappingProxy
     [DllImport(WRAPPED_LIBRARY_NAME)]
     public static extern IntPtr CVpCommand_GetMatrix(IntPtr command, [MarshalAs(UnmanagedType.LPStr)] string parameterName);
     [DllImport(WRAPPED_LIBRARY_NAME)]
-        public static extern int CVpMatrix_Set(IntPtr command, int row, int col, double value);
+        public static extern int CVpMatrix_Set(IntPtr matrix, int row, int col, double value);
     [DllImport(WRAPPED_LIBRARY_NAME)]
-        public static extern double CVpMatrix_Get(IntPtr command, int row, int col);
+        public static extern double CVpMatrix_Get(IntPtr matrix, int row, int col);
     [DllImport(WRAPPED_LIBRARY_NAME)]
-        public static extern int CVpMatrix_NumRows(IntPtr command);
+        public static extern int CVpMatrix_NumRows(IntPtr matrix);
     [DllImport(WRAPPED_LIBRARY_NAME)]
-        public static extern int CVpMatrix_NumCols(IntPtr command);
+        public static extern int CVpMatrix_NumCols(IntPtr matrix);
     [DllImport(WRAPPED_LIBRARY_NAME)]
-        public static extern int CVpMatrix_GetType(IntPtr command);
+        public static extern int CVpMatrix_GetType(IntPtr matrix);
    
 
     #region IoLink array interface
@@ -581,13 +581,10 @@ class WrappingProxy
         public static extern int CVpCudaContext_GetDeviceId(IntPtr cudaContext, ref int cudaDeviceId);
     [DllImport(WRAPPED_LIBRARY_NAME)]
         public static extern int CVpCudaContext_SetDeviceId(IntPtr cudaContext, int cudaDeviceId);
-    /// <summary>
-    /// Despite the parameter name, this ref IntPtr receives the context's stream handle.
-    /// </summary>
     [DllImport(WRAPPED_LIBRARY_NAME)]
-        public static extern int CVpCudaContext_GetCudaStream(IntPtr cudaContext, ref IntPtr cudaDeviceId);
+        public static extern int CVpCudaContext_GetCudaStream(IntPtr cudaContext, ref IntPtr cudaStream);
     [DllImport(WRAPPED_LIBRARY_NAME)]
-        public static extern int CVpCudaContext_SetCudaStream(IntPtr cudaContext, IntPtr cudaDeviceId);
+        public static extern int CVpCudaContext_SetCudaStream(IntPtr cudaContext, IntPtr cudaStream);
 	#endregion
 
 	#region Wrapper For Functions with String as return type
