@@ -111,7 +111,7 @@ namespace ImageDev
         {
             // The flag records that the output was a placeholder made here, so only that
             // placeholder is dropped on failure.
-            bool error = false;
+            bool outputImageAllocated = false;
 
             if (m_outputImage == null)
             {
@@ -119,7 +119,7 @@ namespace ImageDev
                 // object to fill. Its final size and type come from the algorithm.
                 outputImage = IOLink.ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), 
                                                                (DataType)IOLink.DataTypeId.UINT8);
-                error = true;
+                outputImageAllocated = true;
             }
 
             try
@@ -130,7 +130,7 @@ namespace ImageDev
             {
                 // Only the field is cleared, not the native parameter, so a caller-supplied output
                 // survives a failed run.
-                if (error)
+                if (outputImageAllocated)
                 {
                     m_outputImage = null;
                 }

@@ -61,7 +61,7 @@ namespace ImageDev
         {
             // Set only when Execute creates the placeholder, so a failed run restores the null
             // output without touching a caller's image.
-            bool error = false;
+            bool outputImageAllocated = false;
 
             if (m_outputImage == null)
             {
@@ -69,7 +69,7 @@ namespace ImageDev
                 // shape and type.
                 outputImage = IOLink.ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), 
                                                                (DataType)IOLink.DataTypeId.UINT8);
-                error = true;
+                outputImageAllocated = true;
             }
 
             try
@@ -78,7 +78,7 @@ namespace ImageDev
             }
             catch
             {
-                if (error)
+                if (outputImageAllocated)
                 {
                     m_outputImage = null;
                 }

@@ -129,7 +129,7 @@ namespace ImageDev
 
         public override void Execute()
         {
-            bool error = false;
+            bool outputImageAllocated = false;
 
             // A placeholder output is allocated before the measurement model is initialised, so
             // both outputs are in place when the native run starts.
@@ -137,7 +137,7 @@ namespace ImageDev
             {
                 outputImage = IOLink.ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), 
                                                                (DataType)IOLink.DataTypeId.UINT8);
-                error = true;
+                outputImageAllocated = true;
             }
 
             try
@@ -152,7 +152,7 @@ namespace ImageDev
             {
                 // A placeholder created by this call is dropped. An image supplied by the caller
                 // is kept.
-                if (error)
+                if (outputImageAllocated)
                 {
                     m_outputImage = null;
                 }

@@ -129,7 +129,7 @@ namespace ImageDev
 
         public override void Execute()
         {
-            bool error = false;
+            bool outputImageAllocated = false;
 
             // When no output is given, a placeholder is created first, so the native run always
             // has an output image.
@@ -137,7 +137,7 @@ namespace ImageDev
             {
                 outputImage = IOLink.ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), 
                                                                (DataType)IOLink.DataTypeId.UINT8);
-                error = true;
+                outputImageAllocated = true;
             }
 
             try
@@ -150,7 +150,7 @@ namespace ImageDev
             }
             catch
             {
-                if (error)
+                if (outputImageAllocated)
                 {
                     // Only a placeholder made by this Execute is released. A caller's image is
                     // kept.

@@ -91,7 +91,7 @@ namespace ImageDev
 
         public override void Execute()
         {
-            bool error = false;
+            bool outputImageAllocated = false;
 
             if (m_outputImage == null)
             {
@@ -99,7 +99,7 @@ namespace ImageDev
                 // its real 3d shape.
                 outputImage = IOLink.ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), 
                                                                (DataType)IOLink.DataTypeId.UINT8);
-                error = true;
+                outputImageAllocated = true;
             }
 
             try
@@ -108,7 +108,7 @@ namespace ImageDev
             }
             catch
             {
-                if (error)
+                if (outputImageAllocated)
                 {
                     // Only the placeholder allocated above is dropped after a failure.
                     m_outputImage = null;

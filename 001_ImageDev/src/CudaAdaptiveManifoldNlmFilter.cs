@@ -135,7 +135,7 @@ namespace ImageDev
 
         public override void Execute()
         {
-            bool error = false;
+            bool outputImageAllocated = false;
 
             if (m_outputImage == null)
             {
@@ -143,7 +143,7 @@ namespace ImageDev
                 // wrappers here.
                 outputImage = IOLink.ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), 
                                                                (DataType)IOLink.DataTypeId.UINT8);
-                error = true;
+                outputImageAllocated = true;
             }
 
             try
@@ -152,7 +152,7 @@ namespace ImageDev
             }
             catch
             {
-                if (error)
+                if (outputImageAllocated)
                 {
                     // Only the placeholder from this call is cleared on failure.
                     m_outputImage = null;

@@ -135,7 +135,7 @@ namespace ImageDev
 
         public override void Execute()
         {
-            bool error = false;
+            bool outputImageAllocated = false;
 
             if (m_outputImage == null)
             {
@@ -143,7 +143,7 @@ namespace ImageDev
                 // real output.
                 outputImage = CudaImageFactory.AllocateCoalesced(new VectorXu64(new ulong[] { 1, 1 }), 
                                                                  (DataType)IOLink.DataTypeId.UINT8);
-                error = true;
+                outputImageAllocated = true;
             }
 
             try
@@ -152,7 +152,7 @@ namespace ImageDev
             }
             catch
             {
-                if (error)
+                if (outputImageAllocated)
                 {
                     // A placeholder from this call is dropped. A caller's device image is kept.
                     m_outputImage = null;

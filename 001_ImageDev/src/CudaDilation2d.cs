@@ -134,14 +134,14 @@ namespace ImageDev
 
         public override void Execute()
         {
-            bool error = false;
+            bool outputImageAllocated = false;
 
             if (m_outputImage == null)
             {
                 // A coalesced 1x1 UINT8 device placeholder for when the caller supplies no output.
                 outputImage = CudaImageFactory.AllocateCoalesced(new VectorXu64(new ulong[] { 1, 1 }), 
                                                                  (DataType)IOLink.DataTypeId.UINT8);
-                error = true;
+                outputImageAllocated = true;
             }
 
             try
@@ -150,7 +150,7 @@ namespace ImageDev
             }
             catch
             {
-                if (error)
+                if (outputImageAllocated)
                 {
                     // Resets only a placeholder created by this call, so the output returns to
                     // null.
