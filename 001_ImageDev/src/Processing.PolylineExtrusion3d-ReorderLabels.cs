@@ -27,25 +27,25 @@ public partial class Processing {
     } 
     // Arguments are checked before the step object is created, so a bad length throws while there
     // is nothing to dispose yet. The same order holds in every method that validates an array.
-    PolylineExtrusion3d PolylineExtrusion3dOutput = new PolylineExtrusion3d();  
-    PolylineExtrusion3dOutput.inputPolyline = inputPolyline; 
-    PolylineExtrusion3dOutput.forwardLength = forwardLength; 
-    PolylineExtrusion3dOutput.backwardLength = backwardLength; 
-    PolylineExtrusion3dOutput.nodeCount = nodeCount; 
+    PolylineExtrusion3d algorithm = new PolylineExtrusion3d();  
+    algorithm.inputPolyline = inputPolyline; 
+    algorithm.forwardLength = forwardLength; 
+    algorithm.backwardLength = backwardLength; 
+    algorithm.nodeCount = nodeCount; 
     // Array defaults cannot be compile-time constants in a signature, so null stands for "use the
     // default", and the default is filled in here. With the z-axis default, a node at (x, y, z) is
     // extruded along (0, 0, 1).
     if (direction == null) {
       direction = new double[]{0.0, 0.0, 1.0}; 
     }
-    PolylineExtrusion3dOutput.direction = direction; 
-    PolylineExtrusion3dOutput.outputSurface = outputSurface; 
-    PolylineExtrusion3dOutput.Execute(); 
-    ArrayXd PolylineExtrusion3dCopy = PolylineExtrusion3dOutput.outputSurface; 
+    algorithm.direction = direction; 
+    algorithm.outputSurface = outputSurface; 
+    algorithm.Execute(); 
+    ArrayXd result = algorithm.outputSurface; 
     // The surface is read into a local before Dispose, because the step object must not be used
     // once it is disposed.
-    PolylineExtrusion3dOutput.Dispose(); 
-    return PolylineExtrusion3dCopy; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region PolylineResampler2d
@@ -58,16 +58,16 @@ public partial class Processing {
   /// <param name="outputPolyline">Resampled polyline.</param> 
   
   public static ArrayXd PolylineResampler2d( ArrayXd inputPolyline, double spacing=1.0, PolylineResampler2d.InterpolationType interpolationType=ImageDev.PolylineResampler2d.InterpolationType.LINEAR, ArrayXd outputPolyline=null ) {  
-    PolylineResampler2d PolylineResampler2dOutput = new PolylineResampler2d();  
-    PolylineResampler2dOutput.inputPolyline = inputPolyline; 
-    PolylineResampler2dOutput.spacing = spacing; 
-    PolylineResampler2dOutput.interpolationType = interpolationType; 
-    PolylineResampler2dOutput.outputPolyline = outputPolyline; 
-    PolylineResampler2dOutput.Execute(); 
+    PolylineResampler2d algorithm = new PolylineResampler2d();  
+    algorithm.inputPolyline = inputPolyline; 
+    algorithm.spacing = spacing; 
+    algorithm.interpolationType = interpolationType; 
+    algorithm.outputPolyline = outputPolyline; 
+    algorithm.Execute(); 
     // The polyline result is copied out before Dispose, and the step's field is left as it is.
-    ArrayXd PolylineResampler2dCopy = PolylineResampler2dOutput.outputPolyline; 
-    PolylineResampler2dOutput.Dispose(); 
-    return PolylineResampler2dCopy; 
+    ArrayXd result = algorithm.outputPolyline; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region PolylineResampler3d
@@ -80,15 +80,15 @@ public partial class Processing {
   /// <param name="outputPolyline">Resampled polyline.</param> 
   
   public static ArrayXd PolylineResampler3d( ArrayXd inputPolyline, double spacing=1.0, PolylineResampler3d.InterpolationType interpolationType=ImageDev.PolylineResampler3d.InterpolationType.LINEAR, ArrayXd outputPolyline=null ) {  
-    PolylineResampler3d PolylineResampler3dOutput = new PolylineResampler3d();  
-    PolylineResampler3dOutput.inputPolyline = inputPolyline; 
-    PolylineResampler3dOutput.spacing = spacing; 
-    PolylineResampler3dOutput.interpolationType = interpolationType; 
-    PolylineResampler3dOutput.outputPolyline = outputPolyline; 
-    PolylineResampler3dOutput.Execute(); 
-    ArrayXd PolylineResampler3dCopy = PolylineResampler3dOutput.outputPolyline; 
-    PolylineResampler3dOutput.Dispose(); 
-    return PolylineResampler3dCopy; 
+    PolylineResampler3d algorithm = new PolylineResampler3d();  
+    algorithm.inputPolyline = inputPolyline; 
+    algorithm.spacing = spacing; 
+    algorithm.interpolationType = interpolationType; 
+    algorithm.outputPolyline = outputPolyline; 
+    algorithm.Execute(); 
+    ArrayXd result = algorithm.outputPolyline; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region PorosityPercentage3d
@@ -99,15 +99,15 @@ public partial class Processing {
   /// <param name="inputMaskImage">Mask Binary Image.</param> 
   
   public static PorosityPercentageMsr PorosityPercentage3d( ImageView inputBinaryImage, ImageView inputMaskImage ) {  
-    PorosityPercentage3d PorosityPercentage3dOutput = new PorosityPercentage3d();  
-    PorosityPercentage3dOutput.inputBinaryImage = inputBinaryImage; 
-    PorosityPercentage3dOutput.inputMaskImage = inputMaskImage; 
-    PorosityPercentage3dOutput.Execute(); 
+    PorosityPercentage3d algorithm = new PorosityPercentage3d();  
+    algorithm.inputBinaryImage = inputBinaryImage; 
+    algorithm.inputMaskImage = inputMaskImage; 
+    algorithm.Execute(); 
     // The measurement is taken before Dispose. Measurement results are returned without clearing
     // the step's field.
-    PorosityPercentageMsr PorosityPercentage3dCopy = PorosityPercentage3dOutput.outputMeasurement; 
-    PorosityPercentage3dOutput.Dispose(); 
-    return PorosityPercentage3dCopy; 
+    PorosityPercentageMsr result = algorithm.outputMeasurement; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region Pruning2d
@@ -120,21 +120,21 @@ public partial class Processing {
   /// <param name="outputBinaryImage">Output pruned binarized image.</param> 
   
   public static ImageView Pruning2d( ImageView inputBinaryImage, Pruning2d.PruningMode pruningMode=ImageDev.Pruning2d.PruningMode.RIGOROUS, int numberOfIterations=1, ImageView outputBinaryImage=null ) {  
-    Pruning2d Pruning2dOutput = new Pruning2d();  
-    Pruning2dOutput.inputBinaryImage = inputBinaryImage; 
-    Pruning2dOutput.pruningMode = pruningMode; 
-    Pruning2dOutput.numberOfIterations = numberOfIterations; 
-    Pruning2dOutput.outputBinaryImage = outputBinaryImage; 
-    Pruning2dOutput.Execute(); 
+    Pruning2d algorithm = new Pruning2d();  
+    algorithm.inputBinaryImage = inputBinaryImage; 
+    algorithm.pruningMode = pruningMode; 
+    algorithm.numberOfIterations = numberOfIterations; 
+    algorithm.outputBinaryImage = outputBinaryImage; 
+    algorithm.Execute(); 
     // If the caller passed an outputBinaryImage, the step writes into it and the same instance is
     // returned. If the caller passed null, the step allocates the result.
-    ImageView Pruning2dCopy = Pruning2dOutput.outputBinaryImage; 
+    ImageView result = algorithm.outputBinaryImage; 
     // The output field is cleared before Dispose so the step no longer holds the returned image
     // while it is being disposed. Removing this line would leave the result referenced by a
     // disposed step. Every method that returns an ImageView does the same.
-    Pruning2dOutput.outputBinaryImage = null; 
-    Pruning2dOutput.Dispose(); 
-    return Pruning2dCopy; 
+    algorithm.outputBinaryImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region Pruning3d
@@ -147,16 +147,16 @@ public partial class Processing {
   /// <param name="outputBinaryImage">Output pruned binarized image.</param> 
   
   public static ImageView Pruning3d( ImageView inputBinaryImage, Pruning3d.PruningMode pruningMode=ImageDev.Pruning3d.PruningMode.RIGOROUS, int numberOfIterations=1, ImageView outputBinaryImage=null ) {  
-    Pruning3d Pruning3dOutput = new Pruning3d();  
-    Pruning3dOutput.inputBinaryImage = inputBinaryImage; 
-    Pruning3dOutput.pruningMode = pruningMode; 
-    Pruning3dOutput.numberOfIterations = numberOfIterations; 
-    Pruning3dOutput.outputBinaryImage = outputBinaryImage; 
-    Pruning3dOutput.Execute(); 
-    ImageView Pruning3dCopy = Pruning3dOutput.outputBinaryImage; 
-    Pruning3dOutput.outputBinaryImage = null; 
-    Pruning3dOutput.Dispose(); 
-    return Pruning3dCopy; 
+    Pruning3d algorithm = new Pruning3d();  
+    algorithm.inputBinaryImage = inputBinaryImage; 
+    algorithm.pruningMode = pruningMode; 
+    algorithm.numberOfIterations = numberOfIterations; 
+    algorithm.outputBinaryImage = outputBinaryImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputBinaryImage; 
+    algorithm.outputBinaryImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialAutocorrelationProfile
@@ -166,13 +166,13 @@ public partial class Processing {
   /// <param name="inputImage">Input image.</param> 
   
   public static RadialIntensityProfileMsr RadialAutocorrelationProfile( ImageView inputImage ) {  
-    RadialAutocorrelationProfile RadialAutocorrelationProfileOutput = new RadialAutocorrelationProfile();  
-    RadialAutocorrelationProfileOutput.inputImage = inputImage; 
-    RadialAutocorrelationProfileOutput.Execute(); 
+    RadialAutocorrelationProfile algorithm = new RadialAutocorrelationProfile();  
+    algorithm.inputImage = inputImage; 
+    algorithm.Execute(); 
     // The measurement is read out before the step is disposed.
-    RadialIntensityProfileMsr RadialAutocorrelationProfileCopy = RadialAutocorrelationProfileOutput.outputMeasurement; 
-    RadialAutocorrelationProfileOutput.Dispose(); 
-    return RadialAutocorrelationProfileCopy; 
+    RadialIntensityProfileMsr result = algorithm.outputMeasurement; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialBackgroundImage2d
@@ -192,23 +192,23 @@ public partial class Processing {
     if ((centerPoint !=null) && (centerPoint.Length != 2)) {  
       throw new System.ArgumentException("centerPoint should be int[] of size 2");
     } 
-    RadialBackgroundImage2d RadialBackgroundImage2dOutput = new RadialBackgroundImage2d();  
-    RadialBackgroundImage2dOutput.inputImage = inputImage; 
-    RadialBackgroundImage2dOutput.inputMaskImage = inputMaskImage; 
-    RadialBackgroundImage2dOutput.backgroundModel = backgroundModel; 
-    RadialBackgroundImage2dOutput.centerMode = centerMode; 
+    RadialBackgroundImage2d algorithm = new RadialBackgroundImage2d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.inputMaskImage = inputMaskImage; 
+    algorithm.backgroundModel = backgroundModel; 
+    algorithm.centerMode = centerMode; 
     // This default is applied whatever centerMode is. The value is always passed on, even when the
     // step may not read it under IMAGE_CENTER.
     if (centerPoint == null) {
       centerPoint = new int[]{1, 1}; 
     }
-    RadialBackgroundImage2dOutput.centerPoint = centerPoint; 
-    RadialBackgroundImage2dOutput.outputImage = outputImage; 
-    RadialBackgroundImage2dOutput.Execute(); 
-    ImageView RadialBackgroundImage2dCopy = RadialBackgroundImage2dOutput.outputImage; 
-    RadialBackgroundImage2dOutput.outputImage = null; 
-    RadialBackgroundImage2dOutput.Dispose(); 
-    return RadialBackgroundImage2dCopy; 
+    algorithm.centerPoint = centerPoint; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialFrequencyFilter2d
@@ -224,19 +224,19 @@ public partial class Processing {
   /// <param name="outputImage">Output Image without Background.</param> 
   
   public static ImageView RadialFrequencyFilter2d( ImageView inputImage, RadialFrequencyFilter2d.FilterMode filterMode=ImageDev.RadialFrequencyFilter2d.FilterMode.SUBTRACT, RadialFrequencyFilter2d.BackgroundModel backgroundModel=ImageDev.RadialFrequencyFilter2d.BackgroundModel.AVERAGE, bool removeHighFrequencies=true, double cutoffFrequency=0.8, double transitionBand=0.05, ImageView outputImage=null ) {  
-    RadialFrequencyFilter2d RadialFrequencyFilter2dOutput = new RadialFrequencyFilter2d();  
-    RadialFrequencyFilter2dOutput.inputImage = inputImage; 
-    RadialFrequencyFilter2dOutput.filterMode = filterMode; 
-    RadialFrequencyFilter2dOutput.backgroundModel = backgroundModel; 
-    RadialFrequencyFilter2dOutput.removeHighFrequencies = removeHighFrequencies; 
-    RadialFrequencyFilter2dOutput.cutoffFrequency = cutoffFrequency; 
-    RadialFrequencyFilter2dOutput.transitionBand = transitionBand; 
-    RadialFrequencyFilter2dOutput.outputImage = outputImage; 
-    RadialFrequencyFilter2dOutput.Execute(); 
-    ImageView RadialFrequencyFilter2dCopy = RadialFrequencyFilter2dOutput.outputImage; 
-    RadialFrequencyFilter2dOutput.outputImage = null; 
-    RadialFrequencyFilter2dOutput.Dispose(); 
-    return RadialFrequencyFilter2dCopy; 
+    RadialFrequencyFilter2d algorithm = new RadialFrequencyFilter2d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.filterMode = filterMode; 
+    algorithm.backgroundModel = backgroundModel; 
+    algorithm.removeHighFrequencies = removeHighFrequencies; 
+    algorithm.cutoffFrequency = cutoffFrequency; 
+    algorithm.transitionBand = transitionBand; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialFunctionImage2d
@@ -249,22 +249,22 @@ public partial class Processing {
   /// <param name="outputImage">Output Radial Image.</param> 
   
   public static ImageView RadialFunctionImage2d( double[] inputArray=null, RadialFunctionImage2d.OutputType outputType=ImageDev.RadialFunctionImage2d.OutputType.UNSIGNED_INTEGER_8_BIT, int imageSize=256, ImageView outputImage=null ) {  
-    RadialFunctionImage2d RadialFunctionImage2dOutput = new RadialFunctionImage2d();  
+    RadialFunctionImage2d algorithm = new RadialFunctionImage2d();  
     // The default profile has 256 entries falling linearly from 255.0 to 0.0, one unit per radial
     // step. For example, entry 0 is 255.0 and entry 255 is 0.0, which spans the full range of the
     // default 8-bit output type.
     if (inputArray == null) {
       inputArray = new double[]{255.0, 254.0, 253.0, 252.0, 251.0, 250.0, 249.0, 248.0, 247.0, 246.0, 245.0, 244.0, 243.0, 242.0, 241.0, 240.0, 239.0, 238.0, 237.0, 236.0, 235.0, 234.0, 233.0, 232.0, 231.0, 230.0, 229.0, 228.0, 227.0, 226.0, 225.0, 224.0, 223.0, 222.0, 221.0, 220.0, 219.0, 218.0, 217.0, 216.0, 215.0, 214.0, 213.0, 212.0, 211.0, 210.0, 209.0, 208.0, 207.0, 206.0, 205.0, 204.0, 203.0, 202.0, 201.0, 200.0, 199.0, 198.0, 197.0, 196.0, 195.0, 194.0, 193.0, 192.0, 191.0, 190.0, 189.0, 188.0, 187.0, 186.0, 185.0, 184.0, 183.0, 182.0, 181.0, 180.0, 179.0, 178.0, 177.0, 176.0, 175.0, 174.0, 173.0, 172.0, 171.0, 170.0, 169.0, 168.0, 167.0, 166.0, 165.0, 164.0, 163.0, 162.0, 161.0, 160.0, 159.0, 158.0, 157.0, 156.0, 155.0, 154.0, 153.0, 152.0, 151.0, 150.0, 149.0, 148.0, 147.0, 146.0, 145.0, 144.0, 143.0, 142.0, 141.0, 140.0, 139.0, 138.0, 137.0, 136.0, 135.0, 134.0, 133.0, 132.0, 131.0, 130.0, 129.0, 128.0, 127.0, 126.0, 125.0, 124.0, 123.0, 122.0, 121.0, 120.0, 119.0, 118.0, 117.0, 116.0, 115.0, 114.0, 113.0, 112.0, 111.0, 110.0, 109.0, 108.0, 107.0, 106.0, 105.0, 104.0, 103.0, 102.0, 101.0, 100.0, 99.0, 98.0, 97.0, 96.0, 95.0, 94.0, 93.0, 92.0, 91.0, 90.0, 89.0, 88.0, 87.0, 86.0, 85.0, 84.0, 83.0, 82.0, 81.0, 80.0, 79.0, 78.0, 77.0, 76.0, 75.0, 74.0, 73.0, 72.0, 71.0, 70.0, 69.0, 68.0, 67.0, 66.0, 65.0, 64.0, 63.0, 62.0, 61.0, 60.0, 59.0, 58.0, 57.0, 56.0, 55.0, 54.0, 53.0, 52.0, 51.0, 50.0, 49.0, 48.0, 47.0, 46.0, 45.0, 44.0, 43.0, 42.0, 41.0, 40.0, 39.0, 38.0, 37.0, 36.0, 35.0, 34.0, 33.0, 32.0, 31.0, 30.0, 29.0, 28.0, 27.0, 26.0, 25.0, 24.0, 23.0, 22.0, 21.0, 20.0, 19.0, 18.0, 17.0, 16.0, 15.0, 14.0, 13.0, 12.0, 11.0, 10.0, 9.0, 8.0, 7.0, 6.0, 5.0, 4.0, 3.0, 2.0, 1.0, 0.0}; 
     }
-    RadialFunctionImage2dOutput.inputArray = inputArray; 
-    RadialFunctionImage2dOutput.outputType = outputType; 
-    RadialFunctionImage2dOutput.imageSize = imageSize; 
-    RadialFunctionImage2dOutput.outputImage = outputImage; 
-    RadialFunctionImage2dOutput.Execute(); 
-    ImageView RadialFunctionImage2dCopy = RadialFunctionImage2dOutput.outputImage; 
-    RadialFunctionImage2dOutput.outputImage = null; 
-    RadialFunctionImage2dOutput.Dispose(); 
-    return RadialFunctionImage2dCopy; 
+    algorithm.inputArray = inputArray; 
+    algorithm.outputType = outputType; 
+    algorithm.imageSize = imageSize; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialFunctionImage3d
@@ -277,21 +277,21 @@ public partial class Processing {
   /// <param name="outputImage">Output Radial Image.</param> 
   
   public static ImageView RadialFunctionImage3d( double[] inputArray=null, RadialFunctionImage3d.OutputType outputType=ImageDev.RadialFunctionImage3d.OutputType.UNSIGNED_INTEGER_8_BIT, int imageSize=256, ImageView outputImage=null ) {  
-    RadialFunctionImage3d RadialFunctionImage3dOutput = new RadialFunctionImage3d();  
+    RadialFunctionImage3d algorithm = new RadialFunctionImage3d();  
     // This is the same default profile as in the 2D variant: 256 entries descending from 255.0 to
     // 0.0.
     if (inputArray == null) {
       inputArray = new double[]{255.0, 254.0, 253.0, 252.0, 251.0, 250.0, 249.0, 248.0, 247.0, 246.0, 245.0, 244.0, 243.0, 242.0, 241.0, 240.0, 239.0, 238.0, 237.0, 236.0, 235.0, 234.0, 233.0, 232.0, 231.0, 230.0, 229.0, 228.0, 227.0, 226.0, 225.0, 224.0, 223.0, 222.0, 221.0, 220.0, 219.0, 218.0, 217.0, 216.0, 215.0, 214.0, 213.0, 212.0, 211.0, 210.0, 209.0, 208.0, 207.0, 206.0, 205.0, 204.0, 203.0, 202.0, 201.0, 200.0, 199.0, 198.0, 197.0, 196.0, 195.0, 194.0, 193.0, 192.0, 191.0, 190.0, 189.0, 188.0, 187.0, 186.0, 185.0, 184.0, 183.0, 182.0, 181.0, 180.0, 179.0, 178.0, 177.0, 176.0, 175.0, 174.0, 173.0, 172.0, 171.0, 170.0, 169.0, 168.0, 167.0, 166.0, 165.0, 164.0, 163.0, 162.0, 161.0, 160.0, 159.0, 158.0, 157.0, 156.0, 155.0, 154.0, 153.0, 152.0, 151.0, 150.0, 149.0, 148.0, 147.0, 146.0, 145.0, 144.0, 143.0, 142.0, 141.0, 140.0, 139.0, 138.0, 137.0, 136.0, 135.0, 134.0, 133.0, 132.0, 131.0, 130.0, 129.0, 128.0, 127.0, 126.0, 125.0, 124.0, 123.0, 122.0, 121.0, 120.0, 119.0, 118.0, 117.0, 116.0, 115.0, 114.0, 113.0, 112.0, 111.0, 110.0, 109.0, 108.0, 107.0, 106.0, 105.0, 104.0, 103.0, 102.0, 101.0, 100.0, 99.0, 98.0, 97.0, 96.0, 95.0, 94.0, 93.0, 92.0, 91.0, 90.0, 89.0, 88.0, 87.0, 86.0, 85.0, 84.0, 83.0, 82.0, 81.0, 80.0, 79.0, 78.0, 77.0, 76.0, 75.0, 74.0, 73.0, 72.0, 71.0, 70.0, 69.0, 68.0, 67.0, 66.0, 65.0, 64.0, 63.0, 62.0, 61.0, 60.0, 59.0, 58.0, 57.0, 56.0, 55.0, 54.0, 53.0, 52.0, 51.0, 50.0, 49.0, 48.0, 47.0, 46.0, 45.0, 44.0, 43.0, 42.0, 41.0, 40.0, 39.0, 38.0, 37.0, 36.0, 35.0, 34.0, 33.0, 32.0, 31.0, 30.0, 29.0, 28.0, 27.0, 26.0, 25.0, 24.0, 23.0, 22.0, 21.0, 20.0, 19.0, 18.0, 17.0, 16.0, 15.0, 14.0, 13.0, 12.0, 11.0, 10.0, 9.0, 8.0, 7.0, 6.0, 5.0, 4.0, 3.0, 2.0, 1.0, 0.0}; 
     }
-    RadialFunctionImage3dOutput.inputArray = inputArray; 
-    RadialFunctionImage3dOutput.outputType = outputType; 
-    RadialFunctionImage3dOutput.imageSize = imageSize; 
-    RadialFunctionImage3dOutput.outputImage = outputImage; 
-    RadialFunctionImage3dOutput.Execute(); 
-    ImageView RadialFunctionImage3dCopy = RadialFunctionImage3dOutput.outputImage; 
-    RadialFunctionImage3dOutput.outputImage = null; 
-    RadialFunctionImage3dOutput.Dispose(); 
-    return RadialFunctionImage3dCopy; 
+    algorithm.inputArray = inputArray; 
+    algorithm.outputType = outputType; 
+    algorithm.imageSize = imageSize; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialGradientCentered2d
@@ -316,26 +316,26 @@ public partial class Processing {
     if ((projectionCenter !=null) && (projectionCenter.Length != 2)) {  
       throw new System.ArgumentException("projectionCenter should be int[] of size 2");
     } 
-    RadialGradientCentered2d RadialGradientCentered2dOutput = new RadialGradientCentered2d();  
-    RadialGradientCentered2dOutput.inputImageX = inputImageX; 
-    RadialGradientCentered2dOutput.inputImageY = inputImageY; 
+    RadialGradientCentered2d algorithm = new RadialGradientCentered2d();  
+    algorithm.inputImageX = inputImageX; 
+    algorithm.inputImageY = inputImageY; 
     if (projectionCenter == null) {
       projectionCenter = new int[]{1, 1}; 
     }
-    RadialGradientCentered2dOutput.projectionCenter = projectionCenter; 
-    RadialGradientCentered2dOutput.projectionMode = projectionMode; 
-    RadialGradientCentered2dOutput.outputNormalImage = outputNormalImage; 
-    RadialGradientCentered2dOutput.outputTangentImage = outputTangentImage; 
-    RadialGradientCentered2dOutput.Execute(); 
+    algorithm.projectionCenter = projectionCenter; 
+    algorithm.projectionMode = projectionMode; 
+    algorithm.outputNormalImage = outputNormalImage; 
+    algorithm.outputTangentImage = outputTangentImage; 
+    algorithm.Execute(); 
     // rsl is declared without new, so it must be a struct, and both fields must be assigned before
     // it is returned or the code will not compile. Any field added to the result type needs its
     // own assignment here.
     Processing.RadialGradientCentered2dOutput rsl; 
-rsl.outputNormalImage = RadialGradientCentered2dOutput.outputNormalImage; 
-rsl.outputTangentImage = RadialGradientCentered2dOutput.outputTangentImage; 
+rsl.outputNormalImage = algorithm.outputNormalImage; 
+rsl.outputTangentImage = algorithm.outputTangentImage; 
     // The output fields are not cleared before this Dispose. Both images are already copied into
     // rsl, which is returned.
-    RadialGradientCentered2dOutput.Dispose(); 
+    algorithm.Dispose(); 
     return rsl; 
   } 
   #endregion
@@ -354,20 +354,20 @@ rsl.outputTangentImage = RadialGradientCentered2dOutput.outputTangentImage;
     if ((projectionCenter !=null) && (projectionCenter.Length != 3)) {  
       throw new System.ArgumentException("projectionCenter should be int[] of size 3");
     } 
-    RadialGradientCentered3d RadialGradientCentered3dOutput = new RadialGradientCentered3d();  
-    RadialGradientCentered3dOutput.inputImageX = inputImageX; 
-    RadialGradientCentered3dOutput.inputImageY = inputImageY; 
-    RadialGradientCentered3dOutput.inputImageZ = inputImageZ; 
+    RadialGradientCentered3d algorithm = new RadialGradientCentered3d();  
+    algorithm.inputImageX = inputImageX; 
+    algorithm.inputImageY = inputImageY; 
+    algorithm.inputImageZ = inputImageZ; 
     if (projectionCenter == null) {
       projectionCenter = new int[]{3, 3, 3}; 
     }
-    RadialGradientCentered3dOutput.projectionCenter = projectionCenter; 
-    RadialGradientCentered3dOutput.outputNormalImage = outputNormalImage; 
-    RadialGradientCentered3dOutput.Execute(); 
-    ImageView RadialGradientCentered3dCopy = RadialGradientCentered3dOutput.outputNormalImage; 
-    RadialGradientCentered3dOutput.outputNormalImage = null; 
-    RadialGradientCentered3dOutput.Dispose(); 
-    return RadialGradientCentered3dCopy; 
+    algorithm.projectionCenter = projectionCenter; 
+    algorithm.outputNormalImage = outputNormalImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputNormalImage; 
+    algorithm.outputNormalImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialGradientContour2d
@@ -387,20 +387,20 @@ rsl.outputTangentImage = RadialGradientCentered2dOutput.outputTangentImage;
   /// <param name="outputTangentImage">Output Tangential Image.</param> 
   
   public static Processing.RadialGradientContour2dOutput RadialGradientContour2d( ImageView inputImageX, ImageView inputImageY, ImageView inputMarkerImage, RadialGradientContour2d.ProjectionMode projectionMode=ImageDev.RadialGradientContour2d.ProjectionMode.GRADIENT_NORMAL, ImageView outputNormalImage=null, ImageView outputTangentImage=null ) {  
-    RadialGradientContour2d RadialGradientContour2dOutput = new RadialGradientContour2d();  
-    RadialGradientContour2dOutput.inputImageX = inputImageX; 
-    RadialGradientContour2dOutput.inputImageY = inputImageY; 
-    RadialGradientContour2dOutput.inputMarkerImage = inputMarkerImage; 
-    RadialGradientContour2dOutput.projectionMode = projectionMode; 
-    RadialGradientContour2dOutput.outputNormalImage = outputNormalImage; 
-    RadialGradientContour2dOutput.outputTangentImage = outputTangentImage; 
-    RadialGradientContour2dOutput.Execute(); 
+    RadialGradientContour2d algorithm = new RadialGradientContour2d();  
+    algorithm.inputImageX = inputImageX; 
+    algorithm.inputImageY = inputImageY; 
+    algorithm.inputMarkerImage = inputMarkerImage; 
+    algorithm.projectionMode = projectionMode; 
+    algorithm.outputNormalImage = outputNormalImage; 
+    algorithm.outputTangentImage = outputTangentImage; 
+    algorithm.Execute(); 
     // As in the centered variant, rsl is an uninitialized struct whose fields must all be assigned
     // before return.
     Processing.RadialGradientContour2dOutput rsl; 
-rsl.outputNormalImage = RadialGradientContour2dOutput.outputNormalImage; 
-rsl.outputTangentImage = RadialGradientContour2dOutput.outputTangentImage; 
-    RadialGradientContour2dOutput.Dispose(); 
+rsl.outputNormalImage = algorithm.outputNormalImage; 
+rsl.outputTangentImage = algorithm.outputTangentImage; 
+    algorithm.Dispose(); 
     return rsl; 
   } 
   #endregion
@@ -415,17 +415,17 @@ rsl.outputTangentImage = RadialGradientContour2dOutput.outputTangentImage;
   /// <param name="outputNormalImage">Output Normal Image.</param> 
   
   public static ImageView RadialGradientContour3d( ImageView inputImageX, ImageView inputImageY, ImageView inputImageZ, ImageView inputMarkerImage, ImageView outputNormalImage=null ) {  
-    RadialGradientContour3d RadialGradientContour3dOutput = new RadialGradientContour3d();  
-    RadialGradientContour3dOutput.inputImageX = inputImageX; 
-    RadialGradientContour3dOutput.inputImageY = inputImageY; 
-    RadialGradientContour3dOutput.inputImageZ = inputImageZ; 
-    RadialGradientContour3dOutput.inputMarkerImage = inputMarkerImage; 
-    RadialGradientContour3dOutput.outputNormalImage = outputNormalImage; 
-    RadialGradientContour3dOutput.Execute(); 
-    ImageView RadialGradientContour3dCopy = RadialGradientContour3dOutput.outputNormalImage; 
-    RadialGradientContour3dOutput.outputNormalImage = null; 
-    RadialGradientContour3dOutput.Dispose(); 
-    return RadialGradientContour3dCopy; 
+    RadialGradientContour3d algorithm = new RadialGradientContour3d();  
+    algorithm.inputImageX = inputImageX; 
+    algorithm.inputImageY = inputImageY; 
+    algorithm.inputImageZ = inputImageZ; 
+    algorithm.inputMarkerImage = inputMarkerImage; 
+    algorithm.outputNormalImage = outputNormalImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputNormalImage; 
+    algorithm.outputNormalImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialGradientLabel2d
@@ -445,20 +445,20 @@ rsl.outputTangentImage = RadialGradientContour2dOutput.outputTangentImage;
   /// <param name="outputTangentImage">Output Tangential Image.</param> 
   
   public static Processing.RadialGradientLabel2dOutput RadialGradientLabel2d( ImageView inputImageX, ImageView inputImageY, ImageView inputMarkerImage, RadialGradientLabel2d.ProjectionMode projectionMode=ImageDev.RadialGradientLabel2d.ProjectionMode.GRADIENT_NORMAL, ImageView outputNormalImage=null, ImageView outputTangentImage=null ) {  
-    RadialGradientLabel2d RadialGradientLabel2dOutput = new RadialGradientLabel2d();  
-    RadialGradientLabel2dOutput.inputImageX = inputImageX; 
-    RadialGradientLabel2dOutput.inputImageY = inputImageY; 
-    RadialGradientLabel2dOutput.inputMarkerImage = inputMarkerImage; 
-    RadialGradientLabel2dOutput.projectionMode = projectionMode; 
-    RadialGradientLabel2dOutput.outputNormalImage = outputNormalImage; 
-    RadialGradientLabel2dOutput.outputTangentImage = outputTangentImage; 
-    RadialGradientLabel2dOutput.Execute(); 
+    RadialGradientLabel2d algorithm = new RadialGradientLabel2d();  
+    algorithm.inputImageX = inputImageX; 
+    algorithm.inputImageY = inputImageY; 
+    algorithm.inputMarkerImage = inputMarkerImage; 
+    algorithm.projectionMode = projectionMode; 
+    algorithm.outputNormalImage = outputNormalImage; 
+    algorithm.outputTangentImage = outputTangentImage; 
+    algorithm.Execute(); 
     // As in the centered variant, rsl is an uninitialized struct whose fields must all be assigned
     // before return.
     Processing.RadialGradientLabel2dOutput rsl; 
-rsl.outputNormalImage = RadialGradientLabel2dOutput.outputNormalImage; 
-rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage; 
-    RadialGradientLabel2dOutput.Dispose(); 
+rsl.outputNormalImage = algorithm.outputNormalImage; 
+rsl.outputTangentImage = algorithm.outputTangentImage; 
+    algorithm.Dispose(); 
     return rsl; 
   } 
   #endregion
@@ -473,17 +473,17 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputNormalImage">Output Normal Image.</param> 
   
   public static ImageView RadialGradientLabel3d( ImageView inputImageX, ImageView inputImageY, ImageView inputImageZ, ImageView inputMarkerImage, ImageView outputNormalImage=null ) {  
-    RadialGradientLabel3d RadialGradientLabel3dOutput = new RadialGradientLabel3d();  
-    RadialGradientLabel3dOutput.inputImageX = inputImageX; 
-    RadialGradientLabel3dOutput.inputImageY = inputImageY; 
-    RadialGradientLabel3dOutput.inputImageZ = inputImageZ; 
-    RadialGradientLabel3dOutput.inputMarkerImage = inputMarkerImage; 
-    RadialGradientLabel3dOutput.outputNormalImage = outputNormalImage; 
-    RadialGradientLabel3dOutput.Execute(); 
-    ImageView RadialGradientLabel3dCopy = RadialGradientLabel3dOutput.outputNormalImage; 
-    RadialGradientLabel3dOutput.outputNormalImage = null; 
-    RadialGradientLabel3dOutput.Dispose(); 
-    return RadialGradientLabel3dCopy; 
+    RadialGradientLabel3d algorithm = new RadialGradientLabel3d();  
+    algorithm.inputImageX = inputImageX; 
+    algorithm.inputImageY = inputImageY; 
+    algorithm.inputImageZ = inputImageZ; 
+    algorithm.inputMarkerImage = inputMarkerImage; 
+    algorithm.outputNormalImage = outputNormalImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputNormalImage; 
+    algorithm.outputNormalImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialIntensityProfile2d
@@ -500,19 +500,19 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
     if ((center !=null) && (center.Length != 2)) {  
       throw new System.ArgumentException("center should be uint[] of size 2");
     } 
-    RadialIntensityProfile2d RadialIntensityProfile2dOutput = new RadialIntensityProfile2d();  
-    RadialIntensityProfile2dOutput.inputImage = inputImage; 
-    RadialIntensityProfile2dOutput.centerMode = centerMode; 
+    RadialIntensityProfile2d algorithm = new RadialIntensityProfile2d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.centerMode = centerMode; 
     // new uint[2] is zero-filled, so the default center is (0, 0).
     if (center == null) {
       center = new uint[2]; 
     }
-    RadialIntensityProfile2dOutput.center = center; 
-    RadialIntensityProfile2dOutput.maximumRadius = maximumRadius; 
-    RadialIntensityProfile2dOutput.Execute(); 
-    RadialIntensityProfileMsr RadialIntensityProfile2dCopy = RadialIntensityProfile2dOutput.outputMeasurement; 
-    RadialIntensityProfile2dOutput.Dispose(); 
-    return RadialIntensityProfile2dCopy; 
+    algorithm.center = center; 
+    algorithm.maximumRadius = maximumRadius; 
+    algorithm.Execute(); 
+    RadialIntensityProfileMsr result = algorithm.outputMeasurement; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RadialIntensityProfile3d
@@ -529,19 +529,19 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
     if ((center !=null) && (center.Length != 3)) {  
       throw new System.ArgumentException("center should be uint[] of size 3");
     } 
-    RadialIntensityProfile3d RadialIntensityProfile3dOutput = new RadialIntensityProfile3d();  
-    RadialIntensityProfile3dOutput.inputImage = inputImage; 
-    RadialIntensityProfile3dOutput.centerMode = centerMode; 
+    RadialIntensityProfile3d algorithm = new RadialIntensityProfile3d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.centerMode = centerMode; 
     // new uint[3] is zero-filled, so the default center is (0, 0, 0).
     if (center == null) {
       center = new uint[3]; 
     }
-    RadialIntensityProfile3dOutput.center = center; 
-    RadialIntensityProfile3dOutput.maximumRadius = maximumRadius; 
-    RadialIntensityProfile3dOutput.Execute(); 
-    RadialIntensityProfileMsr RadialIntensityProfile3dCopy = RadialIntensityProfile3dOutput.outputMeasurement; 
-    RadialIntensityProfile3dOutput.Dispose(); 
-    return RadialIntensityProfile3dCopy; 
+    algorithm.center = center; 
+    algorithm.maximumRadius = maximumRadius; 
+    algorithm.Execute(); 
+    RadialIntensityProfileMsr result = algorithm.outputMeasurement; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RandomGaussianImage2d
@@ -556,18 +556,18 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Random Output Image.</param> 
   
   public static ImageView RandomGaussianImage2d( RandomGaussianImage2d.OutputType outputType=ImageDev.RandomGaussianImage2d.OutputType.UNSIGNED_INTEGER_8_BIT, int imageSizeX=1024, int imageSizeY=1024, double mean=80.0, double standardDeviation=20.0, ImageView outputImage=null ) {  
-    RandomGaussianImage2d RandomGaussianImage2dOutput = new RandomGaussianImage2d();  
-    RandomGaussianImage2dOutput.outputType = outputType; 
-    RandomGaussianImage2dOutput.imageSizeX = imageSizeX; 
-    RandomGaussianImage2dOutput.imageSizeY = imageSizeY; 
-    RandomGaussianImage2dOutput.mean = mean; 
-    RandomGaussianImage2dOutput.standardDeviation = standardDeviation; 
-    RandomGaussianImage2dOutput.outputImage = outputImage; 
-    RandomGaussianImage2dOutput.Execute(); 
-    ImageView RandomGaussianImage2dCopy = RandomGaussianImage2dOutput.outputImage; 
-    RandomGaussianImage2dOutput.outputImage = null; 
-    RandomGaussianImage2dOutput.Dispose(); 
-    return RandomGaussianImage2dCopy; 
+    RandomGaussianImage2d algorithm = new RandomGaussianImage2d();  
+    algorithm.outputType = outputType; 
+    algorithm.imageSizeX = imageSizeX; 
+    algorithm.imageSizeY = imageSizeY; 
+    algorithm.mean = mean; 
+    algorithm.standardDeviation = standardDeviation; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RandomGaussianImage3d
@@ -583,19 +583,19 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Random Output Image.</param> 
   
   public static ImageView RandomGaussianImage3d( RandomGaussianImage3d.OutputType outputType=ImageDev.RandomGaussianImage3d.OutputType.UNSIGNED_INTEGER_8_BIT, int imageSizeX=1024, int imageSizeY=1024, int imageSizeZ=256, double mean=80.0, double standardDeviation=20.0, ImageView outputImage=null ) {  
-    RandomGaussianImage3d RandomGaussianImage3dOutput = new RandomGaussianImage3d();  
-    RandomGaussianImage3dOutput.outputType = outputType; 
-    RandomGaussianImage3dOutput.imageSizeX = imageSizeX; 
-    RandomGaussianImage3dOutput.imageSizeY = imageSizeY; 
-    RandomGaussianImage3dOutput.imageSizeZ = imageSizeZ; 
-    RandomGaussianImage3dOutput.mean = mean; 
-    RandomGaussianImage3dOutput.standardDeviation = standardDeviation; 
-    RandomGaussianImage3dOutput.outputImage = outputImage; 
-    RandomGaussianImage3dOutput.Execute(); 
-    ImageView RandomGaussianImage3dCopy = RandomGaussianImage3dOutput.outputImage; 
-    RandomGaussianImage3dOutput.outputImage = null; 
-    RandomGaussianImage3dOutput.Dispose(); 
-    return RandomGaussianImage3dCopy; 
+    RandomGaussianImage3d algorithm = new RandomGaussianImage3d();  
+    algorithm.outputType = outputType; 
+    algorithm.imageSizeX = imageSizeX; 
+    algorithm.imageSizeY = imageSizeY; 
+    algorithm.imageSizeZ = imageSizeZ; 
+    algorithm.mean = mean; 
+    algorithm.standardDeviation = standardDeviation; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RandomImage2d
@@ -610,18 +610,18 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Random Output Image.</param> 
   
   public static ImageView RandomImage2d( RandomImage2d.OutputType outputType=ImageDev.RandomImage2d.OutputType.UNSIGNED_INTEGER_8_BIT, int imageSizeX=1024, int imageSizeY=1024, double mean=80.0, double range=10.0, ImageView outputImage=null ) {  
-    RandomImage2d RandomImage2dOutput = new RandomImage2d();  
-    RandomImage2dOutput.outputType = outputType; 
-    RandomImage2dOutput.imageSizeX = imageSizeX; 
-    RandomImage2dOutput.imageSizeY = imageSizeY; 
-    RandomImage2dOutput.mean = mean; 
-    RandomImage2dOutput.range = range; 
-    RandomImage2dOutput.outputImage = outputImage; 
-    RandomImage2dOutput.Execute(); 
-    ImageView RandomImage2dCopy = RandomImage2dOutput.outputImage; 
-    RandomImage2dOutput.outputImage = null; 
-    RandomImage2dOutput.Dispose(); 
-    return RandomImage2dCopy; 
+    RandomImage2d algorithm = new RandomImage2d();  
+    algorithm.outputType = outputType; 
+    algorithm.imageSizeX = imageSizeX; 
+    algorithm.imageSizeY = imageSizeY; 
+    algorithm.mean = mean; 
+    algorithm.range = range; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RandomImage3d
@@ -637,19 +637,19 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Random Output Image.</param> 
   
   public static ImageView RandomImage3d( RandomImage3d.OutputType outputType=ImageDev.RandomImage3d.OutputType.UNSIGNED_INTEGER_8_BIT, int imageSizeX=1024, int imageSizeY=1024, int imageSizeZ=256, double mean=80.0, double range=10.0, ImageView outputImage=null ) {  
-    RandomImage3d RandomImage3dOutput = new RandomImage3d();  
-    RandomImage3dOutput.outputType = outputType; 
-    RandomImage3dOutput.imageSizeX = imageSizeX; 
-    RandomImage3dOutput.imageSizeY = imageSizeY; 
-    RandomImage3dOutput.imageSizeZ = imageSizeZ; 
-    RandomImage3dOutput.mean = mean; 
-    RandomImage3dOutput.range = range; 
-    RandomImage3dOutput.outputImage = outputImage; 
-    RandomImage3dOutput.Execute(); 
-    ImageView RandomImage3dCopy = RandomImage3dOutput.outputImage; 
-    RandomImage3dOutput.outputImage = null; 
-    RandomImage3dOutput.Dispose(); 
-    return RandomImage3dCopy; 
+    RandomImage3d algorithm = new RandomImage3d();  
+    algorithm.outputType = outputType; 
+    algorithm.imageSizeX = imageSizeX; 
+    algorithm.imageSizeY = imageSizeY; 
+    algorithm.imageSizeZ = imageSizeZ; 
+    algorithm.mean = mean; 
+    algorithm.range = range; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RandomSphereImage3d
@@ -672,26 +672,26 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
     if ((radiusRange !=null) && (radiusRange.Length != 2)) {  
       throw new System.ArgumentException("radiusRange should be int[] of size 2");
     } 
-    RandomSphereImage3d RandomSphereImage3dOutput = new RandomSphereImage3d();  
+    RandomSphereImage3d algorithm = new RandomSphereImage3d();  
     // With the default 100 x 100 x 100 volume, 10 to 20 radius spheres and a center distance of
     // 40, five spheres have room to be placed.
     if (imageSize == null) {
       imageSize = new int[]{100, 100, 100}; 
     }
-    RandomSphereImage3dOutput.imageSize = imageSize; 
-    RandomSphereImage3dOutput.sphereNumber = sphereNumber; 
-    RandomSphereImage3dOutput.distribution = distribution; 
+    algorithm.imageSize = imageSize; 
+    algorithm.sphereNumber = sphereNumber; 
+    algorithm.distribution = distribution; 
     if (radiusRange == null) {
       radiusRange = new int[]{10, 20}; 
     }
-    RandomSphereImage3dOutput.radiusRange = radiusRange; 
-    RandomSphereImage3dOutput.distance = distance; 
-    RandomSphereImage3dOutput.outputBinaryImage = outputBinaryImage; 
-    RandomSphereImage3dOutput.Execute(); 
-    ImageView RandomSphereImage3dCopy = RandomSphereImage3dOutput.outputBinaryImage; 
-    RandomSphereImage3dOutput.outputBinaryImage = null; 
-    RandomSphereImage3dOutput.Dispose(); 
-    return RandomSphereImage3dCopy; 
+    algorithm.radiusRange = radiusRange; 
+    algorithm.distance = distance; 
+    algorithm.outputBinaryImage = outputBinaryImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputBinaryImage; 
+    algorithm.outputBinaryImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region ReadOnnxModel
@@ -702,15 +702,15 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="forceCpu">If true, force to run the inference on the CPU even if CUDA is available. If false and CUDA is available, inference runs on GPU. Default value is "False".</param> 
   
   public static OnnxModel ReadOnnxModel( string filePath="", bool forceCpu=false ) {  
-    ReadOnnxModel ReadOnnxModelOutput = new ReadOnnxModel();  
-    ReadOnnxModelOutput.filePath = filePath; 
-    ReadOnnxModelOutput.forceCpu = forceCpu; 
-    ReadOnnxModelOutput.Execute(); 
+    ReadOnnxModel algorithm = new ReadOnnxModel();  
+    algorithm.filePath = filePath; 
+    algorithm.forceCpu = forceCpu; 
+    algorithm.Execute(); 
     // The model is read from the step before Dispose. After Dispose, only the returned OnnxModel
     // remains in use.
-    ReadOnnxModel ReadOnnxModelCopy = ReadOnnxModelOutput; 
+    ReadOnnxModel ReadOnnxModelCopy = algorithm; 
     OnnxModel outputOnnxModelCopy = ReadOnnxModelCopy.outputOnnxModel; 
-    ReadOnnxModelOutput.Dispose(); return outputOnnxModelCopy; 
+    algorithm.Dispose(); return outputOnnxModelCopy; 
   } 
   #endregion
   #region ReconstructionFromMarkers2d
@@ -723,16 +723,16 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Reconstructed output image after labelling..</param> 
   
   public static ImageView ReconstructionFromMarkers2d( ImageView inputImage, ImageView inputMarkerImage, ReconstructionFromMarkers2d.Neighborhood neighborhood=ImageDev.ReconstructionFromMarkers2d.Neighborhood.CONNECTIVITY_8, ImageView outputImage=null ) {  
-    ReconstructionFromMarkers2d ReconstructionFromMarkers2dOutput = new ReconstructionFromMarkers2d();  
-    ReconstructionFromMarkers2dOutput.inputImage = inputImage; 
-    ReconstructionFromMarkers2dOutput.inputMarkerImage = inputMarkerImage; 
-    ReconstructionFromMarkers2dOutput.neighborhood = neighborhood; 
-    ReconstructionFromMarkers2dOutput.outputImage = outputImage; 
-    ReconstructionFromMarkers2dOutput.Execute(); 
-    ImageView ReconstructionFromMarkers2dCopy = ReconstructionFromMarkers2dOutput.outputImage; 
-    ReconstructionFromMarkers2dOutput.outputImage = null; 
-    ReconstructionFromMarkers2dOutput.Dispose(); 
-    return ReconstructionFromMarkers2dCopy; 
+    ReconstructionFromMarkers2d algorithm = new ReconstructionFromMarkers2d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.inputMarkerImage = inputMarkerImage; 
+    algorithm.neighborhood = neighborhood; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region ReconstructionFromMarkers3d
@@ -745,16 +745,16 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Reconstructed output image after labelling.</param> 
   
   public static ImageView ReconstructionFromMarkers3d( ImageView inputImage, ImageView inputMarkerImage, ReconstructionFromMarkers3d.Neighborhood neighborhood=ImageDev.ReconstructionFromMarkers3d.Neighborhood.CONNECTIVITY_26, ImageView outputImage=null ) {  
-    ReconstructionFromMarkers3d ReconstructionFromMarkers3dOutput = new ReconstructionFromMarkers3d();  
-    ReconstructionFromMarkers3dOutput.inputImage = inputImage; 
-    ReconstructionFromMarkers3dOutput.inputMarkerImage = inputMarkerImage; 
-    ReconstructionFromMarkers3dOutput.neighborhood = neighborhood; 
-    ReconstructionFromMarkers3dOutput.outputImage = outputImage; 
-    ReconstructionFromMarkers3dOutput.Execute(); 
-    ImageView ReconstructionFromMarkers3dCopy = ReconstructionFromMarkers3dOutput.outputImage; 
-    ReconstructionFromMarkers3dOutput.outputImage = null; 
-    ReconstructionFromMarkers3dOutput.Dispose(); 
-    return ReconstructionFromMarkers3dCopy; 
+    ReconstructionFromMarkers3d algorithm = new ReconstructionFromMarkers3d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.inputMarkerImage = inputMarkerImage; 
+    algorithm.neighborhood = neighborhood; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RecursiveExponentialFilter2d
@@ -766,15 +766,15 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Final Exponential filtered grayscale image.</param> 
   
   public static ImageView RecursiveExponentialFilter2d( ImageView inputImage, int spreadValue=60, ImageView outputImage=null ) {  
-    RecursiveExponentialFilter2d RecursiveExponentialFilter2dOutput = new RecursiveExponentialFilter2d();  
-    RecursiveExponentialFilter2dOutput.inputImage = inputImage; 
-    RecursiveExponentialFilter2dOutput.spreadValue = spreadValue; 
-    RecursiveExponentialFilter2dOutput.outputImage = outputImage; 
-    RecursiveExponentialFilter2dOutput.Execute(); 
-    ImageView RecursiveExponentialFilter2dCopy = RecursiveExponentialFilter2dOutput.outputImage; 
-    RecursiveExponentialFilter2dOutput.outputImage = null; 
-    RecursiveExponentialFilter2dOutput.Dispose(); 
-    return RecursiveExponentialFilter2dCopy; 
+    RecursiveExponentialFilter2d algorithm = new RecursiveExponentialFilter2d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.spreadValue = spreadValue; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RecursiveExponentialFilter3d
@@ -786,15 +786,15 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Final Exponential filtered grayscale image.</param> 
   
   public static ImageView RecursiveExponentialFilter3d( ImageView inputImage, int spreadValue=60, ImageView outputImage=null ) {  
-    RecursiveExponentialFilter3d RecursiveExponentialFilter3dOutput = new RecursiveExponentialFilter3d();  
-    RecursiveExponentialFilter3dOutput.inputImage = inputImage; 
-    RecursiveExponentialFilter3dOutput.spreadValue = spreadValue; 
-    RecursiveExponentialFilter3dOutput.outputImage = outputImage; 
-    RecursiveExponentialFilter3dOutput.Execute(); 
-    ImageView RecursiveExponentialFilter3dCopy = RecursiveExponentialFilter3dOutput.outputImage; 
-    RecursiveExponentialFilter3dOutput.outputImage = null; 
-    RecursiveExponentialFilter3dOutput.Dispose(); 
-    return RecursiveExponentialFilter3dCopy; 
+    RecursiveExponentialFilter3d algorithm = new RecursiveExponentialFilter3d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.spreadValue = spreadValue; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RecursiveLaplacian2d
@@ -806,15 +806,15 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Output image obtained after recursive laplacian filter of type 2D.</param> 
   
   public static ImageView RecursiveLaplacian2d( ImageView inputImage, int spreadValue=60, ImageView outputImage=null ) {  
-    RecursiveLaplacian2d RecursiveLaplacian2dOutput = new RecursiveLaplacian2d();  
-    RecursiveLaplacian2dOutput.inputImage = inputImage; 
-    RecursiveLaplacian2dOutput.spreadValue = spreadValue; 
-    RecursiveLaplacian2dOutput.outputImage = outputImage; 
-    RecursiveLaplacian2dOutput.Execute(); 
-    ImageView RecursiveLaplacian2dCopy = RecursiveLaplacian2dOutput.outputImage; 
-    RecursiveLaplacian2dOutput.outputImage = null; 
-    RecursiveLaplacian2dOutput.Dispose(); 
-    return RecursiveLaplacian2dCopy; 
+    RecursiveLaplacian2d algorithm = new RecursiveLaplacian2d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.spreadValue = spreadValue; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RecursiveLaplacian3d
@@ -826,15 +826,15 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputImage">Output image obtained after recursive laplacian filter of type 3D.</param> 
   
   public static ImageView RecursiveLaplacian3d( ImageView inputImage, int spreadValue=60, ImageView outputImage=null ) {  
-    RecursiveLaplacian3d RecursiveLaplacian3dOutput = new RecursiveLaplacian3d();  
-    RecursiveLaplacian3dOutput.inputImage = inputImage; 
-    RecursiveLaplacian3dOutput.spreadValue = spreadValue; 
-    RecursiveLaplacian3dOutput.outputImage = outputImage; 
-    RecursiveLaplacian3dOutput.Execute(); 
-    ImageView RecursiveLaplacian3dCopy = RecursiveLaplacian3dOutput.outputImage; 
-    RecursiveLaplacian3dOutput.outputImage = null; 
-    RecursiveLaplacian3dOutput.Dispose(); 
-    return RecursiveLaplacian3dCopy; 
+    RecursiveLaplacian3d algorithm = new RecursiveLaplacian3d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.spreadValue = spreadValue; 
+    algorithm.outputImage = outputImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputImage; 
+    algorithm.outputImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RegionalExtrema2d
@@ -847,16 +847,16 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputBinaryImage">Binary image obtained after regional extrema filter.</param> 
   
   public static ImageView RegionalExtrema2d( ImageView inputImage, RegionalExtrema2d.ExtremaType extremaType=ImageDev.RegionalExtrema2d.ExtremaType.MAXIMA, RegionalExtrema2d.Neighborhood neighborhood=ImageDev.RegionalExtrema2d.Neighborhood.CONNECTIVITY_8, ImageView outputBinaryImage=null ) {  
-    RegionalExtrema2d RegionalExtrema2dOutput = new RegionalExtrema2d();  
-    RegionalExtrema2dOutput.inputImage = inputImage; 
-    RegionalExtrema2dOutput.extremaType = extremaType; 
-    RegionalExtrema2dOutput.neighborhood = neighborhood; 
-    RegionalExtrema2dOutput.outputBinaryImage = outputBinaryImage; 
-    RegionalExtrema2dOutput.Execute(); 
-    ImageView RegionalExtrema2dCopy = RegionalExtrema2dOutput.outputBinaryImage; 
-    RegionalExtrema2dOutput.outputBinaryImage = null; 
-    RegionalExtrema2dOutput.Dispose(); 
-    return RegionalExtrema2dCopy; 
+    RegionalExtrema2d algorithm = new RegionalExtrema2d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.extremaType = extremaType; 
+    algorithm.neighborhood = neighborhood; 
+    algorithm.outputBinaryImage = outputBinaryImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputBinaryImage; 
+    algorithm.outputBinaryImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RegionalExtrema3d
@@ -869,16 +869,16 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputBinaryImage">Binary image obtained after regional extrema filter.</param> 
   
   public static ImageView RegionalExtrema3d( ImageView inputImage, RegionalExtrema3d.ExtremaType extremaType=ImageDev.RegionalExtrema3d.ExtremaType.MAXIMA, RegionalExtrema3d.Neighborhood neighborhood=ImageDev.RegionalExtrema3d.Neighborhood.CONNECTIVITY_26, ImageView outputBinaryImage=null ) {  
-    RegionalExtrema3d RegionalExtrema3dOutput = new RegionalExtrema3d();  
-    RegionalExtrema3dOutput.inputImage = inputImage; 
-    RegionalExtrema3dOutput.extremaType = extremaType; 
-    RegionalExtrema3dOutput.neighborhood = neighborhood; 
-    RegionalExtrema3dOutput.outputBinaryImage = outputBinaryImage; 
-    RegionalExtrema3dOutput.Execute(); 
-    ImageView RegionalExtrema3dCopy = RegionalExtrema3dOutput.outputBinaryImage; 
-    RegionalExtrema3dOutput.outputBinaryImage = null; 
-    RegionalExtrema3dOutput.Dispose(); 
-    return RegionalExtrema3dCopy; 
+    RegionalExtrema3d algorithm = new RegionalExtrema3d();  
+    algorithm.inputImage = inputImage; 
+    algorithm.extremaType = extremaType; 
+    algorithm.neighborhood = neighborhood; 
+    algorithm.outputBinaryImage = outputBinaryImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputBinaryImage; 
+    algorithm.outputBinaryImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RegionSimilarity
@@ -889,14 +889,14 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="inputReferenceImage">Input Reference Image.</param> 
   
   public static RegionSimilarityMsr RegionSimilarity( ImageView inputLabelImage, ImageView inputReferenceImage ) {  
-    RegionSimilarity RegionSimilarityOutput = new RegionSimilarity();  
-    RegionSimilarityOutput.inputLabelImage = inputLabelImage; 
-    RegionSimilarityOutput.inputReferenceImage = inputReferenceImage; 
-    RegionSimilarityOutput.Execute(); 
+    RegionSimilarity algorithm = new RegionSimilarity();  
+    algorithm.inputLabelImage = inputLabelImage; 
+    algorithm.inputReferenceImage = inputReferenceImage; 
+    algorithm.Execute(); 
     // The measurement is read out before the step is disposed.
-    RegionSimilarityMsr RegionSimilarityCopy = RegionSimilarityOutput.outputMeasurement; 
-    RegionSimilarityOutput.Dispose(); 
-    return RegionSimilarityCopy; 
+    RegionSimilarityMsr result = algorithm.outputMeasurement; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RemoveIslands
@@ -910,17 +910,17 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputObjectImage">Output processed image with islands removed.</param> 
   
   public static ImageView RemoveIslands( ImageView inputObjectImage, uint islandSize=100, RemoveIslands.RemovalPolicy removalPolicy=ImageDev.RemoveIslands.RemovalPolicy.SINGLE_NEIGHBOR, uint borderPercentage=25, ImageView outputObjectImage=null ) {  
-    RemoveIslands RemoveIslandsOutput = new RemoveIslands();  
-    RemoveIslandsOutput.inputObjectImage = inputObjectImage; 
-    RemoveIslandsOutput.islandSize = islandSize; 
-    RemoveIslandsOutput.removalPolicy = removalPolicy; 
-    RemoveIslandsOutput.borderPercentage = borderPercentage; 
-    RemoveIslandsOutput.outputObjectImage = outputObjectImage; 
-    RemoveIslandsOutput.Execute(); 
-    ImageView RemoveIslandsCopy = RemoveIslandsOutput.outputObjectImage; 
-    RemoveIslandsOutput.outputObjectImage = null; 
-    RemoveIslandsOutput.Dispose(); 
-    return RemoveIslandsCopy; 
+    RemoveIslands algorithm = new RemoveIslands();  
+    algorithm.inputObjectImage = inputObjectImage; 
+    algorithm.islandSize = islandSize; 
+    algorithm.removalPolicy = removalPolicy; 
+    algorithm.borderPercentage = borderPercentage; 
+    algorithm.outputObjectImage = outputObjectImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputObjectImage; 
+    algorithm.outputObjectImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RemoveSmallHoles
@@ -932,15 +932,15 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputObjectImage">Output processed image with small holes removed.</param> 
   
   public static ImageView RemoveSmallHoles( ImageView inputObjectImage, double holeSize=10.0, ImageView outputObjectImage=null ) {  
-    RemoveSmallHoles RemoveSmallHolesOutput = new RemoveSmallHoles();  
-    RemoveSmallHolesOutput.inputObjectImage = inputObjectImage; 
-    RemoveSmallHolesOutput.holeSize = holeSize; 
-    RemoveSmallHolesOutput.outputObjectImage = outputObjectImage; 
-    RemoveSmallHolesOutput.Execute(); 
-    ImageView RemoveSmallHolesCopy = RemoveSmallHolesOutput.outputObjectImage; 
-    RemoveSmallHolesOutput.outputObjectImage = null; 
-    RemoveSmallHolesOutput.Dispose(); 
-    return RemoveSmallHolesCopy; 
+    RemoveSmallHoles algorithm = new RemoveSmallHoles();  
+    algorithm.inputObjectImage = inputObjectImage; 
+    algorithm.holeSize = holeSize; 
+    algorithm.outputObjectImage = outputObjectImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputObjectImage; 
+    algorithm.outputObjectImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region RemoveSmallSpots
@@ -952,15 +952,15 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputObjectImage">Output processed image with small spots removed.</param> 
   
   public static ImageView RemoveSmallSpots( ImageView inputObjectImage, double objectSize=10.0, ImageView outputObjectImage=null ) {  
-    RemoveSmallSpots RemoveSmallSpotsOutput = new RemoveSmallSpots();  
-    RemoveSmallSpotsOutput.inputObjectImage = inputObjectImage; 
-    RemoveSmallSpotsOutput.objectSize = objectSize; 
-    RemoveSmallSpotsOutput.outputObjectImage = outputObjectImage; 
-    RemoveSmallSpotsOutput.Execute(); 
-    ImageView RemoveSmallSpotsCopy = RemoveSmallSpotsOutput.outputObjectImage; 
-    RemoveSmallSpotsOutput.outputObjectImage = null; 
-    RemoveSmallSpotsOutput.Dispose(); 
-    return RemoveSmallSpotsCopy; 
+    RemoveSmallSpots algorithm = new RemoveSmallSpots();  
+    algorithm.inputObjectImage = inputObjectImage; 
+    algorithm.objectSize = objectSize; 
+    algorithm.outputObjectImage = outputObjectImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputObjectImage; 
+    algorithm.outputObjectImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
   #region ReorderLabels
@@ -971,14 +971,14 @@ rsl.outputTangentImage = RadialGradientLabel2dOutput.outputTangentImage;
   /// <param name="outputLabelImage">Output label image.</param> 
   
   public static ImageView ReorderLabels( ImageView inputLabelImage, ImageView outputLabelImage=null ) {  
-    ReorderLabels ReorderLabelsOutput = new ReorderLabels();  
-    ReorderLabelsOutput.inputLabelImage = inputLabelImage; 
-    ReorderLabelsOutput.outputLabelImage = outputLabelImage; 
-    ReorderLabelsOutput.Execute(); 
-    ImageView ReorderLabelsCopy = ReorderLabelsOutput.outputLabelImage; 
-    ReorderLabelsOutput.outputLabelImage = null; 
-    ReorderLabelsOutput.Dispose(); 
-    return ReorderLabelsCopy; 
+    ReorderLabels algorithm = new ReorderLabels();  
+    algorithm.inputLabelImage = inputLabelImage; 
+    algorithm.outputLabelImage = outputLabelImage; 
+    algorithm.Execute(); 
+    ImageView result = algorithm.outputLabelImage; 
+    algorithm.outputLabelImage = null; 
+    algorithm.Dispose(); 
+    return result; 
   } 
   #endregion
 }
