@@ -69,11 +69,11 @@ namespace ImageDev
 
         public DataFrameView ToDataFrame()
         {
-            string[] tmpStr1 = new string[] {};
-            DataType[] tmpInt1 = new DataType[] {};
+            string[] columnNames = new string[] {};
+            DataType[] columnTypes = new DataType[] {};
             // The table starts as 0 by 0 with no columns; the native export gives it its shape and
             // columns.
-            DataFrameView df = DataFrameViewFactory.Allocate(new Vector2u64(new ulong[] { 0, 0 }), tmpStr1, tmpInt1);
+            DataFrameView df = DataFrameViewFactory.Allocate(new Vector2u64(new ulong[] { 0, 0 }), columnNames, columnTypes);
             HandleRef refDf = DataFrameView.getCPtr(df);
             // "time" is passed as the index column name because the values are stored per time
             // step.

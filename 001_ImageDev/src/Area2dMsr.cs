@@ -81,10 +81,10 @@ namespace ImageDev
 
         public DataFrameView ToDataFrame()
         {
-            string[] tmpStr1 = new string[] {};
-            DataType[] tmpInt1 = new DataType[] {};
+            string[] columnNames = new string[] {};
+            DataType[] columnTypes = new DataType[] {};
             // The table starts empty; the native export adds one column per array.
-            DataFrameView df = DataFrameViewFactory.Allocate(new Vector2u64(new ulong[] { 0, 0 }), tmpStr1, tmpInt1);
+            DataFrameView df = DataFrameViewFactory.Allocate(new Vector2u64(new ulong[] { 0, 0 }), columnNames, columnTypes);
             HandleRef refDf = DataFrameView.getCPtr(df);
             // Values are indexed by time step, so "time" names the index column.
             string[] allNames = { "time" };

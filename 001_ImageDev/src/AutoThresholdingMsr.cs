@@ -66,9 +66,9 @@ namespace ImageDev
 
         public DataFrameView ToDataFrame()
         {
-            string[] tmpStr1 = new string[] {};
-            DataType[] tmpInt1 = new DataType[] {};
-            DataFrameView df = DataFrameViewFactory.Allocate(new Vector2u64(new ulong[] { 0, 0 }), tmpStr1, tmpInt1);
+            string[] columnNames = new string[] {};
+            DataType[] columnTypes = new DataType[] {};
+            DataFrameView df = DataFrameViewFactory.Allocate(new Vector2u64(new ulong[] { 0, 0 }), columnNames, columnTypes);
             HandleRef refDf = DataFrameView.getCPtr(df);
             // Values are indexed by time step, so "time" names the index column.
             string[] allNames = { "time" };

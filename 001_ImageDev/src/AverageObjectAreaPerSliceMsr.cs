@@ -73,9 +73,9 @@ namespace ImageDev
 
         public DataFrameView ToDataFrame()
         {
-            string[] tmpStr1 = new string[] {};
-            DataType[] tmpInt1 = new DataType[] {};
-            DataFrameView df = DataFrameViewFactory.Allocate(new Vector2u64(new ulong[] { 0, 0 }), tmpStr1, tmpInt1);
+            string[] columnNames = new string[] {};
+            DataType[] columnTypes = new DataType[] {};
+            DataFrameView df = DataFrameViewFactory.Allocate(new Vector2u64(new ulong[] { 0, 0 }), columnNames, columnTypes);
             HandleRef refDf = DataFrameView.getCPtr(df);
             // No index column names are given because these values have no time axis.
             string[] allNames = new string[] {};

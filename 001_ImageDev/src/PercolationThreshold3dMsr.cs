@@ -153,10 +153,10 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1];
+                long[] index = new long[1];
             // An index of length one holding zero reads the single stored value; the array is
             // taken as one-dimensional.
-            bool retValue = WrappingProxy.CVpArray_GetValueAsBoolean(m_objIsVolumePierced, strIndex, false);
+            bool retValue = WrappingProxy.CVpArray_GetValueAsBoolean(m_objIsVolumePierced, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 // Native read failures such as a bad index or a type mismatch surface as
@@ -190,9 +190,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1];
+                long[] index = new long[1];
             // Same single-element read as isVolumePierced: index {0}, converted to double.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objThreshold, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objThreshold, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());

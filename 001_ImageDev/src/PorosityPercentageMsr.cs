@@ -138,9 +138,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1];
+                long[] index = new long[1];
             // A zero-valued one-element index reads the single stored percentage.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objPercentage, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objPercentage, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());

@@ -145,10 +145,10 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {radiusIndex  };
+                long[] index = new long[1] {radiusIndex  };
             // radius takes one index, radiusIndex, widened from Int32 to long. An out-of-range
             // value fails natively and is rethrown as ArgumentException.
-            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objRadius, strIndex, false);
+            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objRadius, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -180,10 +180,10 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[3] {radiusIndex, channel, time  };
+                long[] index = new long[3] {radiusIndex, channel, time  };
             // Index order is radiusIndex, channel, time and must match the native array layout.
             // For example, {2, 0, 1} reads radius bin 2, channel 0, time 1.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objMean, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objMean, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -215,10 +215,10 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[3] {radiusIndex, channel, time  };
+                long[] index = new long[3] {radiusIndex, channel, time  };
             // Uses the same three-index order as mean, so the two arrays line up element by
             // element.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objStandardDeviation, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objStandardDeviation, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());

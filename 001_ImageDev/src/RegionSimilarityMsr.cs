@@ -143,10 +143,10 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {label  };
+                long[] index = new long[1] {label  };
             // The label is passed directly as the array index; no offset is applied here. A label
             // outside the stored range is reported by the native side as ArgumentException.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSensitivity, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSensitivity, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -178,9 +178,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {label  };
+                long[] index = new long[1] {label  };
             // Same one-index read by label as sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSpecificity, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSpecificity, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -212,10 +212,10 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {label  };
+                long[] index = new long[1] {label  };
             // Same one-index read by label; dice values share the label indexing of the other two
             // fields.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objDice, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objDice, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());

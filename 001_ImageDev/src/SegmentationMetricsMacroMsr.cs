@@ -148,10 +148,10 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // The time index is passed as the sole array index. An out-of-range time is reported
             // by the native side and rethrown as ArgumentException.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSensitivity, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSensitivity, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -183,9 +183,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // One value per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSpecificity, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSpecificity, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -217,9 +217,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // One value per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objPrecision, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objPrecision, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -251,9 +251,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // One value per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objAccuracy, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objAccuracy, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -285,9 +285,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // One value per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objDice, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objDice, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -319,9 +319,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // One value per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objJaccard, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objJaccard, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());

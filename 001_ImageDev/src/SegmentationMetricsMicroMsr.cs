@@ -163,10 +163,10 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // Counts are read as UInt64, not double, so large pixel counts are returned without
             // floating-point rounding.
-            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objTruePositive, strIndex, false);
+            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objTruePositive, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -198,9 +198,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // UInt64 count per time step, read the same way as truePositive.
-            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objFalsePositive, strIndex, false);
+            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objFalsePositive, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -232,9 +232,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // UInt64 count per time step, read the same way as truePositive.
-            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objTrueNegative, strIndex, false);
+            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objTrueNegative, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -266,9 +266,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // UInt64 count per time step, read the same way as truePositive.
-            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objFalseNegative, strIndex, false);
+            UInt64 retValue = WrappingProxy.CVpArray_GetValueAsUInt(m_objFalseNegative, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -300,9 +300,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // Double metric per time step; it shares the time index with the four counts.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSensitivity, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSensitivity, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -334,9 +334,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // Double metric per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSpecificity, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objSpecificity, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -368,9 +368,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // Double metric per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objPrecision, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objPrecision, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -402,9 +402,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // Double metric per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objAccuracy, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objAccuracy, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -436,9 +436,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // Double metric per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objDice, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objDice, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
@@ -470,9 +470,9 @@ namespace ImageDev
             CheckInit();
 
             // Extract values based on index.
-                long[] strIndex = new long[1] {time  };
+                long[] index = new long[1] {time  };
             // Double metric per time step, read like sensitivity.
-            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objJaccard, strIndex, false);
+            double retValue = WrappingProxy.CVpArray_GetValueAsDouble(m_objJaccard, index, false);
             if (WrappingProxy.CVpError_Failed())
             {
                 throw new System.ArgumentException(Data.GetLastError());
