@@ -10,7 +10,7 @@ namespace IOLink
     /// </summary>
     public class ReadonlySpatialCalibrationProperty
     {
-        private SpatialCalibrationProperty _private;
+        private SpatialCalibrationProperty _calibration;
 
         public static System.Runtime.InteropServices.HandleRef getCPtr( ReadonlySpatialCalibrationProperty obj )
         {
@@ -18,13 +18,13 @@ namespace IOLink
             // a valid HandleRef.
             if ( obj == null )
                 return SpatialCalibrationProperty.getCPtr( null );
-            return SpatialCalibrationProperty.getCPtr( obj._private );
+            return SpatialCalibrationProperty.getCPtr( obj._calibration );
         }
 
         public static explicit operator SpatialCalibrationProperty( ReadonlySpatialCalibrationProperty obj )
         {
             // Hands back the wrapped mutable object itself, so the cast gives a path to change it.
-            return obj._private;
+            return obj._calibration;
         }
 
         public static implicit operator ReadonlySpatialCalibrationProperty( SpatialCalibrationProperty obj )
@@ -38,14 +38,14 @@ namespace IOLink
 
         public ReadonlySpatialCalibrationProperty( SpatialCalibrationProperty calibration )
         {
-            _private = calibration;
+            _calibration = calibration;
         }
         
         public Vector3d Origin
         {
             get
             {
-                return _private.Origin;
+                return _calibration.Origin;
             }
         }
 
@@ -53,7 +53,7 @@ namespace IOLink
         {
             get
             {
-                return _private.Spacing;
+                return _calibration.Spacing;
             }
         }
         
@@ -61,7 +61,7 @@ namespace IOLink
         {
             get
             {
-                return _private.Directions;
+                return _calibration.Directions;
             }
         }
 
@@ -69,7 +69,7 @@ namespace IOLink
         {
             get
             {
-                return _private.Unit;
+                return _calibration.Unit;
             }
         }
 
@@ -79,7 +79,7 @@ namespace IOLink
 
         public override System.String ToString()
         {
-            return _private.ToString();
+            return _calibration.ToString();
         }
 
         #endregion
@@ -91,18 +91,18 @@ namespace IOLink
     /// </summary>
     public class ReadonlyImageInfoProperty
     {
-        private ImageInfoProperty _private;
+        private ImageInfoProperty _info;
 
         public static System.Runtime.InteropServices.HandleRef getCPtr( ReadonlyImageInfoProperty obj )
         {
             if ( obj == null )
                 return ImageInfoProperty.getCPtr( null );
-            return ImageInfoProperty.getCPtr( obj._private );
+            return ImageInfoProperty.getCPtr( obj._info );
         }
 
         public static explicit operator ImageInfoProperty( ReadonlyImageInfoProperty obj )
         {
-            return obj._private;
+            return obj._info;
         }
 
         public static implicit operator ReadonlyImageInfoProperty( ImageInfoProperty obj )
@@ -114,14 +114,14 @@ namespace IOLink
 
         public ReadonlyImageInfoProperty( ImageInfoProperty info )
         {
-            _private = info;
+            _info = info;
         }
 
         public ImageType AxesInterpretation
         {
             get
             {
-                return _private.AxesInterpretation;
+                return _info.AxesInterpretation;
             }
         }
 
@@ -129,7 +129,7 @@ namespace IOLink
         {
             get
             {
-                return _private.Interpretation;
+                return _info.Interpretation;
             }
         }
 
@@ -138,7 +138,7 @@ namespace IOLink
             get
             {
                 // Exposes the wrapped Alpha value under the name HasAlpha.
-                return _private.Alpha;
+                return _info.Alpha;
             }
         }
 
@@ -146,7 +146,7 @@ namespace IOLink
         {
             get
             {
-                return _private.BitDepth;
+                return _info.BitDepth;
             }
         }
 
@@ -154,7 +154,7 @@ namespace IOLink
         {
             get
             {
-                return _private.ValueRange;
+                return _info.ValueRange;
             }
         }
 
@@ -164,7 +164,7 @@ namespace IOLink
 
         public override System.String ToString()
         {
-            return _private.ToString();
+            return _info.ToString();
         }
 
         #endregion
@@ -176,7 +176,7 @@ namespace IOLink
     /// </summary>
     public class ReadonlyImageProperties
     {
-        private ImageProperties _private;
+        private ImageProperties _properties;
         private ReadonlySpatialCalibrationProperty _calibration;
         private ReadonlyImageInfoProperty _imageInfo;
 
@@ -184,12 +184,12 @@ namespace IOLink
         {
             if ( obj == null )
                 return ImageProperties.getCPtr( null );
-            return ImageProperties.getCPtr( obj._private );
+            return ImageProperties.getCPtr( obj._properties );
         }
 
         public static explicit operator ImageProperties( ReadonlyImageProperties obj )
         {
-            return obj._private;
+            return obj._properties;
         }
 
         public static implicit operator ReadonlyImageProperties(ImageProperties obj )
@@ -201,7 +201,7 @@ namespace IOLink
 
         public ReadonlyImageProperties( ImageProperties properties )
         {
-            _private = properties;
+            _properties = properties;
             // Child wrappers are made at construction, so properties must not be null here.
             _calibration = new ReadonlySpatialCalibrationProperty(properties.Calibration);
             _imageInfo = new ReadonlyImageInfoProperty(properties.ImageInfo);
@@ -211,7 +211,7 @@ namespace IOLink
         {
             // Clone returns a mutable copy, the way to get editable properties without changing
             // the wrapped ones.
-            return _private.Clone();
+            return _properties.Clone();
         }
 
         public ReadonlySpatialCalibrationProperty Calibration
@@ -236,7 +236,7 @@ namespace IOLink
 
         public override System.String ToString()
         {
-            return _private.ToString();
+            return _properties.ToString();
         } 
 
         #endregion
@@ -247,18 +247,18 @@ namespace IOLink
     /// </summary>
     public class ReadonlyMetadataNode : IEnumerable<MetadataNode>
     {
-        private MetadataNode _private;
+        private MetadataNode _node;
 
         public static System.Runtime.InteropServices.HandleRef getCPtr( ReadonlyMetadataNode obj )
         {
             if ( obj == null )
                 return MetadataNode.getCPtr( null );
-            return MetadataNode.getCPtr( obj._private );
+            return MetadataNode.getCPtr( obj._node );
         }
 
         public static explicit operator MetadataNode( ReadonlyMetadataNode obj )
         {
-            return obj._private;
+            return obj._node;
         }
 
         public static implicit operator ReadonlyMetadataNode( MetadataNode obj )
@@ -270,19 +270,19 @@ namespace IOLink
 
         public ReadonlyMetadataNode( MetadataNode node )
         {
-            _private = node;
+            _node = node;
         }
 
         public MetadataNode Clone()
         {
-            return _private.Clone();
+            return _node.Clone();
         }
 
         public System.String Key
         {
             get
             {
-                return _private.Key;
+                return _node.Key;
             }
         }
         
@@ -290,7 +290,7 @@ namespace IOLink
         {
             get
             {
-                return _private.Value;
+                return _node.Value;
             }
         }
 
@@ -298,19 +298,19 @@ namespace IOLink
         {
             get
             {
-                return _private.ChildCount;
+                return _node.ChildCount;
             }
         }
         
         public bool HasChild( System.String key )
         {
-            return _private.HasChild(key);
+            return _node.HasChild(key);
         }
 
         public ReadonlyMetadataNode Child( System.String key )
         {
            // Child returns a mutable node, which the implicit conversion wraps as read-only.
-           return _private.Child(key);
+           return _node.Child(key);
         }
 
         #endregion
@@ -321,7 +321,7 @@ namespace IOLink
         {
             // The non-generic GetEnumerator below calls through to this one, so both walk the same
             // children.
-            return _private.GetEnumerator();
+            return _node.GetEnumerator();
         }
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
@@ -335,7 +335,7 @@ namespace IOLink
 
         public override System.String ToString()
         {
-            return _private.ToString();
+            return _node.ToString();
         } 
 
         #endregion
