@@ -989,23 +989,23 @@ namespace ImageDev
 		/// </summary>
 		static public ArrayXd	ReadArrayXd(string filePath = "", ArrayXd outputArrayXd = null)
 		{
-			ReadArrayXd properties = new ReadArrayXd();
-			properties.filePath = filePath;
-			properties.outputArrayXd = outputArrayXd;
-			properties.Execute();
-			ArrayXd data = properties.outputArrayXd;
-			properties.Dispose();
+			ReadArrayXd algorithm = new ReadArrayXd();
+			algorithm.filePath = filePath;
+			algorithm.outputArrayXd = outputArrayXd;
+			algorithm.Execute();
+			ArrayXd data = algorithm.outputArrayXd;
+			algorithm.Dispose();
 			return data;
 		}
 
 		static public ArrayXi64	ReadArrayXi64(string filePath = "", ArrayXi64 outputArrayXi64 = null)
 		{
-			ReadArrayXi64 properties = new ReadArrayXi64();
-			properties.filePath = filePath;
-			properties.outputArrayXi64 = outputArrayXi64;
-			properties.Execute();
-			ArrayXi64 data = properties.outputArrayXi64;
-			properties.Dispose();
+			ReadArrayXi64 algorithm = new ReadArrayXi64();
+			algorithm.filePath = filePath;
+			algorithm.outputArrayXi64 = outputArrayXi64;
+			algorithm.Execute();
+			ArrayXi64 data = algorithm.outputArrayXi64;
+			algorithm.Dispose();
 			return data;
 		}
 
@@ -1015,13 +1015,13 @@ namespace ImageDev
 		/// </summary>
 		static public ImageView ReadVipImage(string filePath = "", ImageView outputImage = null)
 		{
-			ReadVipImage properties = new ReadVipImage();
-			properties.filePath = filePath;
-			properties.outputImage = outputImage;
-			properties.Execute();
-			ImageView data = properties.outputImage;
-			properties.outputImage = null;
-			properties.Dispose();
+			ReadVipImage algorithm = new ReadVipImage();
+			algorithm.filePath = filePath;
+			algorithm.outputImage = outputImage;
+			algorithm.Execute();
+			ImageView data = algorithm.outputImage;
+			algorithm.outputImage = null;
+			algorithm.Dispose();
 			return data;
 		}
 
@@ -1030,24 +1030,24 @@ namespace ImageDev
 		/// </summary>
 		static public void WriteArrayXd(ArrayXd inputArrayXd, string filePath = "", WriteArrayXd.WriteType writeType = ImageDev.WriteArrayXd.WriteType.BINARY, bool overwrite = false)
 		{
-			WriteArrayXd properties = new WriteArrayXd();
-			properties.inputArrayXd = inputArrayXd;
-			properties.filePath = filePath;
-			properties.writeType = writeType;
-			properties.overwrite = overwrite;
-			properties.Execute();
-			properties.Dispose();
+			WriteArrayXd algorithm = new WriteArrayXd();
+			algorithm.inputArrayXd = inputArrayXd;
+			algorithm.filePath = filePath;
+			algorithm.writeType = writeType;
+			algorithm.overwrite = overwrite;
+			algorithm.Execute();
+			algorithm.Dispose();
 		}
 
 		static public void WriteArrayXi64(ArrayXi64 inputArrayXi64, string filePath = "", WriteArrayXi64.WriteType writeType = ImageDev.WriteArrayXi64.WriteType.BINARY, bool overwrite = false)
 		{
-			WriteArrayXi64 properties = new WriteArrayXi64();
-			properties.inputArrayXi64 = inputArrayXi64;
-			properties.filePath = filePath;
-			properties.writeType = writeType;
-			properties.overwrite = overwrite;
-			properties.Execute();
-			properties.Dispose();
+			WriteArrayXi64 algorithm = new WriteArrayXi64();
+			algorithm.inputArrayXi64 = inputArrayXi64;
+			algorithm.filePath = filePath;
+			algorithm.writeType = writeType;
+			algorithm.overwrite = overwrite;
+			algorithm.Execute();
+			algorithm.Dispose();
 		}
 
 		/// <summary>
@@ -1056,14 +1056,14 @@ namespace ImageDev
 		/// </summary>
 		static public void WriteVipImage(ImageView inputImage, string filePath = "", bool overwrite = false, bool autoDetermineBestVersion = true, uint fileFormatVersion = 5)
 		{
-			WriteVipImage properties = new WriteVipImage();
-			properties.inputImage = inputImage;
-			properties.filePath = filePath;
-			properties.overwrite = overwrite;
-			properties.autoDetermineBestVersion = autoDetermineBestVersion;
-			properties.fileFormatVersion = fileFormatVersion;
-			properties.Execute();
-			properties.Dispose();
+			WriteVipImage algorithm = new WriteVipImage();
+			algorithm.inputImage = inputImage;
+			algorithm.filePath = filePath;
+			algorithm.overwrite = overwrite;
+			algorithm.autoDetermineBestVersion = autoDetermineBestVersion;
+			algorithm.fileFormatVersion = fileFormatVersion;
+			algorithm.Execute();
+			algorithm.Dispose();
 		}
 
 		/// <summary>
