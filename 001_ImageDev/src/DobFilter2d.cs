@@ -33,7 +33,7 @@ public sealed class DobFilter2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputImage", null);
             } else {
-                SetImage("inputImage", (ImageView) value);
+                SetImage("inputImage", value);
             }
             m_inputImage = value;
         }
@@ -63,7 +63,7 @@ public sealed class DobFilter2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputImage", null);
             } else {
-                SetImage("outputImage", (ImageView) value);
+                SetImage("outputImage", value);
             }
             m_outputImage = value;
         }

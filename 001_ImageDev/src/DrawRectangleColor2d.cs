@@ -25,7 +25,7 @@ public sealed class DrawRectangleColor2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputImage", null);
             } else {
-                SetImage("inputImage", (ImageView) value);
+                SetImage("inputImage", value);
             }
             m_inputImage = value;
         }
@@ -80,7 +80,7 @@ public sealed class DrawRectangleColor2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputColorImage", null);
             } else {
-                SetImage("outputColorImage", (ImageView) value);
+                SetImage("outputColorImage", value);
             }
             m_outputColorImage = value;
         }

@@ -24,7 +24,7 @@ public sealed class DrawRectanglesColor2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputImage", null);
             } else {
-                SetImage("inputImage", (ImageView) value);
+                SetImage("inputImage", value);
             }
             m_inputImage = value;
         }
@@ -48,7 +48,7 @@ public sealed class DrawRectanglesColor2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputColorImage", null);
             } else {
-                SetImage("outputColorImage", (ImageView) value);
+                SetImage("outputColorImage", value);
             }
             m_outputColorImage = value;
         }

@@ -40,7 +40,7 @@ public sealed class Eccentricity2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputBinaryImage", null);
             } else {
-                SetImage("inputBinaryImage", (ImageView) value);
+                SetImage("inputBinaryImage", value);
             }
             m_inputBinaryImage = value;
         }

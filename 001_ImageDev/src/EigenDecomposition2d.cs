@@ -34,7 +34,7 @@ public sealed class EigenDecomposition2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputTensorImage", null);
             } else {
-                SetImage("inputTensorImage", (ImageView) value);
+                SetImage("inputTensorImage", value);
             }
             m_inputTensorImage = value;
         }
@@ -53,7 +53,7 @@ public sealed class EigenDecomposition2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputVectorImage1", null);
             } else {
-                SetImage("outputVectorImage1", (ImageView) value);
+                SetImage("outputVectorImage1", value);
             }
             m_outputVectorImage1 = value;
         }
@@ -64,7 +64,7 @@ public sealed class EigenDecomposition2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputVectorImage2", null);
             } else {
-                SetImage("outputVectorImage2", (ImageView) value);
+                SetImage("outputVectorImage2", value);
             }
             m_outputVectorImage2 = value;
         }
@@ -75,7 +75,7 @@ public sealed class EigenDecomposition2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputEigenvaluesImage", null);
             } else {
-                SetImage("outputEigenvaluesImage", (ImageView) value);
+                SetImage("outputEigenvaluesImage", value);
             }
             m_outputEigenvaluesImage = value;
         }

@@ -36,7 +36,7 @@ public sealed class EigenDecomposition3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputTensorImage", null);
             } else {
-                SetImage("inputTensorImage", (ImageView) value);
+                SetImage("inputTensorImage", value);
             }
             m_inputTensorImage = value;
         }
@@ -55,7 +55,7 @@ public sealed class EigenDecomposition3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputVectorImage1", null);
             } else {
-                SetImage("outputVectorImage1", (ImageView) value);
+                SetImage("outputVectorImage1", value);
             }
             m_outputVectorImage1 = value;
         }
@@ -66,7 +66,7 @@ public sealed class EigenDecomposition3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputVectorImage2", null);
             } else {
-                SetImage("outputVectorImage2", (ImageView) value);
+                SetImage("outputVectorImage2", value);
             }
             m_outputVectorImage2 = value;
         }
@@ -77,7 +77,7 @@ public sealed class EigenDecomposition3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputVectorImage3", null);
             } else {
-                SetImage("outputVectorImage3", (ImageView) value);
+                SetImage("outputVectorImage3", value);
             }
             m_outputVectorImage3 = value;
         }
@@ -88,7 +88,7 @@ public sealed class EigenDecomposition3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputEigenvaluesImage", null);
             } else {
-                SetImage("outputEigenvaluesImage", (ImageView) value);
+                SetImage("outputEigenvaluesImage", value);
             }
             m_outputEigenvaluesImage = value;
         }

@@ -77,7 +77,7 @@ public sealed class EigenvaluesToStructureness2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputEigenvaluesImage", null);
             } else {
-                SetImage("inputEigenvaluesImage", (ImageView) value);
+                SetImage("inputEigenvaluesImage", value);
             }
             m_inputEigenvaluesImage = value;
         }
@@ -122,7 +122,7 @@ public sealed class EigenvaluesToStructureness2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputImage", null);
             } else {
-                SetImage("outputImage", (ImageView) value);
+                SetImage("outputImage", value);
             }
             m_outputImage = value;
         }

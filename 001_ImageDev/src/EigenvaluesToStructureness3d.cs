@@ -78,7 +78,7 @@ public sealed class EigenvaluesToStructureness3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputEigenvaluesImage", null);
             } else {
-                SetImage("inputEigenvaluesImage", (ImageView) value);
+                SetImage("inputEigenvaluesImage", value);
             }
             m_inputEigenvaluesImage = value;
         }
@@ -132,7 +132,7 @@ public sealed class EigenvaluesToStructureness3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputImage", null);
             } else {
-                SetImage("outputImage", (ImageView) value);
+                SetImage("outputImage", value);
             }
             m_outputImage = value;
         }

@@ -44,7 +44,7 @@ public sealed class ElasticRegistration2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputFixedImage", null);
             } else {
-                SetImage("inputFixedImage", (ImageView) value);
+                SetImage("inputFixedImage", value);
             }
             m_inputFixedImage = value;
         }
@@ -58,7 +58,7 @@ public sealed class ElasticRegistration2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputMovingImage", null);
             } else {
-                SetImage("inputMovingImage", (ImageView) value);
+                SetImage("inputMovingImage", value);
             }
             m_inputMovingImage = value;
         }
@@ -108,7 +108,7 @@ public sealed class ElasticRegistration2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputImage", null);
             } else {
-                SetImage("outputImage", (ImageView) value);
+                SetImage("outputImage", value);
             }
             m_outputImage = value;
         }
@@ -122,7 +122,7 @@ public sealed class ElasticRegistration2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputDisplacementField", null);
             } else {
-                SetImage("outputDisplacementField", (ImageView) value);
+                SetImage("outputDisplacementField", value);
             }
             m_outputDisplacementField = value;
         }

@@ -39,7 +39,7 @@ public sealed class EndPoints2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputBinaryImage", null);
             } else {
-                SetImage("inputBinaryImage", (ImageView) value);
+                SetImage("inputBinaryImage", value);
             }
             m_inputBinaryImage = value;
         }
@@ -68,7 +68,7 @@ public sealed class EndPoints2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputBinaryImage", null);
             } else {
-                SetImage("outputBinaryImage", (ImageView) value);
+                SetImage("outputBinaryImage", value);
             }
             m_outputBinaryImage = value;
         }

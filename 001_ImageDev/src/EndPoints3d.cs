@@ -40,7 +40,7 @@ public sealed class EndPoints3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputBinaryImage", null);
             } else {
-                SetImage("inputBinaryImage", (ImageView) value);
+                SetImage("inputBinaryImage", value);
             }
             m_inputBinaryImage = value;
         }
@@ -69,7 +69,7 @@ public sealed class EndPoints3d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputBinaryImage", null);
             } else {
-                SetImage("outputBinaryImage", (ImageView) value);
+                SetImage("outputBinaryImage", value);
             }
             m_outputBinaryImage = value;
         }

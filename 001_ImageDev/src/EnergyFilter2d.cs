@@ -41,7 +41,7 @@ public sealed class EnergyFilter2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("inputImage", null);
             } else {
-                SetImage("inputImage", (ImageView) value);
+                SetImage("inputImage", value);
             }
             m_inputImage = value;
         }
@@ -67,7 +67,7 @@ public sealed class EnergyFilter2d : GenericAlgorithm {
             if (value == null) {
                 SetImage("outputImage", null);
             } else {
-                SetImage("outputImage", (ImageView) value);
+                SetImage("outputImage", value);
             }
             m_outputImage = value;
         }

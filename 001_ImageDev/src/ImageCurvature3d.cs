@@ -29,7 +29,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImage", null);
                 else
-                    SetImage("inputImage", (IOLink.ImageView)value);
+                    SetImage("inputImage", value);
                 m_inputImage = value;
             }
         }
@@ -48,7 +48,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputMaskImage", null);
                 else
-                    SetImage("inputMaskImage", (IOLink.ImageView)value);
+                    SetImage("inputMaskImage", value);
                 m_inputMaskImage = value;
             }
         }
@@ -76,7 +76,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputMaximumImage", null);
                 else
-                    SetImage("outputMaximumImage", (IOLink.ImageView)value);
+                    SetImage("outputMaximumImage", value);
                 m_outputMaximumImage = value;
             }
         }
@@ -92,7 +92,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputMinimumImage", null);
                 else
-                    SetImage("outputMinimumImage", (IOLink.ImageView)value);
+                    SetImage("outputMinimumImage", value);
                 m_outputMinimumImage = value;
             }
         }    

@@ -28,7 +28,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImage1", null);
                 else
-                    SetImage("inputImage1", (IOLink.ImageView)value);
+                    SetImage("inputImage1", value);
                 m_inputImage1 = value;
             }
         }
@@ -45,7 +45,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImage2", null);
                 else
-                    SetImage("inputImage2", (IOLink.ImageView)value);
+                    SetImage("inputImage2", value);
                 m_inputImage2 = value;
             }
         }
@@ -62,7 +62,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImage3", null);
                 else
-                    SetImage("inputImage3", (IOLink.ImageView)value);
+                    SetImage("inputImage3", value);
                 m_inputImage3 = value;
             }
         }
@@ -140,7 +140,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputImage", null);
                 else
-                    SetImage("outputImage", (IOLink.ImageView)value);
+                    SetImage("outputImage", value);
                 m_outputImage = value;
             }
         }    

@@ -32,7 +32,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImageX", null);
                 else
-                    SetImage("inputImageX", (IOLink.ImageView)value);
+                    SetImage("inputImageX", value);
                 m_inputImageX = value;
             }
         }
@@ -49,7 +49,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImageY", null);
                 else
-                    SetImage("inputImageY", (IOLink.ImageView)value);
+                    SetImage("inputImageY", value);
                 m_inputImageY = value;
             }
         }
@@ -67,7 +67,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputAmplitudeImage", null);
                 else
-                    SetImage("inputAmplitudeImage", (IOLink.ImageView)value);
+                    SetImage("inputAmplitudeImage", value);
                 m_inputAmplitudeImage = value;
             }
         }
@@ -84,7 +84,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputImage", null);
                 else
-                    SetImage("outputImage", (IOLink.ImageView)value);
+                    SetImage("outputImage", value);
                 m_outputImage = value;
             }
         }    

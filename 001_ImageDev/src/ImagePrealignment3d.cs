@@ -26,7 +26,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputMovingImage", null);
                 else
-                    SetImage("inputMovingImage", (IOLink.ImageView)value);
+                    SetImage("inputMovingImage", value);
                 m_inputMovingImage = value;
             }
         }
@@ -43,7 +43,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputFixedImage", null);
                 else
-                    SetImage("inputFixedImage", (IOLink.ImageView)value);
+                    SetImage("inputFixedImage", value);
                 m_inputFixedImage = value;
             }
         }

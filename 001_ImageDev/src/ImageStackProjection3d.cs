@@ -27,7 +27,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImage", null);
                 else
-                    SetImage("inputImage", (IOLink.ImageView)value);
+                    SetImage("inputImage", value);
                 m_inputImage = value;
             }
         }
@@ -124,7 +124,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputImage", null);
                 else
-                    SetImage("outputImage", (IOLink.ImageView)value);
+                    SetImage("outputImage", value);
                 m_outputImage = value;
             }
         }    
@@ -141,7 +141,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputMapImage", null);
                 else
-                    SetImage("outputMapImage", (IOLink.ImageView)value);
+                    SetImage("outputMapImage", value);
                 m_outputMapImage = value;
             }
         }    

@@ -44,7 +44,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputBinaryImage", null);
                 else
-                    SetImage("inputBinaryImage", (IOLink.ImageView)value);
+                    SetImage("inputBinaryImage", value);
                 m_inputBinaryImage = value;
             }
         }

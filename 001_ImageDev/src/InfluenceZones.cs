@@ -27,7 +27,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputObjectImage", null);
                 else
-                    SetImage("inputObjectImage", (IOLink.ImageView)value);
+                    SetImage("inputObjectImage", value);
                 m_inputObjectImage = value;
             }
         }
@@ -63,7 +63,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputBinaryImage", null);
                 else
-                    SetImage("outputBinaryImage", (IOLink.ImageView)value);
+                    SetImage("outputBinaryImage", value);
                 m_outputBinaryImage = value;
             }
         }    

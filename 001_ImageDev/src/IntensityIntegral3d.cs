@@ -34,7 +34,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImage", null);
                 else
-                    SetImage("inputImage", (IOLink.ImageView)value);
+                    SetImage("inputImage", value);
                 m_inputImage = value;
             }
         }

@@ -35,7 +35,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImage", null);
                 else
-                    SetImage("inputImage", (IOLink.ImageView)value);
+                    SetImage("inputImage", value);
                 m_inputImage = value;
             }
         }
@@ -54,7 +54,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputMaskImage", null);
                 else
-                    SetImage("inputMaskImage", (IOLink.ImageView)value);
+                    SetImage("inputMaskImage", value);
                 m_inputMaskImage = value;
             }
         }

@@ -23,7 +23,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputBinaryImage", null);
                 else
-                    SetImage("inputBinaryImage", (IOLink.ImageView)value);
+                    SetImage("inputBinaryImage", value);
                 m_inputBinaryImage = value;
             }
         }
@@ -40,7 +40,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputBinaryImage", null);
                 else
-                    SetImage("outputBinaryImage", (IOLink.ImageView)value);
+                    SetImage("outputBinaryImage", value);
                 m_outputBinaryImage = value;
             }
         }    

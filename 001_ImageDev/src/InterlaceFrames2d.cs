@@ -24,7 +24,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputEvenImage", null);
                 else
-                    SetImage("inputEvenImage", (IOLink.ImageView)value);
+                    SetImage("inputEvenImage", value);
                 m_inputEvenImage = value;
             }
         }
@@ -41,7 +41,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputOddImage", null);
                 else
-                    SetImage("inputOddImage", (IOLink.ImageView)value);
+                    SetImage("inputOddImage", value);
                 m_inputOddImage = value;
             }
         }
@@ -77,7 +77,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputImage", null);
                 else
-                    SetImage("outputImage", (IOLink.ImageView)value);
+                    SetImage("outputImage", value);
                 m_outputImage = value;
             }
         }    

@@ -24,7 +24,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("inputImage", null);
                 else
-                    SetImage("inputImage", (IOLink.ImageView)value);
+                    SetImage("inputImage", value);
                 m_inputImage = value;
             }
         }
@@ -52,7 +52,7 @@ namespace ImageDev
                 if (value == null)
                     SetImage("outputImage", null);
                 else
-                    SetImage("outputImage", (IOLink.ImageView)value);
+                    SetImage("outputImage", value);
                 m_outputImage = value;
             }
         }    
