@@ -405,8 +405,7 @@ namespace ImageDev
                 comparisonCriterion = comparisonCriterion,
             };
             function.Execute();
-            CompareMsr outputMeasurement__ = function.outputMeasurement;
-            return outputMeasurement__;
+            return function.outputMeasurement;
         }
 
 
@@ -423,8 +422,7 @@ namespace ImageDev
                 comparisonCriterion = comparisonCriterion,
             };
             function.Execute();
-            CompareMsr outputMeasurement__ = function.outputMeasurement;
-            return outputMeasurement__;
+            return function.outputMeasurement;
         }
 
 
@@ -608,8 +606,7 @@ namespace ImageDev
                 offsetY = offsetY,
             };
             function.Execute();
-            CoocurrrenceMsr outputMeasurement__ = function.outputMeasurement;
-            return outputMeasurement__;
+            return function.outputMeasurement;
         }
 
 

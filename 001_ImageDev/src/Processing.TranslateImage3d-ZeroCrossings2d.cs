@@ -513,8 +513,7 @@ namespace ImageDev
                 command.Execute();
                 // The measurement is read after Execute, as it is only filled once the command has
                 // run.
-                var result_ = command.outputMeasurement;
-                return result_;
+                return command.outputMeasurement;
                 
             }
         }
@@ -537,8 +536,7 @@ namespace ImageDev
                 // The measurement is read after Execute, as it is only filled once the command has
                 // run.
                 command.Execute();
-                var result_ = command.outputMeasurement;
-                return result_;
+                return command.outputMeasurement;
                 
             }
         }
