@@ -82,7 +82,7 @@ namespace ImageDev
       
       if(m_outputMapImage is null)
       {
-        outputMapImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)(DataTypeId)65800);
+        outputMapImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
         temporaries = true;
       }
       

@@ -125,7 +125,7 @@ namespace ImageDev
       
       if(m_outputLabelImage is null)
       {
-        outputLabelImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)(DataTypeId)65800);
+        outputLabelImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
         temporaries = true;
       }
       

@@ -121,7 +121,7 @@ namespace ImageDev
       
       if(m_outputBinaryImage is null)
       {
-        outputBinaryImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)(DataTypeId)65800);
+        outputBinaryImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
         temporaries = true;
       }
       

@@ -95,7 +95,7 @@ namespace ImageDev
       
       if(m_outputImage is null)
       {
-        outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)(DataTypeId)65800);
+        outputImage = ImageViewFactory.Allocate(new VectorXu64(new ulong[] { 1, 1 }), (DataType)DataTypeId.UINT8);
         temporaries = true;
       }
       
