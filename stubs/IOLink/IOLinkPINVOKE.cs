@@ -1,5 +1,5 @@
 // Stands in for the native IOLink library, which can't be had: the managed IOLinkPINVOKE that every
-// wrapper of 002_IOLink calls. Objects live in managed memory behind GCHandle pointers: each pointer
+// wrapper of IOLink calls. Objects live in managed memory behind GCHandle pointers: each pointer
 // handed out is a handle of its own, delete_X frees that handle, and a failure is left pending for the
 // wrapper to throw, as the native library does. A SharedObject is released once its last handle and
 // its last holder let go of it, as shared owners of a native object would.

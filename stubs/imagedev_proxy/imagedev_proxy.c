@@ -1,6 +1,6 @@
 /* Stands in for the image-processing engine imagedev_proxy, which can't be had: it computes no image.
  *
- * Every function that 001_ImageDev/src/WrappingProxy.cs and Processing.cs declare is here, with
+ * Every function that ImageDev/src/WrappingProxy.cs and Processing.cs declare is here, with
  * the marshalling they use. Status codes: 1 success, 0 failure, -1 licence failure; the message of
  * the last failure (per thread) is given by CVpError_GetLast. Strings that the C# side frees
  * (CVpMemory_Free, or a `string` return value) are malloc'd copies.
