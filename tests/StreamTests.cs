@@ -64,6 +64,20 @@ public class StreamTests {
     Assert.False(s.IsFail);
   }
 
+  class BaseCallingStream : StreamAccess {
+    public override bool GetEof() { return base.GetEof(); }
+    public override bool GetFail() { return base.GetFail(); }
+    public override StreamAccessCapabilitySet GetCapabilities() { return base.GetCapabilities(); }
+  }
+
+  [Fact]
+  public void AnOverrideCallingItsBaseRunsTheLibrarysOwnCode() {
+    using StreamAccess s = new BaseCallingStream();
+    Assert.False(s.IsFail);
+    Assert.Throws<NotSupportedException>(() => s.IsEof);
+    Assert.Throws<NotSupportedException>(() => s.Capabilities);
+  }
+
   [Fact]
   public void AStreamDisposedTwiceIsNoError() {
     StreamAccess net = new NetStreamAccess(new MemoryStream(Data));

@@ -77,7 +77,7 @@ public class StreamAccess : DataAccess {
   }
 
   public virtual StreamAccessCapabilitySet GetCapabilities() {
-    StreamAccessCapabilitySet ret = new StreamAccessCapabilitySet(IOLinkPINVOKE.StreamAccess_GetCapabilities(swigCPtr), true);
+    StreamAccessCapabilitySet ret = new StreamAccessCapabilitySet((SwigDerivedClassHasMethod("GetCapabilities", swigMethodTypes2)) ? IOLinkPINVOKE.StreamAccess_GetCapabilitiesSwigExplicitStreamAccess(swigCPtr) : IOLinkPINVOKE.StreamAccess_GetCapabilities(swigCPtr), true);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -98,13 +98,13 @@ public class StreamAccess : DataAccess {
   }
 
   public virtual bool GetEof() {
-    bool ret = IOLinkPINVOKE.StreamAccess_GetEof(swigCPtr);
+    bool ret = (SwigDerivedClassHasMethod("GetEof", swigMethodTypes4)) ? IOLinkPINVOKE.StreamAccess_GetEofSwigExplicitStreamAccess(swigCPtr) : IOLinkPINVOKE.StreamAccess_GetEof(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual bool GetFail() {
-    bool ret = IOLinkPINVOKE.StreamAccess_GetFail(swigCPtr);
+    bool ret = (SwigDerivedClassHasMethod("GetFail", swigMethodTypes5)) ? IOLinkPINVOKE.StreamAccess_GetFailSwigExplicitStreamAccess(swigCPtr) : IOLinkPINVOKE.StreamAccess_GetFail(swigCPtr);
     if (IOLinkPINVOKE.SWIGPendingException.Pending) throw IOLinkPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -655,6 +655,7 @@ partial class IOLinkPINVOKE {
   public static IntPtr new_RandomAccessProvider() { return New(() => new object()); }
   public static IntPtr StreamAccess_SWIGSmartPtrUpcast(IntPtr arg0) { return Ref(Get<object>(arg0)); }
   public static void delete_StreamAccess(HandleRef arg0) { Free(arg0); }
+  public static IntPtr StreamAccess_GetCapabilitiesSwigExplicitStreamAccess(HandleRef arg0) { return New(() => new CapabilitySetObject((ulong)BaseOf(Get<object>(arg0)).Capabilities)); }
   public static IntPtr StreamAccess_GetCapabilities(HandleRef arg0) { return New(() => new CapabilitySetObject((ulong)StreamOf(arg0).Capabilities)); }
 
   public static bool StreamAccess_Support(HandleRef arg0, HandleRef arg1) {
@@ -663,7 +664,9 @@ partial class IOLinkPINVOKE {
 
   public static bool StreamAccess_GetGoodSwigExplicitStreamAccess(HandleRef arg0) { return Call(() => BaseOf(Get<object>(arg0)).Good); }
   public static bool StreamAccess_GetGood(HandleRef arg0) { return Call(() => StreamOf(arg0).Good); }
+  public static bool StreamAccess_GetEofSwigExplicitStreamAccess(HandleRef arg0) { return Call(() => BaseOf(Get<object>(arg0)).Eof); }
   public static bool StreamAccess_GetEof(HandleRef arg0) { return Call(() => StreamOf(arg0).Eof); }
+  public static bool StreamAccess_GetFailSwigExplicitStreamAccess(HandleRef arg0) { return Call(() => BaseOf(Get<object>(arg0)).Fail); }
   public static bool StreamAccess_GetFail(HandleRef arg0) { return Call(() => StreamOf(arg0).Fail); }
   public static string StreamAccess_ToString(HandleRef arg0) { return Call(() => StreamOf(arg0).ToString()); }
   public static uint StreamAccess_ReadSwigExplicitStreamAccess(HandleRef arg0, uint arg1, IntPtr arg2) { return Call(() => ReadTo(arg2, (int)arg1, b => BaseOf(Get<object>(arg0)).Read(b, 0, b.Length))); }
