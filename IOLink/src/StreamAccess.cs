@@ -15,14 +15,16 @@ public class StreamAccess : DataAccess {
   /// </summary>
   private bool swigCMemOwnDerived;
   /// <summary>
-  /// Native shared-owner count taken right after construction. Only the parameterless constructor
-  /// sets it; for wrappers built from an existing pointer it stays zero.
+  /// Native shared-owner count taken right after construction. A wrapper built from an existing
+  /// pointer counts itself in it too, and the parameterless constructor takes it again once the
+  /// callbacks are connected.
   /// </summary>
   private readonly long _initialCount;
 
   public StreamAccess(IntPtr cPtr, bool cMemoryOwn) : base(IOLinkPINVOKE.StreamAccess_SWIGSmartPtrUpcast(cPtr), true) {
     swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
+    _initialCount = SharedCount(this);
   }
 
   public static HandleRef getCPtr(StreamAccess obj) {
