@@ -156,6 +156,12 @@ public class EngineTests
         Assert.Same(algorithm, seen);
         Initialization.Finish();
         Assert.Contains("no command", Assert.ThrowsAny<Exception>(() => algorithm.Execute()).Message);
+
+        // Dropped algorithms and their measurements leave the registries on the finalizer thread
+        // while new ones enter them.
+        CVpStandIn_SetInitialized(1);
+        for (int i = 0; i < 50000; i++)
+            new LocalMaxima2d();
     }
 
     [Fact]

@@ -39,11 +39,15 @@ namespace ImageDev
 
 				// Ids come from a counter that only increases, so a released id is never reused
 				// while the process runs; the first command gets 0, the next 1, and so on.
-				_id = _counter;
-				// The registry holds only a weak reference, so registering a command does not keep
-				// it alive; collection still reaches the finalizer.
-				_commands[_counter] = new WeakReference(this);
-				_counter++;
+				// The registry is locked, as finalizers remove their entries on another thread.
+				lock (_commands)
+				{
+					_id = _counter;
+					// The registry holds only a weak reference, so registering a command does not
+					// keep it alive; collection still reaches the finalizer.
+					_commands[_counter] = new WeakReference(this);
+					_counter++;
+				}
 
 				// The id is stored on the native command so that GetGenericAlgoritm can map a raw
 				// command pointer handed back by the engine to this managed wrapper.
@@ -56,7 +60,8 @@ namespace ImageDev
 			/// </summary>
 			~GenericAlgorithm()
 			{
-				_commands.Remove(_id);
+				lock (_commands)
+					_commands.Remove(_id);
 				Dispose(false);
 			}
 
@@ -99,7 +104,8 @@ namespace ImageDev
 			{
 				UInt64 id = WrappingProxy.CVpCommand_GetUIntData(commandPtr, OBJECT_ID_STR);
 
-				return _commands[id].Target as GenericAlgorithm;
+				lock (_commands)
+					return _commands[id].Target as GenericAlgorithm;
 			}
 
 			/// <summary>
@@ -868,12 +874,13 @@ namespace ImageDev
 			/// </summary>
 			internal static void DisposeAll()
 			{
-				foreach (var entry in _commands)
-				{
-					GenericAlgorithm cmd = entry.Value.Target as GenericAlgorithm;
-					if (cmd != null)
-						cmd.Dispose();
-				}
+				lock (_commands)
+					foreach (var entry in _commands)
+					{
+						GenericAlgorithm cmd = entry.Value.Target as GenericAlgorithm;
+						if (cmd != null)
+							cmd.Dispose();
+					}
 			}
 		}
 
@@ -894,14 +901,18 @@ namespace ImageDev
 			/// </summary>
 			internal GenericObjectModel()
 			{
-				_id = _counter;
-				_allObjectModels[_counter] = new WeakReference(this);
-				_counter++;
+				lock (_allObjectModels)
+				{
+					_id = _counter;
+					_allObjectModels[_counter] = new WeakReference(this);
+					_counter++;
+				}
 			}
 
 			~GenericObjectModel()
 			{
-				_allObjectModels.Remove(_id);
+				lock (_allObjectModels)
+					_allObjectModels.Remove(_id);
 				Dispose(false);
 			}
 
@@ -933,12 +944,13 @@ namespace ImageDev
 			/// </summary>
 			internal static void DisposeAll()
 			{
-				foreach (var entry in _allObjectModels)
-				{
-					GenericObjectModel commandAsObjectModel = entry.Value.Target as GenericObjectModel;
-					if (commandAsObjectModel != null)
-						commandAsObjectModel.Dispose();
-				}
+				lock (_allObjectModels)
+					foreach (var entry in _allObjectModels)
+					{
+						GenericObjectModel commandAsObjectModel = entry.Value.Target as GenericObjectModel;
+						if (commandAsObjectModel != null)
+							commandAsObjectModel.Dispose();
+					}
 			}
 		}
 
