@@ -1,7 +1,7 @@
 namespace ImageDev
 {
     /// <summary>
-    /// Holds one local maximum: its value and X, Y and Z position, each a single double.
+    /// Holds the local maxima found: the value and X, Y and Z position of each, read by its index.
     /// </summary>
     public class LocalMaximaMsr : Data.GenericObjectModel
     {
@@ -28,7 +28,7 @@ namespace ImageDev
             var types = new IOLink.DataType[]{};
             var data = IOLink.DataFrameViewFactory.Allocate(new IOLink.Vector2u64(new ulong[2]), elementNames, types);
             var dataCPtr = IOLink.DataFrameView.getCPtr(data);
-            // No index dimension is named, since every field holds a single value.
+            // No index dimension is named; the frame layout comes from the native side.
             var ds = new string[]{};
             WrappingProxy.CVpDictionary_ToDataFrame(m_dic, dataCPtr.Handle, ds);
             // Export failure is seen only through the native error flag.
@@ -67,12 +67,11 @@ namespace ImageDev
         private System.IntPtr m_objValue = new System.IntPtr();
         private FieldInformation m_objValueInformation;
         public FieldInformation valueInformation { get{CheckInit(); return m_objValueInformation;} }
-        public double value()
+        public double value(int peakIndex)
         {
             CheckInit();
-            // Index zero of a one-element index array reads the only stored value; the position
-            // accessors below do the same.
-            var indices = new long[1];
+            // The same peakIndex selects the same maximum in the position accessors below.
+            var indices = new long[1] { peakIndex };
             var v = WrappingProxy.CVpArray_GetValueAsDouble(m_objValue, indices, false);
             if (WrappingProxy.CVpError_Failed())
                 throw new System.ArgumentException(Data.GetLastError());
@@ -85,10 +84,10 @@ namespace ImageDev
         /// Each position coordinate is read as a double, so fractional positions come back
         /// unchanged.
         /// </summary>
-        public double positionX()
+        public double positionX(int peakIndex)
         {
             CheckInit();
-            var indices = new long[1];
+            var indices = new long[1] { peakIndex };
             var v = WrappingProxy.CVpArray_GetValueAsDouble(m_objPositionX, indices, false);
             if (WrappingProxy.CVpError_Failed())
                 throw new System.ArgumentException(Data.GetLastError());
@@ -97,10 +96,10 @@ namespace ImageDev
         private System.IntPtr m_objPositionY = new System.IntPtr();
         private FieldInformation m_objPositionYInformation;
         public FieldInformation positionYInformation { get{CheckInit(); return m_objPositionYInformation;} }
-        public double positionY()
+        public double positionY(int peakIndex)
         {
             CheckInit();
-            var indices = new long[1];
+            var indices = new long[1] { peakIndex };
             var v = WrappingProxy.CVpArray_GetValueAsDouble(m_objPositionY, indices, false);
             if (WrappingProxy.CVpError_Failed())
                 throw new System.ArgumentException(Data.GetLastError());
@@ -112,10 +111,10 @@ namespace ImageDev
         /// <summary>
         /// positionZ is read the same way as X and Y.
         /// </summary>
-        public double positionZ()
+        public double positionZ(int peakIndex)
         {
             CheckInit();
-            var indices = new long[1];
+            var indices = new long[1] { peakIndex };
             var v = WrappingProxy.CVpArray_GetValueAsDouble(m_objPositionZ, indices, false);
             if (WrappingProxy.CVpError_Failed())
                 throw new System.ArgumentException(Data.GetLastError());
